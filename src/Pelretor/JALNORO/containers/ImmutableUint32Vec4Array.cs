@@ -1,0 +1,32 @@
+/*
+ * Gives read-only access to a native Uint32Vec4 array as a ReadOnlySpan of uint. It has no public
+ * constructor, so it only wraps handles created elsewhere.
+ */
+using System;
+
+using Pelretor.JALNORO.common;
+
+namespace Pelretor.JALNORO.containers;
+
+public class ImmutableUint32Vec4Array : ImmutableArray
+{
+    /// <summary>
+    /// Get a view into raw data.
+    /// </summary>
+    /// <param name="offset">A data item offset to start from.</param>
+    /// <param name="size">A size (number of items from offset) to view. If size is not provided (0), all available data is returned, starting from offset.</param>
+    public ReadOnlySpan<uint> GetDataView(uint offset = 0, uint size = 0)
+    {
+        // Offset and size reach the native call unchecked. The 4 equals the component count in the
+        // type name.
+        return Marshal.AsSpan<uint>(Uint32Vec4ArrayInterop.jalnoro_containers_Uint32Vec4Array_GetDataView(handle, offset, size), 4);
+    }
+
+    #region Internals
+    internal ImmutableUint32Vec4Array(IntPtr handle) : base(handle, new Wrapper.Releaser(Uint32Vec4ArrayInterop.jalnoro_containers_Uint32Vec4Array_Release)) { }
+    /// <summary>
+    /// Uses the caller's releaser instead of this type's Release function.
+    /// </summary>
+    internal ImmutableUint32Vec4Array(IntPtr handle, Wrapper.Releaser releaser) : base(handle, releaser) { }
+    #endregion
+}

@@ -1,0 +1,32 @@
+/*
+ * Gives read-only access to a native Uint64Vec3 array as a ReadOnlySpan of ulong. It has no public
+ * constructor, so it only wraps handles created elsewhere.
+ */
+using System;
+
+using Pelretor.JALNORO.common;
+
+namespace Pelretor.JALNORO.containers;
+
+public class ImmutableUint64Vec3Array : ImmutableArray
+{
+    /// <summary>
+    /// Get a view into raw data.
+    /// </summary>
+    /// <param name="offset">A data item offset to start from.</param>
+    /// <param name="size">A size (number of items from offset) to view. If size is not provided (0), all available data is returned, starting from offset.</param>
+    public ReadOnlySpan<ulong> GetDataView(uint offset = 0, uint size = 0)
+    {
+        // Offset and size reach the native call unchecked. The 3 equals the component count in the
+        // type name.
+        return Marshal.AsSpan<ulong>(Uint64Vec3ArrayInterop.jalnoro_containers_Uint64Vec3Array_GetDataView(handle, offset, size), 3);
+    }
+
+    #region Internals
+    internal ImmutableUint64Vec3Array(IntPtr handle) : base(handle, new Wrapper.Releaser(Uint64Vec3ArrayInterop.jalnoro_containers_Uint64Vec3Array_Release)) { }
+    /// <summary>
+    /// Uses the caller's releaser instead of this type's Release function.
+    /// </summary>
+    internal ImmutableUint64Vec3Array(IntPtr handle, Wrapper.Releaser releaser) : base(handle, releaser) { }
+    #endregion
+}

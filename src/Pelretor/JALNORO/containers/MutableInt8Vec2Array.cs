@@ -1,0 +1,54 @@
+/*
+ * Owns a native Int8Vec2 array and exposes its data as spans of sbyte. The parameterless
+ * constructor keeps only the handle from the native New result and pairs it with the native
+ * Release function. The internal constructors adopt an existing handle instead.
+ */
+using System;
+
+using Pelretor.JALNORO.common;
+
+namespace Pelretor.JALNORO.containers;
+
+public class MutableInt8Vec2Array : MutableArray
+{
+    #region Constructors
+    /// <summary>
+    /// Create instance.
+    /// </summary>
+    public MutableInt8Vec2Array() : base(Int8Vec2ArrayInterop.jalnoro_containers_Int8Vec2Array_New().handle, new Wrapper.Releaser(Int8Vec2ArrayInterop.jalnoro_containers_Int8Vec2Array_Release)) { }
+    #endregion
+
+    /// <summary>
+    /// Get a view into raw data.
+    /// </summary>
+    /// <param name="offset">A data item offset to start from.</param>
+    /// <param name="size">A size (number of items from offset) to view. If size is not provided (0), all available data is returned, starting from offset.</param>
+    public Span<sbyte> GetDataView(uint offset = 0, uint size = 0)
+    {
+        // Offset and size reach the native call unchanged and are not range-checked on this side.
+        // The 2 equals the component count in the type name.
+        return Marshal.AsSpan<sbyte>(Int8Vec2ArrayInterop.jalnoro_containers_Int8Vec2Array_GetDataView(handle, offset, size), 2);
+    }
+
+    /// <summary>
+    /// Get a writable view into raw data.
+    /// </summary>
+    /// <param name="offset">A data item offset to start from.</param>
+    /// <param name="size">A size (number of items from offset) to view. If size is not provided (0), all available data is returned, starting from offset.</param>
+    public Span<sbyte> GetWritableDataView(uint offset = 0, uint size = 0)
+    {
+        // Same as GetDataView except that it calls the native writable entry point.
+        return Marshal.AsSpan<sbyte>(Int8Vec2ArrayInterop.jalnoro_containers_Int8Vec2Array_GetWritableDataView(handle, offset, size), 2);
+    }
+
+    #region Internals
+    /// <summary>
+    /// Adopts the handle with this type's default Release function.
+    /// </summary>
+    internal MutableInt8Vec2Array(IntPtr handle) : base(handle, new Wrapper.Releaser(Int8Vec2ArrayInterop.jalnoro_containers_Int8Vec2Array_Release)) { }
+    /// <summary>
+    /// Uses the caller's releaser in place of the default Release function.
+    /// </summary>
+    internal MutableInt8Vec2Array(IntPtr handle, Wrapper.Releaser releaser) : base(handle, releaser) { }
+    #endregion
+}

@@ -1,0 +1,54 @@
+/*
+ * Owns a native Uint8 array and exposes its data as spans of byte, the unsigned 8-bit C# type. The
+ * parameterless constructor keeps only the handle from the native New result and pairs it with the
+ * native Release function. The internal constructors adopt an existing handle.
+ */
+using System;
+
+using Pelretor.JALNORO.common;
+
+namespace Pelretor.JALNORO.containers;
+
+public class MutableUint8Array : MutableArray
+{
+    #region Constructors
+    /// <summary>
+    /// Create instance.
+    /// </summary>
+    public MutableUint8Array() : base(Uint8ArrayInterop.jalnoro_containers_Uint8Array_New().handle, new Wrapper.Releaser(Uint8ArrayInterop.jalnoro_containers_Uint8Array_Release)) { }
+    #endregion
+
+    /// <summary>
+    /// Get a view into raw data.
+    /// </summary>
+    /// <param name="offset">A data item offset to start from.</param>
+    /// <param name="size">A size (number of items from offset) to view. If size is not provided (0), all available data is returned, starting from offset.</param>
+    public Span<byte> GetDataView(uint offset = 0, uint size = 0)
+    {
+        // Offset and size reach the native call unchanged and are not range-checked here. The 1
+        // matches the other single-value wrappers.
+        return Marshal.AsSpan<byte>(Uint8ArrayInterop.jalnoro_containers_Uint8Array_GetDataView(handle, offset, size), 1);
+    }
+
+    /// <summary>
+    /// Get a writable view into raw data.
+    /// </summary>
+    /// <param name="offset">A data item offset to start from.</param>
+    /// <param name="size">A size (number of items from offset) to view. If size is not provided (0), all available data is returned, starting from offset.</param>
+    public Span<byte> GetWritableDataView(uint offset = 0, uint size = 0)
+    {
+        // Same as GetDataView except that it calls the native writable entry point.
+        return Marshal.AsSpan<byte>(Uint8ArrayInterop.jalnoro_containers_Uint8Array_GetWritableDataView(handle, offset, size), 1);
+    }
+
+    #region Internals
+    /// <summary>
+    /// Adopts the handle with this type's default Release function.
+    /// </summary>
+    internal MutableUint8Array(IntPtr handle) : base(handle, new Wrapper.Releaser(Uint8ArrayInterop.jalnoro_containers_Uint8Array_Release)) { }
+    /// <summary>
+    /// Uses the caller's releaser in place of the default Release function.
+    /// </summary>
+    internal MutableUint8Array(IntPtr handle, Wrapper.Releaser releaser) : base(handle, releaser) { }
+    #endregion
+}

@@ -1,0 +1,25 @@
+/*
+ * The root type for processors. Type starts empty and only subclasses can set it. DeepCopy
+ * delegates to each subclass's InternalDeepCopy.
+ */
+using System;
+
+namespace Pelretor.SPL.v80.Base
+{
+    public abstract class BaseProcessor : IDeepCopy<BaseProcessor>
+    {
+        public BaseProcessor()
+        {
+            Type = string.Empty;
+        }
+
+        public string Type { get; protected set; }
+
+		public BaseProcessor DeepCopy()
+		{
+			return InternalDeepCopy();
+		}
+
+		protected abstract BaseProcessor InternalDeepCopy();
+	}
+}

@@ -1,0 +1,80 @@
+/*
+ * Builds the editor setting for the number of flipbook impostor views, starting from fixed
+ * defaults and then applying optional overrides from a dynamic JSON object. A JSON minimum or
+ * maximum is accepted only if it stays within the built-in 0 to 64 range; otherwise a warning is
+ * logged and the default is kept. The tick step and visibility fall back to 1 and true when the
+ * JSON lacks them.
+ */
+using Pelretor.Unity.EditorPlugin;
+using System;
+using System.Globalization;
+using System.Runtime.CompilerServices;
+using UnityEditor;
+using UnityEditor.SceneManagement;
+using UnityEngine;
+using Object = UnityEngine.Object;
+
+namespace RenneDex
+{
+	public partial class PelretorFlipbookSettings : PelretorSettings
+	{
+		public partial class PelretorNumberOfViewsEx : PelretorSettingsProperty
+		{
+			public PelretorNumberOfViewsEx(dynamic jsonData) : base("NumberOfViews")
+			{
+				base.Type = "uint";
+				base.HelpText = "Deprecated: Use NumberOfColumns and NumberOfRows instead. If NumberOfColumns or NumberOfRows are nonzero, they will be used instead. Determines the number of views generated for the flip book impostor. Value has to be a squared number.";
+				base.TypeOverride = "";
+				base.DefaultValue = 9;
+				base.MinValue = 0;
+				base.DefaultMinValue = 0;
+				if (jsonData != null && jsonData.GetValue("MinValue") != null)
+				{
+					int num = (int)jsonData.MinValue;
+					// The default is assigned first because this check compares against it: a JSON
+					// MinValue of -1 fails, logs a warning and leaves 0, while 4 is accepted.
+					if (num >= (int)base.MinValue)
+					{
+						base.MinValue = num;
+					}
+					else
+					{
+						PelretorLogger.Instance.Log(Category.Warning, "NumberOfViews: Invalid MinValue " + num.ToString(CultureInfo.InvariantCulture) + ", using default value " + base.DefaultMinValue.ToString(CultureInfo.InvariantCulture), null);
+					}
+				}
+				base.MaxValue = 64;
+				base.DefaultMaxValue = 64;
+				if (jsonData != null && jsonData.GetValue("MaxValue") != null)
+				{
+					int num2 = (int)jsonData.MaxValue;
+					// A MaxValue of 16 is accepted, but 100 logs a warning and keeps 64.
+					if (num2 <= (int)base.MaxValue)
+					{
+						base.MaxValue = num2;
+					}
+					else
+					{
+						PelretorLogger.Instance.Log(Category.Warning, "NumberOfViews: Invalid MaxValue " + num2.ToString(CultureInfo.InvariantCulture) + ", using default value " + base.DefaultMaxValue.ToString(CultureInfo.InvariantCulture), null);
+					}
+				}
+				if (jsonData != null && jsonData.GetValue("TicksFrequencyValue") != null)
+				{
+					base.TicksFrequencyValue = (int)jsonData.TicksFrequencyValue;
+				}
+				else
+				{
+					base.TicksFrequencyValue = 1;
+				}
+				if (jsonData != null && jsonData.GetValue("Visible") != null)
+				{
+					// Convert.ToBoolean accepts a bool or a "true"/"false" string here.
+					base.Visible = Convert.ToBoolean(jsonData.Visible);
+				}
+				else
+				{
+					base.Visible = true;
+				}
+			}
+		}
+	}
+}

@@ -1,0 +1,10 @@
+#nullable enable annotations
+
+using UnityEngine;
+
+namespace RenneDex
+{
+    public partial class PelretorPipeline : PelretorTreeViewItem, IPelretorPipelineDropdownCallback
+    {
+    }
+}

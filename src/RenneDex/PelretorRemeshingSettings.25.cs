@@ -1,0 +1,12 @@
+/*
+ * Declares remeshing settings as a settings subclass with no members.
+ */
+using Newtonsoft.Json.Linq;
+using UnityEngine.Rendering;
+
+namespace RenneDex {
+	public class PelretorRemeshingSettings : PelretorSettings {
+
+	}
+
+}
