@@ -1,0 +1,2 @@
+// Stands in for the Unity editor.
+namespace UnityEngine { public class Object {} }
