@@ -45,7 +45,7 @@ namespace Pelretor {
     protected override void Dispose(bool disposing) {
       // The lock is the same object that factory methods add new wrappers to, so disposal and
       // registration are serialized across all four wrapper classes.
-      lock(Pelretor.IPelretor.swigObjectsOwned) {
+      lock(global::Pelretor.IPelretor.swigObjectsOwned) {
         if (disposing) {
           if (swigCMemOwn) {
             // Clearing ownership before the delete means a second Dispose call finds swigCMemOwn
@@ -88,7 +88,7 @@ namespace Pelretor {
       if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
       // Registration happens only after the pending-exception check passes, so a failed cast
       // throws before the new wrapper is added to swigObjectsOwned.
-      Pelretor.IPelretor.swigObjectsOwned.Add(ret);
+      global::Pelretor.IPelretor.swigObjectsOwned.Add(ret);
       return ret;
     }
 
@@ -191,7 +191,7 @@ namespace Pelretor {
     public spTexture FindTexture(string name) {
       spTexture ret = new spTexture(PelretorPINVOKE.spTextureTable_FindTexture(swigCPtr, name), true);
       if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-      Pelretor.IPelretor.swigObjectsOwned.Add(ret);
+      global::Pelretor.IPelretor.swigObjectsOwned.Add(ret);
       return ret;
     }
 
@@ -202,7 +202,7 @@ namespace Pelretor {
     public spTexture FindTextureUsingPath(string path) {
       spTexture ret = new spTexture(PelretorPINVOKE.spTextureTable_FindTextureUsingPath(swigCPtr, path), true);
       if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-      Pelretor.IPelretor.swigObjectsOwned.Add(ret);
+      global::Pelretor.IPelretor.swigObjectsOwned.Add(ret);
       return ret;
     }
 
@@ -212,7 +212,7 @@ namespace Pelretor {
     public spTexture FindTextureUsingFilePath(string path) {
       spTexture ret = new spTexture(PelretorPINVOKE.spTextureTable_FindTextureUsingFilePath(swigCPtr, path), true);
       if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-      Pelretor.IPelretor.swigObjectsOwned.Add(ret);
+      global::Pelretor.IPelretor.swigObjectsOwned.Add(ret);
       return ret;
     }
 
@@ -223,7 +223,7 @@ namespace Pelretor {
     public spTexture FindTextureUsingAbsoluteFilePath(string path) {
       spTexture ret = new spTexture(PelretorPINVOKE.spTextureTable_FindTextureUsingAbsoluteFilePath(swigCPtr, path), true);
       if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-      Pelretor.IPelretor.swigObjectsOwned.Add(ret);
+      global::Pelretor.IPelretor.swigObjectsOwned.Add(ret);
       return ret;
     }
 
@@ -251,7 +251,7 @@ namespace Pelretor {
     public spTexture GetTexture(int id) {
       spTexture ret = new spTexture(PelretorPINVOKE.spTextureTable_GetTexture(swigCPtr, id), true);
       if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-      Pelretor.IPelretor.swigObjectsOwned.Add(ret);
+      global::Pelretor.IPelretor.swigObjectsOwned.Add(ret);
       return ret;
     }
 
@@ -303,7 +303,7 @@ namespace Pelretor {
     /// clearing ownership first so that a repeat call does nothing.
     /// </summary>
     protected override void Dispose(bool disposing) {
-      lock(Pelretor.IPelretor.swigObjectsOwned) {
+      lock(global::Pelretor.IPelretor.swigObjectsOwned) {
         if (disposing) {
           if (swigCMemOwn) {
             swigCMemOwn = false;
@@ -333,7 +333,7 @@ namespace Pelretor {
     public static spGeometryCullingSettings SafeCast(spObject other) {
       spGeometryCullingSettings ret = new spGeometryCullingSettings(PelretorPINVOKE.spGeometryCullingSettings_SafeCast(spObject.getCPtr(other)), true);
       if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-      Pelretor.IPelretor.swigObjectsOwned.Add(ret);
+      global::Pelretor.IPelretor.swigObjectsOwned.Add(ret);
       return ret;
     }
 
@@ -570,7 +570,7 @@ namespace Pelretor {
     /// owning, then zero the handle and chain to the base.
     /// </summary>
     protected override void Dispose(bool disposing) {
-      lock(Pelretor.IPelretor.swigObjectsOwned) {
+      lock(global::Pelretor.IPelretor.swigObjectsOwned) {
         if (disposing) {
           if (swigCMemOwn) {
             swigCMemOwn = false;
@@ -597,7 +597,7 @@ namespace Pelretor {
     public static spImageDataImporter SafeCast(spObject other) {
       spImageDataImporter ret = new spImageDataImporter(PelretorPINVOKE.spImageDataImporter_SafeCast(spObject.getCPtr(other)), true);
       if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-      Pelretor.IPelretor.swigObjectsOwned.Add(ret);
+      global::Pelretor.IPelretor.swigObjectsOwned.Add(ret);
       return ret;
     }
 
@@ -636,7 +636,7 @@ namespace Pelretor {
     public spImageData GetImage() {
       spImageData ret = new spImageData(PelretorPINVOKE.spImageDataImporter_GetImage(swigCPtr), true);
       if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-      Pelretor.IPelretor.swigObjectsOwned.Add(ret);
+      global::Pelretor.IPelretor.swigObjectsOwned.Add(ret);
       return ret;
     }
 
@@ -769,7 +769,7 @@ namespace Pelretor {
     /// the handle so that later calls send a null pointer.
     /// </summary>
     protected override void Dispose(bool disposing) {
-      lock(Pelretor.IPelretor.swigObjectsOwned) {
+      lock(global::Pelretor.IPelretor.swigObjectsOwned) {
         if (disposing) {
           if (swigCMemOwn) {
             swigCMemOwn = false;
@@ -796,7 +796,7 @@ namespace Pelretor {
     public static spMappingImageMeshData SafeCast(spObject other) {
       spMappingImageMeshData ret = new spMappingImageMeshData(PelretorPINVOKE.spMappingImageMeshData_SafeCast(spObject.getCPtr(other)), true);
       if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-      Pelretor.IPelretor.swigObjectsOwned.Add(ret);
+      global::Pelretor.IPelretor.swigObjectsOwned.Add(ret);
       return ret;
     }
 

@@ -38,7 +38,7 @@ public class spBoolArray : spValueArray {
   /// same thread, the nested base call does not deadlock.
   /// </summary>
   protected override void Dispose(bool disposing) {
-    lock(Pelretor.IPelretor.swigObjectsOwned) {
+    lock(global::Pelretor.IPelretor.swigObjectsOwned) {
       if(disposing) {
         if(swigCMemOwn) {
           // Clearing the inherited flag first means that spValueArray.Dispose, reached below,
@@ -61,12 +61,12 @@ public class spBoolArray : spValueArray {
     return returnValue;
   }
 
-  public static spBoolArray SafeCast(Pelretor.spObject other) {
+  public static spBoolArray SafeCast(global::Pelretor.spObject other) {
     // Wrapped with ownership and registered in swigObjectsOwned as in spValueArray.SafeCast, but
     // typed as spBoolArray.
-    spBoolArray ret = new spBoolArray(PelretorPINVOKE.spBoolArray_SafeCast(Pelretor.spObject.getCPtr(other)), true);
+    spBoolArray ret = new spBoolArray(PelretorPINVOKE.spBoolArray_SafeCast(global::Pelretor.spObject.getCPtr(other)), true);
     if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-    Pelretor.IPelretor.swigObjectsOwned.Add(ret);
+    global::Pelretor.IPelretor.swigObjectsOwned.Add(ret);
     return ret;
   }
 
@@ -86,30 +86,30 @@ public class spBoolArray : spValueArray {
     return returnValue;
   }
 
-  public Pelretor.spArray NewCopy(bool copyData) {
+  public global::Pelretor.spArray NewCopy(bool copyData) {
     // The copy is still returned as a plain spArray. Callers reach AddItem, GetItem or the tuple
     // methods only after obtaining an spBoolArray view of it.
-    Pelretor.spArray ret = new Pelretor.spArray(PelretorPINVOKE.spBoolArray_NewCopy(swigCPtr, copyData), true);
+    global::Pelretor.spArray ret = new global::Pelretor.spArray(PelretorPINVOKE.spBoolArray_NewCopy(swigCPtr, copyData), true);
     if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-    Pelretor.IPelretor.swigObjectsOwned.Add(ret);
+    global::Pelretor.IPelretor.swigObjectsOwned.Add(ret);
     return ret;
   }
 
-  public Pelretor.spArray NewPackedCopy(Pelretor.spRidArray indexArray) {
+  public global::Pelretor.spArray NewPackedCopy(global::Pelretor.spRidArray indexArray) {
     // A null indexArray is passed as a zero pointer, as in the base.
-    Pelretor.spArray ret = new Pelretor.spArray(PelretorPINVOKE.spBoolArray_NewPackedCopy(swigCPtr, Pelretor.spRidArray.getCPtr(indexArray)), true);
+    global::Pelretor.spArray ret = new global::Pelretor.spArray(PelretorPINVOKE.spBoolArray_NewPackedCopy(swigCPtr, global::Pelretor.spRidArray.getCPtr(indexArray)), true);
     if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-    Pelretor.IPelretor.swigObjectsOwned.Add(ret);
+    global::Pelretor.IPelretor.swigObjectsOwned.Add(ret);
     return ret;
   }
 
-  public void DeepCopy(Pelretor.spArray source) {
-    PelretorPINVOKE.spBoolArray_DeepCopy(swigCPtr, Pelretor.spArray.getCPtr(source));
+  public void DeepCopy(global::Pelretor.spArray source) {
+    PelretorPINVOKE.spBoolArray_DeepCopy(swigCPtr, global::Pelretor.spArray.getCPtr(source));
     if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
   }
 
-  public void IndexedCopy(Pelretor.spArray source, Pelretor.spRidArray idtable, int startId) {
-    PelretorPINVOKE.spBoolArray_IndexedCopy(swigCPtr, Pelretor.spArray.getCPtr(source), Pelretor.spRidArray.getCPtr(idtable), startId);
+  public void IndexedCopy(global::Pelretor.spArray source, global::Pelretor.spRidArray idtable, int startId) {
+    PelretorPINVOKE.spBoolArray_IndexedCopy(swigCPtr, global::Pelretor.spArray.getCPtr(source), global::Pelretor.spRidArray.getCPtr(idtable), startId);
     if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
   }
 
@@ -176,32 +176,32 @@ public class spBoolArray : spValueArray {
     return returnValue;
   }
 
-  public void AppendArray(Pelretor.spArray source) {
-    PelretorPINVOKE.spBoolArray_AppendArray(swigCPtr, Pelretor.spArray.getCPtr(source));
+  public void AppendArray(global::Pelretor.spArray source) {
+    PelretorPINVOKE.spBoolArray_AppendArray(swigCPtr, global::Pelretor.spArray.getCPtr(source));
     if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
   }
 
-  public void ExtractTuples(Pelretor.spArray dest, int start, uint count) {
+  public void ExtractTuples(global::Pelretor.spArray dest, int start, uint count) {
     // start and count are forwarded unchanged, so range limits are enforced, if at all, only on
     // the native side.
-    PelretorPINVOKE.spBoolArray_ExtractTuples(swigCPtr, Pelretor.spArray.getCPtr(dest), start, count);
+    PelretorPINVOKE.spBoolArray_ExtractTuples(swigCPtr, global::Pelretor.spArray.getCPtr(dest), start, count);
     if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
   }
 
-  public void CopyTuple(Pelretor.spArray sourceArray, int destId, int srcId) {
-    PelretorPINVOKE.spBoolArray_CopyTuple(swigCPtr, Pelretor.spArray.getCPtr(sourceArray), destId, srcId);
+  public void CopyTuple(global::Pelretor.spArray sourceArray, int destId, int srcId) {
+    PelretorPINVOKE.spBoolArray_CopyTuple(swigCPtr, global::Pelretor.spArray.getCPtr(sourceArray), destId, srcId);
     if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
   }
 
-  public int CompareTuples(Pelretor.spArray otherArray, int tupleId, int otherTupleId) {
+  public int CompareTuples(global::Pelretor.spArray otherArray, int tupleId, int otherTupleId) {
     // The signed tuple ids are not checked against GetMaxTupleId before the call.
-    int returnValue = PelretorPINVOKE.spBoolArray_CompareTuples(swigCPtr, Pelretor.spArray.getCPtr(otherArray), tupleId, otherTupleId);
+    int returnValue = PelretorPINVOKE.spBoolArray_CompareTuples(swigCPtr, global::Pelretor.spArray.getCPtr(otherArray), tupleId, otherTupleId);
     if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
     return returnValue;
   }
 
-  public void CopyRange(Pelretor.spArray sourceArray, int startDestId, int startSrcId, uint count) {
-    PelretorPINVOKE.spBoolArray_CopyRange(swigCPtr, Pelretor.spArray.getCPtr(sourceArray), startDestId, startSrcId, count);
+  public void CopyRange(global::Pelretor.spArray sourceArray, int startDestId, int startSrcId, uint count) {
+    PelretorPINVOKE.spBoolArray_CopyRange(swigCPtr, global::Pelretor.spArray.getCPtr(sourceArray), startDestId, startSrcId, count);
     if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
   }
 
@@ -220,8 +220,8 @@ public class spBoolArray : spValueArray {
   /// Like the base overload, this does not override object.Equals, so collections and object-typed
   /// comparisons ignore it.
   /// </summary>
-  public bool Equals(Pelretor.spArray other) {
-    bool returnValue = PelretorPINVOKE.spBoolArray_Equals(swigCPtr, Pelretor.spArray.getCPtr(other));
+  public bool Equals(global::Pelretor.spArray other) {
+    bool returnValue = PelretorPINVOKE.spBoolArray_Equals(swigCPtr, global::Pelretor.spArray.getCPtr(other));
     if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
     return returnValue;
   }

@@ -44,7 +44,7 @@ public class spChunkedImageData : spObject {
   /// disposing false, only base.Dispose runs.
   /// </summary>
   protected override void Dispose(bool disposing) {
-    lock(Pelretor.IPelretor.swigObjectsOwned) {
+    lock(global::Pelretor.IPelretor.swigObjectsOwned) {
       if(disposing) {
         if(swigCMemOwn) {
           // Cleared before the delete, so a repeat call is harmless: the first Dispose with
@@ -76,7 +76,7 @@ public class spChunkedImageData : spObject {
       // native error is pending.
       spChunkedImageData ret = new spChunkedImageData(PelretorPINVOKE.spChunkedImageData_SafeCast(spObject.getCPtr(other)), true);
       if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-      Pelretor.IPelretor.swigObjectsOwned.Add(ret);
+      global::Pelretor.IPelretor.swigObjectsOwned.Add(ret);
       return ret;
   }
 
@@ -87,7 +87,7 @@ public class spChunkedImageData : spObject {
   public spChunkedImageData NewCopy(bool copyData) { 
       spChunkedImageData ret = new spChunkedImageData(PelretorPINVOKE.spChunkedImageData_NewCopy(swigCPtr, copyData), true);
       if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-      Pelretor.IPelretor.swigObjectsOwned.Add(ret);
+      global::Pelretor.IPelretor.swigObjectsOwned.Add(ret);
       return ret;
   }
 
@@ -211,21 +211,21 @@ public class spChunkedImageData : spObject {
   public spImageData LockChunk1D(int x) {
       spImageData ret = new spImageData(PelretorPINVOKE.spChunkedImageData_LockChunk1D(swigCPtr, x), true);
       if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-      Pelretor.IPelretor.swigObjectsOwned.Add(ret);
+      global::Pelretor.IPelretor.swigObjectsOwned.Add(ret);
       return ret;
   }
 
   public spImageData LockChunk2D(int x, int y) {
       spImageData ret = new spImageData(PelretorPINVOKE.spChunkedImageData_LockChunk2D(swigCPtr, x, y), true);
       if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-      Pelretor.IPelretor.swigObjectsOwned.Add(ret);
+      global::Pelretor.IPelretor.swigObjectsOwned.Add(ret);
       return ret;
   }
 
   public spImageData LockChunk3D(int x, int y, int z) {
       spImageData ret = new spImageData(PelretorPINVOKE.spChunkedImageData_LockChunk3D(swigCPtr, x, y, z), true);
       if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-      Pelretor.IPelretor.swigObjectsOwned.Add(ret);
+      global::Pelretor.IPelretor.swigObjectsOwned.Add(ret);
       return ret;
   }
 

@@ -29,7 +29,7 @@ public class spExtents : spObject {
   /// clears ownership first so a second call skips the delete.
   /// </summary>
   protected override void Dispose(bool disposing) {
-    lock(Pelretor.IPelretor.swigObjectsOwned) {
+    lock(global::Pelretor.IPelretor.swigObjectsOwned) {
       if(disposing) {
         if(swigCMemOwn) {
           swigCMemOwn = false;
@@ -50,7 +50,7 @@ public class spExtents : spObject {
   public static spExtents SafeCast(spObject other) {
       spExtents ret = new spExtents(PelretorPINVOKE.spExtents_SafeCast(spObject.getCPtr(other)), true);
       if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-      Pelretor.IPelretor.swigObjectsOwned.Add(ret);
+      global::Pelretor.IPelretor.swigObjectsOwned.Add(ret);
       return ret;
   }
 

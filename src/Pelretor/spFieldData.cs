@@ -31,7 +31,7 @@ public class spFieldData : spObject {
   /// repeat Dispose from deleting twice.
   /// </summary>
   protected override void Dispose(bool disposing) {
-    lock(Pelretor.IPelretor.swigObjectsOwned) {
+    lock(global::Pelretor.IPelretor.swigObjectsOwned) {
       if(disposing) {
         if(swigCMemOwn) {
           swigCMemOwn = false;
@@ -55,14 +55,14 @@ public class spFieldData : spObject {
   public static spFieldData SafeCast(spObject other) {
       spFieldData ret = new spFieldData(PelretorPINVOKE.spFieldData_SafeCast(spObject.getCPtr(other)), true);
       if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-      Pelretor.IPelretor.swigObjectsOwned.Add(ret);
+      global::Pelretor.IPelretor.swigObjectsOwned.Add(ret);
       return ret;
   }
 
   public spFieldData NewCopy(bool copyData) { 
       spFieldData ret = new spFieldData(PelretorPINVOKE.spFieldData_NewCopy(swigCPtr, copyData), true);
       if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-      Pelretor.IPelretor.swigObjectsOwned.Add(ret);
+      global::Pelretor.IPelretor.swigObjectsOwned.Add(ret);
       return ret;
   }
 
@@ -73,7 +73,7 @@ public class spFieldData : spObject {
   public spFieldData NewPackedCopy(spRidArray indexArray) { 
       spFieldData ret = new spFieldData(PelretorPINVOKE.spFieldData_NewPackedCopy(swigCPtr, spRidArray.getCPtr(indexArray)), true);
       if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-      Pelretor.IPelretor.swigObjectsOwned.Add(ret);
+      global::Pelretor.IPelretor.swigObjectsOwned.Add(ret);
       return ret;
   }
 
@@ -174,7 +174,7 @@ public class spFieldData : spObject {
   public spValueArray AddBaseTypeField(EBaseTypes baseType, uint tupleSize, string name) {
       spValueArray ret = new spValueArray(PelretorPINVOKE.spFieldData_AddBaseTypeField(swigCPtr, (int)baseType, tupleSize, name), true);
       if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-      Pelretor.IPelretor.swigObjectsOwned.Add(ret);
+      global::Pelretor.IPelretor.swigObjectsOwned.Add(ret);
       return ret;
   }
 
@@ -184,14 +184,14 @@ public class spFieldData : spObject {
   public spValueArray GetField(string name) {
       spValueArray ret = new spValueArray(PelretorPINVOKE.spFieldData_GetField(swigCPtr, name), true);
       if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-      Pelretor.IPelretor.swigObjectsOwned.Add(ret);
+      global::Pelretor.IPelretor.swigObjectsOwned.Add(ret);
       return ret;
   }
 
   public spValueArray GetFieldWithId(int id) {
       spValueArray ret = new spValueArray(PelretorPINVOKE.spFieldData_GetFieldWithId(swigCPtr, id), true);
       if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-      Pelretor.IPelretor.swigObjectsOwned.Add(ret);
+      global::Pelretor.IPelretor.swigObjectsOwned.Add(ret);
       return ret;
   }
 
@@ -246,7 +246,7 @@ public class spFieldData : spObject {
   public spValueArray GetFieldWithHandle(IntPtr hand) {
       spValueArray ret = new spValueArray(PelretorPINVOKE.spFieldData_GetFieldWithHandle(swigCPtr, hand), true);
       if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-      Pelretor.IPelretor.swigObjectsOwned.Add(ret);
+      global::Pelretor.IPelretor.swigObjectsOwned.Add(ret);
       return ret;
   }
 

@@ -33,7 +33,7 @@ public class spFlipbookPipeline : spPipeline {
   }
 
   protected override void Dispose(bool disposing) {
-    lock(Pelretor.IPelretor.swigObjectsOwned) {
+    lock(global::Pelretor.IPelretor.swigObjectsOwned) {
       // Only an explicit dispose of an owning wrapper deletes the native pipeline; with disposing
       // false this override frees nothing and only forwards to the base. Clearing swigCMemOwn
       // first makes a second Dispose skip the delete.
@@ -65,7 +65,7 @@ public class spFlipbookPipeline : spPipeline {
   public static spFlipbookPipeline SafeCast(spObject other) {
     spFlipbookPipeline ret = new spFlipbookPipeline(PelretorPINVOKE.spFlipbookPipeline_SafeCast(spObject.getCPtr(other)), true);
     if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-    Pelretor.IPelretor.swigObjectsOwned.Add(ret);
+    global::Pelretor.IPelretor.swigObjectsOwned.Add(ret);
     return ret;
   }
 
@@ -101,7 +101,7 @@ public class spFlipbookPipeline : spPipeline {
   public spMaterialCaster AddMaterialCasterByType(string CasterType, uint MaterialIndex) {
     spMaterialCaster ret = new spMaterialCaster(PelretorPINVOKE.spFlipbookPipeline_AddMaterialCasterByType(swigCPtr, CasterType, MaterialIndex), true);
     if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-    Pelretor.IPelretor.swigObjectsOwned.Add(ret);
+    global::Pelretor.IPelretor.swigObjectsOwned.Add(ret);
     return ret;
   }
 
@@ -112,7 +112,7 @@ public class spFlipbookPipeline : spPipeline {
   public spObjectCollection GetMaterialCasters() {
     spObjectCollection ret = new spObjectCollection(PelretorPINVOKE.spFlipbookPipeline_GetMaterialCasters(swigCPtr), true);
     if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-    Pelretor.IPelretor.swigObjectsOwned.Add(ret);
+    global::Pelretor.IPelretor.swigObjectsOwned.Add(ret);
     return ret;
   }
 
@@ -129,14 +129,14 @@ public class spFlipbookPipeline : spPipeline {
   public spMaterialCaster GetMaterialCasterByIndex(uint index) {
     spMaterialCaster ret = new spMaterialCaster(PelretorPINVOKE.spFlipbookPipeline_GetMaterialCasterByIndex(swigCPtr, index), true);
     if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-    Pelretor.IPelretor.swigObjectsOwned.Add(ret);
+    global::Pelretor.IPelretor.swigObjectsOwned.Add(ret);
     return ret;
   }
 
   public spPipelineSettings GetPipelineSettings() {
     spPipelineSettings ret = new spPipelineSettings(PelretorPINVOKE.spFlipbookPipeline_GetPipelineSettings(swigCPtr), true);
     if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-    Pelretor.IPelretor.swigObjectsOwned.Add(ret);
+    global::Pelretor.IPelretor.swigObjectsOwned.Add(ret);
     return ret;
   }
 
@@ -239,7 +239,7 @@ public class spFlipbookPipeline : spPipeline {
   public spMappingImageSettings GetMappingImageSettings() {
     spMappingImageSettings ret = new spMappingImageSettings(PelretorPINVOKE.spFlipbookPipeline_GetMappingImageSettings(swigCPtr), true);
     if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-    Pelretor.IPelretor.swigObjectsOwned.Add(ret);
+    global::Pelretor.IPelretor.swigObjectsOwned.Add(ret);
     return ret;
   }
 
@@ -250,7 +250,7 @@ public class spFlipbookPipeline : spPipeline {
   public spMappingImage GetMappingImage(uint materialIndex) {
     spMappingImage ret = new spMappingImage(PelretorPINVOKE.spFlipbookPipeline_GetMappingImage(swigCPtr, materialIndex), true);
     if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-    Pelretor.IPelretor.swigObjectsOwned.Add(ret);
+    global::Pelretor.IPelretor.swigObjectsOwned.Add(ret);
     return ret;
   }
 
@@ -261,7 +261,7 @@ public class spFlipbookPipeline : spPipeline {
   public spPipeline GetCascadedPipelineByIndex(uint index) {
     spPipeline ret = new spPipeline(PelretorPINVOKE.spFlipbookPipeline_GetCascadedPipelineByIndex(swigCPtr, index), true);
     if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-    Pelretor.IPelretor.swigObjectsOwned.Add(ret);
+    global::Pelretor.IPelretor.swigObjectsOwned.Add(ret);
     return ret;
   }
 
@@ -288,7 +288,7 @@ public class spFlipbookPipeline : spPipeline {
   public spScene GetProcessedScene() {
     spScene ret = new spScene(PelretorPINVOKE.spFlipbookPipeline_GetProcessedScene(swigCPtr), true);
     if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-    Pelretor.IPelretor.swigObjectsOwned.Add(ret);
+    global::Pelretor.IPelretor.swigObjectsOwned.Add(ret);
     return ret;
   }
 
@@ -316,21 +316,21 @@ public class spFlipbookPipeline : spPipeline {
   public spPipeline NewCopy() {
     spPipeline ret = new spPipeline(PelretorPINVOKE.spFlipbookPipeline_NewCopy(swigCPtr), true);
     if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-    Pelretor.IPelretor.swigObjectsOwned.Add(ret);
+    global::Pelretor.IPelretor.swigObjectsOwned.Add(ret);
     return ret;
   }
 
   public spFlipbookSettings GetFlipbookSettings() {
     spFlipbookSettings ret = new spFlipbookSettings(PelretorPINVOKE.spFlipbookPipeline_GetFlipbookSettings(swigCPtr), true);
     if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-    Pelretor.IPelretor.swigObjectsOwned.Add(ret);
+    global::Pelretor.IPelretor.swigObjectsOwned.Add(ret);
     return ret;
   }
 
   public spAttributeTessellationSettings GetAttributeTessellationSettings() {
     spAttributeTessellationSettings ret = new spAttributeTessellationSettings(PelretorPINVOKE.spFlipbookPipeline_GetAttributeTessellationSettings(swigCPtr), true);
     if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-    Pelretor.IPelretor.swigObjectsOwned.Add(ret);
+    global::Pelretor.IPelretor.swigObjectsOwned.Add(ret);
     return ret;
   }
 }

@@ -35,7 +35,7 @@ public class spFoliageSettings : spSettingsObject {
   }
 
   protected override void Dispose(bool disposing) {
-    lock(Pelretor.IPelretor.swigObjectsOwned) {
+    lock(global::Pelretor.IPelretor.swigObjectsOwned) {
       // Deletion happens only on an explicit dispose of an owning wrapper; ownership is cleared
       // before the delete so repeated Dispose calls do not free the native object twice.
       if(disposing && swigCMemOwn) {
@@ -63,7 +63,7 @@ public class spFoliageSettings : spSettingsObject {
   public static spFoliageSettings SafeCast(spObject other) {
     spFoliageSettings ret = new spFoliageSettings(PelretorPINVOKE.spFoliageSettings_SafeCast(spObject.getCPtr(other)), true);
     if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-    Pelretor.IPelretor.swigObjectsOwned.Add(ret);
+    global::Pelretor.IPelretor.swigObjectsOwned.Add(ret);
     return ret;
   }
 

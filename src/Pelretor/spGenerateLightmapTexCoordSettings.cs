@@ -41,7 +41,7 @@ public class spGenerateLightmapTexCoordSettings : spSettingsObject {
   /// and explicit paths alike.
   /// </summary>
   protected override void Dispose(bool disposing) {
-    lock(Pelretor.IPelretor.swigObjectsOwned) {
+    lock(global::Pelretor.IPelretor.swigObjectsOwned) {
       if (disposing) {
         if (swigCMemOwn) {
           swigCMemOwn = false;
@@ -73,7 +73,7 @@ public class spGenerateLightmapTexCoordSettings : spSettingsObject {
   public static spGenerateLightmapTexCoordSettings SafeCast(spObject other) {
     spGenerateLightmapTexCoordSettings ret = new spGenerateLightmapTexCoordSettings(PelretorPINVOKE.spGenerateLightmapTexCoordSettings_SafeCast(spObject.getCPtr(other)), true);
     if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-    Pelretor.IPelretor.swigObjectsOwned.Add(ret);
+    global::Pelretor.IPelretor.swigObjectsOwned.Add(ret);
     return ret;
   }
 

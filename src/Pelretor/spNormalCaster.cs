@@ -41,7 +41,7 @@ public class spNormalCaster : spMaterialCaster {
   /// through the base class.
   /// </summary>
   protected override void Dispose(bool disposing) {
-    lock(Pelretor.IPelretor.swigObjectsOwned) {
+    lock(global::Pelretor.IPelretor.swigObjectsOwned) {
       if(disposing) {
         if(swigCMemOwn) {
           // The ownership flag is cleared before the delete, so a second Dispose call finds
@@ -71,7 +71,7 @@ public class spNormalCaster : spMaterialCaster {
     // returned; a null other is passed on as a zero handle.
     spNormalCaster ret = new spNormalCaster(PelretorPINVOKE.spNormalCaster_SafeCast(spObject.getCPtr(other)), true);
     if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-	Pelretor.IPelretor.swigObjectsOwned.Add(ret);
+	global::Pelretor.IPelretor.swigObjectsOwned.Add(ret);
     return ret;
   }
   
@@ -80,7 +80,7 @@ public class spNormalCaster : spMaterialCaster {
     // them as spNormalCasterSettings with the normal-specific options.
     spMaterialCasterSettings ret = new spMaterialCasterSettings(PelretorPINVOKE.spNormalCaster_GetMaterialCasterSettings(swigCPtr), true);
     if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-	Pelretor.IPelretor.swigObjectsOwned.Add(ret);
+	global::Pelretor.IPelretor.swigObjectsOwned.Add(ret);
     return ret;
   }
   
@@ -96,7 +96,7 @@ public class spNormalCaster : spMaterialCaster {
     // each added to swigObjectsOwned.
     spMaterialCasterSource ret = new spMaterialCasterSource(PelretorPINVOKE.spNormalCaster_GetCasterSource(swigCPtr), true);
     if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-	Pelretor.IPelretor.swigObjectsOwned.Add(ret);
+	global::Pelretor.IPelretor.swigObjectsOwned.Add(ret);
     return ret;
   }
   
@@ -108,7 +108,7 @@ public class spNormalCaster : spMaterialCaster {
   public spTextureTable GetSourceTextures() {
     spTextureTable ret = new spTextureTable(PelretorPINVOKE.spNormalCaster_GetSourceTextures(swigCPtr), true);
     if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-	Pelretor.IPelretor.swigObjectsOwned.Add(ret);
+	global::Pelretor.IPelretor.swigObjectsOwned.Add(ret);
     return ret;
   }
   
@@ -120,7 +120,7 @@ public class spNormalCaster : spMaterialCaster {
   public spMaterialTable GetSourceMaterials() {
     spMaterialTable ret = new spMaterialTable(PelretorPINVOKE.spNormalCaster_GetSourceMaterials(swigCPtr), true);
     if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-	Pelretor.IPelretor.swigObjectsOwned.Add(ret);
+	global::Pelretor.IPelretor.swigObjectsOwned.Add(ret);
     return ret;
   }
   
@@ -146,7 +146,7 @@ public class spNormalCaster : spMaterialCaster {
   public spMappingImage GetMappingImage() {
     spMappingImage ret = new spMappingImage(PelretorPINVOKE.spNormalCaster_GetMappingImage(swigCPtr), true);
     if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-	Pelretor.IPelretor.swigObjectsOwned.Add(ret);
+	global::Pelretor.IPelretor.swigObjectsOwned.Add(ret);
     return ret;
   }
   
@@ -171,7 +171,7 @@ public class spNormalCaster : spMaterialCaster {
   public spImageData GetOutputImage() {
     spImageData ret = new spImageData(PelretorPINVOKE.spNormalCaster_GetOutputImage(swigCPtr), true);
     if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-	Pelretor.IPelretor.swigObjectsOwned.Add(ret);
+	global::Pelretor.IPelretor.swigObjectsOwned.Add(ret);
     return ret;
   }
   
@@ -183,7 +183,7 @@ public class spNormalCaster : spMaterialCaster {
   public spScene GetScene() {
     spScene ret = new spScene(PelretorPINVOKE.spNormalCaster_GetScene(swigCPtr), true);
     if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-	Pelretor.IPelretor.swigObjectsOwned.Add(ret);
+	global::Pelretor.IPelretor.swigObjectsOwned.Add(ret);
     return ret;
   }
   
@@ -192,7 +192,7 @@ public class spNormalCaster : spMaterialCaster {
     // owned like the other returned objects.
     spMaterialCaster ret = new spMaterialCaster(PelretorPINVOKE.spNormalCaster_NewCopy(swigCPtr), true);
     if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-	Pelretor.IPelretor.swigObjectsOwned.Add(ret);
+	global::Pelretor.IPelretor.swigObjectsOwned.Add(ret);
     return ret;
   }
   
@@ -230,7 +230,7 @@ public class spNormalCaster : spMaterialCaster {
     // swigObjectsOwned.
     spNormalCasterSettings ret = new spNormalCasterSettings(PelretorPINVOKE.spNormalCaster_GetNormalCasterSettings(swigCPtr), true);
     if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-	Pelretor.IPelretor.swigObjectsOwned.Add(ret);
+	global::Pelretor.IPelretor.swigObjectsOwned.Add(ret);
     return ret;
   }
 

@@ -40,7 +40,7 @@ public class spNormalCasterSettings : spMaterialCasterSettings {
   /// owns the memory.
   /// </summary>
   protected override void Dispose(bool disposing) {
-    lock(Pelretor.IPelretor.swigObjectsOwned) {
+    lock(global::Pelretor.IPelretor.swigObjectsOwned) {
       if(disposing) {
         if(swigCMemOwn) {
           // The flag is cleared before the delete, so a repeated Dispose skips deletion and the
@@ -69,7 +69,7 @@ public class spNormalCasterSettings : spMaterialCasterSettings {
     // as a zero handle.
     spNormalCasterSettings ret = new spNormalCasterSettings(PelretorPINVOKE.spNormalCasterSettings_SafeCast(spObject.getCPtr(other)), true);
     if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-	Pelretor.IPelretor.swigObjectsOwned.Add(ret);
+	global::Pelretor.IPelretor.swigObjectsOwned.Add(ret);
     return ret;
   }
   

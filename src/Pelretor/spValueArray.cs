@@ -10,7 +10,7 @@ using System;
 using System.Runtime.InteropServices;
 
 namespace Pelretor {
-public class spValueArray : Pelretor.spArray {
+public class spValueArray : global::Pelretor.spArray {
   /// <summary>
   /// Raw handle to the native object as this type. The HandleRef holds this wrapper, so the wrapper
   /// stays reachable while a native call is using the pointer.
@@ -38,7 +38,7 @@ public class spValueArray : Pelretor.spArray {
   /// time.
   /// </summary>
   protected override void Dispose(bool disposing) {
-    lock(Pelretor.IPelretor.swigObjectsOwned) {
+    lock(global::Pelretor.IPelretor.swigObjectsOwned) {
       if(disposing) {
         if(swigCMemOwn) {
           // The flag is cleared before the delete, so a repeated Dispose skips deleting again, and
@@ -65,12 +65,12 @@ public class spValueArray : Pelretor.spArray {
     return returnValue;
   }
 
-  public static spValueArray SafeCast(Pelretor.spObject other) {
+  public static spValueArray SafeCast(global::Pelretor.spObject other) {
     // The result is wrapped with ownership before the pending check. Only a call with no pending
     // error reaches the registration in swigObjectsOwned.
-    spValueArray ret = new spValueArray(PelretorPINVOKE.spValueArray_SafeCast(Pelretor.spObject.getCPtr(other)), true);
+    spValueArray ret = new spValueArray(PelretorPINVOKE.spValueArray_SafeCast(global::Pelretor.spObject.getCPtr(other)), true);
     if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-    Pelretor.IPelretor.swigObjectsOwned.Add(ret);
+    global::Pelretor.IPelretor.swigObjectsOwned.Add(ret);
     return ret;
   }
 
@@ -78,30 +78,30 @@ public class spValueArray : Pelretor.spArray {
   /// The copy comes back typed as a plain spArray that owns its native memory, not as spValueArray.
   /// copyData is forwarded unchanged.
   /// </summary>
-  public Pelretor.spArray NewCopy(bool copyData) {
-    Pelretor.spArray ret = new Pelretor.spArray(PelretorPINVOKE.spValueArray_NewCopy(swigCPtr, copyData), true);
+  public global::Pelretor.spArray NewCopy(bool copyData) {
+    global::Pelretor.spArray ret = new global::Pelretor.spArray(PelretorPINVOKE.spValueArray_NewCopy(swigCPtr, copyData), true);
     if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-    Pelretor.IPelretor.swigObjectsOwned.Add(ret);
+    global::Pelretor.IPelretor.swigObjectsOwned.Add(ret);
     return ret;
   }
 
-  public Pelretor.spArray NewPackedCopy(Pelretor.spRidArray indexArray) {
+  public global::Pelretor.spArray NewPackedCopy(global::Pelretor.spRidArray indexArray) {
     // A null indexArray becomes a zero pointer through spRidArray.getCPtr rather than a managed
     // exception.
-    Pelretor.spArray ret = new Pelretor.spArray(PelretorPINVOKE.spValueArray_NewPackedCopy(swigCPtr, Pelretor.spRidArray.getCPtr(indexArray)), true);
+    global::Pelretor.spArray ret = new global::Pelretor.spArray(PelretorPINVOKE.spValueArray_NewPackedCopy(swigCPtr, global::Pelretor.spRidArray.getCPtr(indexArray)), true);
     if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-    Pelretor.IPelretor.swigObjectsOwned.Add(ret);
+    global::Pelretor.IPelretor.swigObjectsOwned.Add(ret);
     return ret;
   }
 
-  public void DeepCopy(Pelretor.spArray source) {
-    PelretorPINVOKE.spValueArray_DeepCopy(swigCPtr, Pelretor.spArray.getCPtr(source));
+  public void DeepCopy(global::Pelretor.spArray source) {
+    PelretorPINVOKE.spValueArray_DeepCopy(swigCPtr, global::Pelretor.spArray.getCPtr(source));
     if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
   }
 
-  public void IndexedCopy(Pelretor.spArray source, Pelretor.spRidArray idtable, int startId) {
+  public void IndexedCopy(global::Pelretor.spArray source, global::Pelretor.spRidArray idtable, int startId) {
     // The id table and startId are forwarded unchanged, with no range check on the managed side.
-    PelretorPINVOKE.spValueArray_IndexedCopy(swigCPtr, Pelretor.spArray.getCPtr(source), Pelretor.spRidArray.getCPtr(idtable), startId);
+    PelretorPINVOKE.spValueArray_IndexedCopy(swigCPtr, global::Pelretor.spArray.getCPtr(source), global::Pelretor.spRidArray.getCPtr(idtable), startId);
     if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
   }
 
@@ -175,31 +175,31 @@ public class spValueArray : Pelretor.spArray {
     return returnValue;
   }
 
-  public void AppendArray(Pelretor.spArray source) {
-    PelretorPINVOKE.spValueArray_AppendArray(swigCPtr, Pelretor.spArray.getCPtr(source));
+  public void AppendArray(global::Pelretor.spArray source) {
+    PelretorPINVOKE.spValueArray_AppendArray(swigCPtr, global::Pelretor.spArray.getCPtr(source));
     if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
   }
 
-  public void ExtractTuples(Pelretor.spArray dest, int start, uint count) {
+  public void ExtractTuples(global::Pelretor.spArray dest, int start, uint count) {
     // start is a signed id and count is unsigned, and both are forwarded as given.
-    PelretorPINVOKE.spValueArray_ExtractTuples(swigCPtr, Pelretor.spArray.getCPtr(dest), start, count);
+    PelretorPINVOKE.spValueArray_ExtractTuples(swigCPtr, global::Pelretor.spArray.getCPtr(dest), start, count);
     if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
   }
 
-  public void CopyTuple(Pelretor.spArray sourceArray, int destId, int srcId) {
-    PelretorPINVOKE.spValueArray_CopyTuple(swigCPtr, Pelretor.spArray.getCPtr(sourceArray), destId, srcId);
+  public void CopyTuple(global::Pelretor.spArray sourceArray, int destId, int srcId) {
+    PelretorPINVOKE.spValueArray_CopyTuple(swigCPtr, global::Pelretor.spArray.getCPtr(sourceArray), destId, srcId);
     if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
   }
 
-  public int CompareTuples(Pelretor.spArray otherArray, int tupleId, int otherTupleId) {
+  public int CompareTuples(global::Pelretor.spArray otherArray, int tupleId, int otherTupleId) {
     // The int result comes straight from the native comparison and is returned as is.
-    int returnValue = PelretorPINVOKE.spValueArray_CompareTuples(swigCPtr, Pelretor.spArray.getCPtr(otherArray), tupleId, otherTupleId);
+    int returnValue = PelretorPINVOKE.spValueArray_CompareTuples(swigCPtr, global::Pelretor.spArray.getCPtr(otherArray), tupleId, otherTupleId);
     if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
     return returnValue;
   }
 
-  public void CopyRange(Pelretor.spArray sourceArray, int startDestId, int startSrcId, uint count) {
-    PelretorPINVOKE.spValueArray_CopyRange(swigCPtr, Pelretor.spArray.getCPtr(sourceArray), startDestId, startSrcId, count);
+  public void CopyRange(global::Pelretor.spArray sourceArray, int startDestId, int startSrcId, uint count) {
+    PelretorPINVOKE.spValueArray_CopyRange(swigCPtr, global::Pelretor.spArray.getCPtr(sourceArray), startDestId, startSrcId, count);
     if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
   }
 
@@ -218,8 +218,8 @@ public class spValueArray : Pelretor.spArray {
   /// This overload takes spArray and does not override object.Equals, so comparisons made through
   /// object, or by collections, still use reference equality.
   /// </summary>
-  public bool Equals(Pelretor.spArray other) {
-    bool returnValue = PelretorPINVOKE.spValueArray_Equals(swigCPtr, Pelretor.spArray.getCPtr(other));
+  public bool Equals(global::Pelretor.spArray other) {
+    bool returnValue = PelretorPINVOKE.spValueArray_Equals(swigCPtr, global::Pelretor.spArray.getCPtr(other));
     if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
     return returnValue;
   }

@@ -44,7 +44,7 @@ public class spVertexWeightSettings : spSettingsObject {
   /// base.Dispose runs in both cases.
   /// </summary>
   protected override void Dispose(bool disposing) {
-    lock(Pelretor.IPelretor.swigObjectsOwned) {
+    lock(global::Pelretor.IPelretor.swigObjectsOwned) {
       if (disposing) {
         if (swigCMemOwn) {
           swigCMemOwn = false;
@@ -76,7 +76,7 @@ public class spVertexWeightSettings : spSettingsObject {
   public static spVertexWeightSettings SafeCast(spObject other) {
     spVertexWeightSettings ret = new spVertexWeightSettings(PelretorPINVOKE.spVertexWeightSettings_SafeCast(spObject.getCPtr(other)), true);
     if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-    Pelretor.IPelretor.swigObjectsOwned.Add(ret);
+    global::Pelretor.IPelretor.swigObjectsOwned.Add(ret);
     return ret;
   }
 

@@ -8,7 +8,6 @@ using UnityEditor;
 
 using Pelretor.Unity.EditorPlugin;
 
-using static RenneDex.PelretorAggregationUI;
 
 namespace RenneDex
 {

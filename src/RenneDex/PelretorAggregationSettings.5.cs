@@ -10,9 +10,9 @@ using Pelretor.Unity.EditorPlugin;
 
 namespace RenneDex
 {
-    public class PelretorAggregationSettings : PelretorSettings
+    public partial class PelretorAggregationSettings : PelretorSettings
     {
-        public class PelretorGeometryCullingPrecisionEx : PelretorSettingsProperty
+        public partial class PelretorGeometryCullingPrecisionEx : PelretorSettingsProperty
         {
             public PelretorGeometryCullingPrecisionEx(dynamic jsonData) : base("GeometryCullingPrecision")
             {

@@ -80,7 +80,7 @@ namespace RenneDex
             }
         }
         
-        public class PelretorOutputPixelFormatEx : PelretorSettingsProperty
+        public partial class PelretorOutputPixelFormatEx : PelretorSettingsProperty
         {
             /// <summary>
             /// Value reads and writes Parent.OutputPixelFormat directly, so Parent must be set

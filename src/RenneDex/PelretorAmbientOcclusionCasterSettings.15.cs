@@ -10,9 +10,9 @@ using System.Globalization;
 
 namespace RenneDex
 {
-    public class PelretorAmbientOcclusionCasterSettings : PelretorSettings
+    public partial class PelretorAmbientOcclusionCasterSettings : PelretorSettings
     {
-        public class PelretorOcclusionFalloffEx : PelretorSettingsProperty
+        public partial class PelretorOcclusionFalloffEx : PelretorSettingsProperty
         {
             public PelretorOcclusionFalloffEx(dynamic jsonData) : base("OcclusionFalloff")
             {

@@ -16,15 +16,8 @@ namespace RenneDex
 {
     public partial class PelretorAmbientOcclusionCasterSettings : PelretorSettings
     {
-        public class PelretorOcclusionFalloffEx : PelretorSettingsProperty
+        public partial class PelretorOcclusionFalloffEx : PelretorSettingsProperty
         {
-            public PelretorAmbientOcclusionCasterSettings Parent { get; set; }
-            public float Value { get; set; }
-
-            public float DefaultValue { get; set; }
-            public float MinValue { get; set; }
-            public float MaxValue { get; set; }
-            public float TicksFrequencyValue { get; set; }
 
             /// <summary>
             /// Restores only Value; MinValue and MaxValue keep whatever they were last set to.
@@ -105,7 +98,7 @@ namespace RenneDex
             #endregion
         }
 
-        public class PelretorOcclusionMultiplierEx : PelretorSettingsProperty
+        public partial class PelretorOcclusionMultiplierEx : PelretorSettingsProperty
         {
             public PelretorAmbientOcclusionCasterSettings Parent { get; set; }
             /// <summary>

@@ -71,7 +71,7 @@ namespace RenneDex
 		///If set, the sampling hemispheres will be flipped to align with the normals of the destination geometry rather than with the source geometry. This can be used to get more consistent sampling directions when using remeshing of input geometries with inconsistently aligned normals.
 		///<para>The default value is 'false'</para>
 		///</summary>
-		public class PelretorFlipBackfacingNormalsEx : PelretorSettingsProperty
+		public partial class PelretorFlipBackfacingNormalsEx : PelretorSettingsProperty
 		{
 			public PelretorAmbientOcclusionCasterSettings Parent { get; set; }
 

@@ -13,22 +13,10 @@ using UnityEditor.IMGUI.Controls;
 
 namespace RenneDex
 {
-    public class PelretorAmbientOcclusionCasterSettings : PelretorSettings
+    public partial class PelretorAmbientOcclusionCasterSettings : PelretorSettings
     {
-        public class PelretorDilationEx : PelretorSettingsProperty
+        public partial class PelretorDilationEx : PelretorSettingsProperty
         {
-            public PelretorAmbientOcclusionCasterSettings Parent { get; set; }
-
-            /// <summary>
-            /// Hides the base Value with an int, so code that holds the row as its base type sees
-            /// the base property instead.
-            /// </summary>
-            public new int Value { get; set; }
-            public int DefaultValue { get; set; }
-            public int MinValue { get; set; }
-            public int MaxValue { get; set; }
-
-            public int TicksFrequencyValue { get; set; }
 
             public override void Reset()
             {
@@ -95,7 +83,7 @@ namespace RenneDex
                 Value = value;
             }
         }
-        public class PelretorUseMultisamplingEx : PelretorSettingsProperty
+        public partial class PelretorUseMultisamplingEx : PelretorSettingsProperty
         {
             public PelretorAmbientOcclusionCasterSettings Parent { get; set; }
 

@@ -13,7 +13,7 @@ using Newtonsoft.Json.Linq;
 
 namespace RenneDex
 {
-    public class PelretorAttributeTessellationSettings : PelretorSettings
+    public partial class PelretorAttributeTessellationSettings : PelretorSettings
     {
         public override bool Visible
         {

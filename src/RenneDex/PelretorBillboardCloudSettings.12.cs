@@ -16,12 +16,12 @@ using Pelretor.Unity.EditorPlugin;
 
 namespace RenneDex
 {
-    public class PelretorBillboardCloudSettings : PelretorSettings
+    public partial class PelretorBillboardCloudSettings : PelretorSettings
     {
         /// <summary>
         /// The new modifier hides an inherited member of the same name in PelretorSettings.
         /// </summary>
-        public new class PelretorOpacityCutoffEx : PelretorSettingsProperty
+        public new partial class PelretorOpacityCutoffEx : PelretorSettingsProperty
         {
             public PelretorOpacityCutoffEx(dynamic jsonData) : base("OpacityCutoff")
             {

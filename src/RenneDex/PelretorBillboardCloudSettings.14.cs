@@ -16,18 +16,10 @@ using UnityEngine;
 
 namespace RenneDex
 {
-    public class PelretorBillboardCloudSettings : PelretorSettings
+    public partial class PelretorBillboardCloudSettings : PelretorSettings
     {
-        public class PelretorUseVisibilityWeightsEx : PelretorSettingsProperty
+        public partial class PelretorUseVisibilityWeightsEx : PelretorSettingsProperty
         {
-            public PelretorBillboardCloudSettings Parent { get; set; }
-
-            ///<summary>
-            ///[bool] Determines whether to prioritize accurately mapping triangles with higher visibility to billboards.
-            ///</summary>
-            public bool Value { get; set; }
-
-            public bool DefaultValue { get; set; }
 
             public PelretorUseVisibilityWeightsEx(dynamic jsonData) : base("UseVisibilityWeights")
             {
@@ -112,7 +104,7 @@ namespace RenneDex
             }
         }
 
-        public class PelretorUpVectorXEx : PelretorSettingsProperty
+        public partial class PelretorUpVectorXEx : PelretorSettingsProperty
         {
             public PelretorBillboardCloudSettings Parent { get; set; }
 

@@ -10,9 +10,9 @@ using Pelretor.Unity.EditorPlugin;
 
 namespace RenneDex
 {
-    public class PelretorBillboardCloudSettings : PelretorSettings
+    public partial class PelretorBillboardCloudSettings : PelretorSettings
     {
-        public class PelretorUpVectorZEx : PelretorSettingsProperty
+        public partial class PelretorUpVectorZEx : PelretorSettingsProperty
         {
             public PelretorUpVectorZEx(dynamic jsonData) : base("UpVectorZ")
             {

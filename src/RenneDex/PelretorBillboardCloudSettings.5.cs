@@ -20,35 +20,6 @@ namespace RenneDex
 {
     public partial class PelretorBillboardCloudSettings : PelretorSettings
     {
-        /// <summary>
-        /// The group starts hidden, so CreateUI only adds it to the tree when invisible items are
-        /// requested or something sets this to true.
-        /// </summary>
-        public override bool Visible { get; set; } = false;
-
-        /// <summary>
-        /// Stays null until assigned; Reset, SetEditMode and CreateUI check for null before passing
-        /// the call on.
-        /// </summary>
-        public PelretorFoliageSettings FoliageSettings { get; set; } = null;
-
-        /// <summary>
-        /// Each UI object forwards its Value to the matching setting on this group through its
-        /// Parent property.
-        /// </summary>
-        public PelretorBillboardModeEx BillboardModeUI { get; set; } = new PelretorBillboardModeEx();
-        public PelretorBillboardDensityEx BillboardDensityUI { get; set; } = new PelretorBillboardDensityEx();
-        public PelretorMaxPlaneCountEx MaxPlaneCountUI { get; set; } = new PelretorMaxPlaneCountEx();
-        public PelretorGeometricComplexityEx GeometricComplexityUI { get; set; } = new PelretorGeometricComplexityEx();
-        public PelretorFavorVerticalPlanesEx FavorVerticalPlanesUI { get; set; } = new PelretorFavorVerticalPlanesEx();
-        public PelretorOpacityCutoffEx OpacityCutoffUI { get; set; } = new PelretorOpacityCutoffEx();
-        public PelretorOpacityChannelEx OpacityChannelUI { get; set; } = new PelretorOpacityChannelEx();
-        public PelretorOpacityChannelComponentEx OpacityChannelComponentUI { get; set; } = new PelretorOpacityChannelComponentEx();
-        public PelretorTwoSidedEx TwoSidedUI { get; set; } = new PelretorTwoSidedEx();
-        public PelretorUseVisibilityWeightsEx UseVisibilityWeightsUI { get; set; } = new PelretorUseVisibilityWeightsEx();
-        public PelretorUpVectorXEx UpVectorXUI { get; set; } = new PelretorUpVectorXEx();
-        public PelretorUpVectorYEx UpVectorYUI { get; set; } = new PelretorUpVectorYEx();
-        public PelretorUpVectorZEx UpVectorZUI { get; set; } = new PelretorUpVectorZEx();
 
 
 
@@ -170,7 +141,7 @@ namespace RenneDex
         /// Edits the billboard mode setting as a dropdown, and also controls the visibility of the
         /// two-sided and foliage entries.
         /// </summary>
-        public class PelretorBillboardModeEx : PelretorSettingsProperty
+        public partial class PelretorBillboardModeEx : PelretorSettingsProperty
         {
             public PelretorBillboardCloudSettings Parent { get; set; }
 

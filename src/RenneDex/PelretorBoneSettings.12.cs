@@ -92,7 +92,7 @@ namespace RenneDex
             }
         }
 
-        public class PelretorRemoveUnusedBonesEx : PelretorSettingsProperty
+        public partial class PelretorRemoveUnusedBonesEx : PelretorSettingsProperty
         {
             public PelretorBoneSettings Parent { get; set; }
 

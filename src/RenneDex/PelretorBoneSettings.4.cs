@@ -9,7 +9,6 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Pelretor;
 
-using static RenneDex.PelretorBoneSettings.PelretorBoneSettingsUI;
 
 namespace RenneDex
 {

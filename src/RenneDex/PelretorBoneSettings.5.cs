@@ -120,7 +120,7 @@ namespace RenneDex
         /// Tree row for the UseBoneReducer flag. Parent must be set before Value, Reset or ShowUI
         /// is used, because each of them dereferences it.
         /// </summary>
-        public class PelretorUseBoneReducerEx : PelretorSettingsProperty
+        public partial class PelretorUseBoneReducerEx : PelretorSettingsProperty
         {
             public PelretorBoneSettings Parent { get; set; }
 

@@ -10,11 +10,11 @@ using System.Globalization;
 
 namespace RenneDex
 {
-    public class PelretorBoneSettings : PelretorSettings
+    public partial class PelretorBoneSettings : PelretorSettings
     {
 
 
-        public class PelretorBoneReductionTargetBoneRatioEx : PelretorSettingsProperty
+        public partial class PelretorBoneReductionTargetBoneRatioEx : PelretorSettingsProperty
         {
             /// <summary>
             /// jsonData may be null, and every override check tests it first, so null leaves the

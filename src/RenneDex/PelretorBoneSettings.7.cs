@@ -10,9 +10,9 @@ using System.Globalization;
 #pragma warning disable IDE0059
 namespace RenneDex
 {
-    public class PelretorBoneSettings : PelretorSettings
+    public partial class PelretorBoneSettings : PelretorSettings
     {
-        public class PelretorBoneReductionTargetBoneCountEx : PelretorSettingsProperty
+        public partial class PelretorBoneReductionTargetBoneCountEx : PelretorSettingsProperty
         {
             public PelretorBoneReductionTargetBoneCountEx(dynamic jsonData) : base("BoneReductionTargetBoneCount")
             {

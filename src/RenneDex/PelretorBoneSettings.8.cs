@@ -12,9 +12,9 @@ using UnityEngine;
 
 namespace RenneDex
 {
-    public class PelretorBoneSettings : PelretorSettings
+    public partial class PelretorBoneSettings : PelretorSettings
     {
-        public class PelretorBoneReductionTargetMaxDeviationEx : PelretorSettingsProperty
+        public partial class PelretorBoneReductionTargetMaxDeviationEx : PelretorSettingsProperty
         {
             public PelretorBoneReductionTargetMaxDeviationEx(dynamic jsonData) : base("BoneReductionTargetMaxDeviation")
             {

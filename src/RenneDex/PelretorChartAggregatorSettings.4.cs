@@ -106,7 +106,7 @@ LockUVRotationUI.CreateUI (treeView, this, createInvisibleTreeViewItems);
 				/// Binds the ChartAggregatorMode field of Parent to a tree row; Parent must be set
 				/// before Value, Reset or ShowUI are used, because they all go through it.
 				/// </summary>
-				public class PelretorChartAggregatorModeEx : PelretorSettingsProperty{
+				public partial class PelretorChartAggregatorModeEx : PelretorSettingsProperty{
 			public PelretorChartAggregatorSettings Parent {get;set;}
 			public Pelretor.EChartAggregatorMode Value{
 				get{

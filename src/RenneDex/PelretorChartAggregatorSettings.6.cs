@@ -10,10 +10,10 @@ using Pelretor.Unity.EditorPlugin;
 
 namespace RenneDex
 {
-	public class PelretorChartAggregatorSettings : PelretorSettings
+	public partial class PelretorChartAggregatorSettings : PelretorSettings
 	{
 		// ReSharper disable once InconsistentNaming
-		public class PelretorOriginalTexCoordLevelEx : PelretorSettingsProperty
+		public partial class PelretorOriginalTexCoordLevelEx : PelretorSettingsProperty
 		{
 			public PelretorOriginalTexCoordLevelEx(dynamic jsonData) : base("OriginalTexCoordLevel")
 			{

@@ -36,7 +36,7 @@ namespace RenneDex
         }
 
 
-        public class PelretorOutputPixelFormatEx : PelretorSettingsProperty
+        public partial class PelretorOutputPixelFormatEx : PelretorSettingsProperty
         {
 
 

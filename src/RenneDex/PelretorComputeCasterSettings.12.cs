@@ -10,18 +10,13 @@ namespace RenneDex
 	/// <summary>
 	/// This class contains data for the UI properties connected to the Unity Compute Caster Settings component.
 	/// </summary>
-	public class PelretorComputeCasterSettings : PelretorSettings
+	public partial class PelretorComputeCasterSettings : PelretorSettings
 	{
 		/// <summary>
 		/// The If set, will cast a multi-layer mapping image front-to-back, rather than the default back-to-front.
 		/// </summary>
-		public class PelretorCastLayersFrontToBackEx : PelretorSettingsProperty
+		public partial class PelretorCastLayersFrontToBackEx : PelretorSettingsProperty
 		{
-			public PelretorComputeCasterSettings Parent { get; set; }
-
-			public bool Value { get; set; }
-	
-			public bool DefaultValue { get; set; }
 	
 			public PelretorCastLayersFrontToBackEx(dynamic jsonData) : base("CastLayersFrontToBack")
 			{
@@ -120,7 +115,7 @@ namespace RenneDex
 		/// <summary>
 		/// The Use this to set maximum number of layers to cast. The caster will never cast more layers than what is in the mapping image.
 		/// </summary>
-		public class PelretorMaxCastLayersEx : PelretorSettingsProperty
+		public partial class PelretorMaxCastLayersEx : PelretorSettingsProperty
 		{
 			public PelretorComputeCasterSettings Parent
 			{

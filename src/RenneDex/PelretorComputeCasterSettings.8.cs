@@ -17,12 +17,8 @@ namespace RenneDex
 {
     public partial class PelretorComputeCasterSettings : PelretorSettings
     {
-        public class PelretorFillModeEx : PelretorSettingsProperty
+        public partial class PelretorFillModeEx : PelretorSettingsProperty
         {
-            public PelretorComputeCasterSettings Parent { get; set; }
-
-            public EAtlasFillMode Value { get; set; }
-            public EAtlasFillMode DefaultValue { get; set; }
 
             /// <summary>
             /// Visible comes from the JSON "Visible" key when jsonData and that key both exist; a
@@ -119,7 +115,7 @@ namespace RenneDex
             #endregion
         }
 
-        public class PelretorDilationEx : PelretorSettingsProperty
+        public partial class PelretorDilationEx : PelretorSettingsProperty
         {
             public PelretorComputeCasterSettings Parent { get; set; }
 

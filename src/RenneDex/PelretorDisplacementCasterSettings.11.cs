@@ -63,7 +63,7 @@ namespace RenneDex
 
         }
 
-		public class PelretorOutputPixelFormatEx : PelretorSettingsProperty
+		public partial class PelretorOutputPixelFormatEx : PelretorSettingsProperty
 		{
 			public PelretorDisplacementCasterSettings Parent { get; set; }
 

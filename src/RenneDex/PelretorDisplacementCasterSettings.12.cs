@@ -18,11 +18,8 @@ namespace RenneDex
     public partial class PelretorDisplacementCasterSettings : PelretorSettings
     {
         /////////////////////////////////////////////////////////////////////////////////////////
-        public class PelretorOutputImageFileFormatEx : PelretorSettingsProperty
+        public partial class PelretorOutputImageFileFormatEx : PelretorSettingsProperty
         {
-            public PelretorDisplacementCasterSettings Parent { get; set; }
-            public EImageOutputFormat Value { get; set; }
-            public EImageOutputFormat DefaultValue { get; set; }
             public PelretorOutputImageFileFormatEx(dynamic jsonData) : base("OutputImageFileFormat")
             {
                 Type = "enum";
@@ -107,7 +104,7 @@ namespace RenneDex
         }
 
         /////////////////////////////////////////////////////////////////////////////////////////
-        public class PelretorOutputDDSCompressionTypeEx : PelretorSettingsProperty
+        public partial class PelretorOutputDDSCompressionTypeEx : PelretorSettingsProperty
         {
             public PelretorDisplacementCasterSettings Parent { get; set; }
             /// <summary>

@@ -70,7 +70,7 @@ namespace RenneDex
 			}
 		}
 
-		public class PelretorOutputToTessellatedAttributesEx : PelretorSettingsProperty
+		public partial class PelretorOutputToTessellatedAttributesEx : PelretorSettingsProperty
 		{
 			public PelretorDisplacementCasterSettings Parent { get; set; }
 

@@ -19,13 +19,10 @@ using UnityEngine;
 
 namespace RenneDex
 {
-    public class PelretorDisplacementCasterSettings : PelretorSettings
+    public partial class PelretorDisplacementCasterSettings : PelretorSettings
     {
-        public class PelretorFillModeEx : PelretorSettingsProperty
+        public partial class PelretorFillModeEx : PelretorSettingsProperty
         {
-            public PelretorDisplacementCasterSettings Parent { get; set; }
-            public Pelretor.EAtlasFillMode Value { get; set; }
-            public Pelretor.EAtlasFillMode DefaultValue { get; set; }
 
             public PelretorFillModeEx(dynamic jsonData) : base("FillMode")
             {
@@ -114,7 +111,7 @@ namespace RenneDex
             }
         }
 
-        public class PelretorDilationEx : PelretorSettingsProperty
+        public partial class PelretorDilationEx : PelretorSettingsProperty
         {
             public PelretorDisplacementCasterSettings Parent { get; set; }
             /// <summary>

@@ -11,10 +11,10 @@ using System.Globalization;
 
 namespace RenneDex
 {
-    public class PelretorDisplacementCasterSettings : PelretorSettings
+    public partial class PelretorDisplacementCasterSettings : PelretorSettings
     {
         #region PelretorDilationEx
-        public class PelretorDilationEx : PelretorSettingsProperty
+        public partial class PelretorDilationEx : PelretorSettingsProperty
         {
             public PelretorDilationEx(dynamic jsonData) : base("Dilation")
             {

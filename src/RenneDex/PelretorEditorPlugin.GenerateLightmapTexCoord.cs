@@ -17,7 +17,7 @@ namespace RenneDex
 {
     public partial class PelretorGenerateLightmapTexCoordSettings : PelretorSettings
     {
-    public class PelretorTextureWidthEx : PelretorSettingsProperty
+    public partial class PelretorTextureWidthEx : PelretorSettingsProperty
     {
         public PelretorGenerateLightmapTexCoordSettings Parent { get; set; }
 
@@ -105,7 +105,7 @@ namespace RenneDex
         #endregion
     }
 
-    public class PelretorTextureHeightEx : PelretorSettingsProperty
+    public partial class PelretorTextureHeightEx : PelretorSettingsProperty
     {
 				#region Properties
 				public PelretorGenerateLightmapTexCoordSettings Parent { get; set; }

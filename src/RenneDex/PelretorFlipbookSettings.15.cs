@@ -10,9 +10,9 @@ using System.Globalization;
 
 namespace RenneDex
 {
-    public class PelretorFlipbookSettings : PelretorSettings
+    public partial class PelretorFlipbookSettings : PelretorSettings
     {
-        public class PelretorUpVectorYEx : PelretorSettingsProperty
+        public partial class PelretorUpVectorYEx : PelretorSettingsProperty
         {
             /// <summary>
             /// jsonData may be null. Every override checks for null first, so a null object leaves

@@ -15,10 +15,10 @@ using Pelretor.Unity.EditorPlugin;
 #region RenneDex
 namespace RenneDex
 {
-    public class PelretorFlipbookSettings : PelretorSettings
+    public partial class PelretorFlipbookSettings : PelretorSettings
     {
 		#region PelretorNumberOfRowsEx
-		public class PelretorNumberOfRowsEx : PelretorSettingsProperty
+		public partial class PelretorNumberOfRowsEx : PelretorSettingsProperty
 		{
 			public PelretorNumberOfRowsEx(dynamic jsonData)
 				: base("NumberOfRows")

@@ -6,11 +6,9 @@
  * null data keep the built-in defaults.
  */
 using Pelretor.Unity.EditorPlugin;
-using PelretorUtils.Source.SettingsInfo;
 using System;
 
 using Newtonsoft.Json.Linq;
-using static PelretorUtils.Source.SettingsInfo.PelretorSettingsCollection;
 using RenneDex;
 
 using System.Globalization;

@@ -13,7 +13,7 @@ using Pelretor.Unity.EditorPlugin;
 
 namespace RenneDex
 {
-    public class PelretorFlipbookSettings : PelretorSettings
+    public partial class PelretorFlipbookSettings : PelretorSettings
     {
         /// <summary>
         /// Keys are handled one after another and each on its own, so a rejected value does not

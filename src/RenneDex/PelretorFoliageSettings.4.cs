@@ -18,7 +18,7 @@ namespace RenneDex
 {
     public partial class PelretorFoliageSettings : PelretorSettings
     {
-        public class PelretorMaintainLeafConnectionsEx : PelretorSettingsProperty
+        public partial class PelretorMaintainLeafConnectionsEx : PelretorSettingsProperty
         {
             /// <summary>
             /// Must be assigned before Value, Reset or ShowUI is used, because the getter and

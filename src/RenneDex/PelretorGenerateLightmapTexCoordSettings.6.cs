@@ -12,9 +12,9 @@ using UnityEngine;
 
 namespace RenneDex
 {
-    public class PelretorGenerateLightmapTexCoordSettings : PelretorSettings
+    public partial class PelretorGenerateLightmapTexCoordSettings : PelretorSettings
     {
-        public class PelretorTextureWidthEx : PelretorSettingsProperty
+        public partial class PelretorTextureWidthEx : PelretorSettingsProperty
         {
             public PelretorTextureWidthEx(dynamic jsonData) : base("TextureWidth")
             {

@@ -10,9 +10,9 @@ using Pelretor.Unity.EditorPlugin;
 
 namespace RenneDex
 {
-	public class PelretorGenerateLightmapTexCoordSettings : PelretorSettings
+	public partial class PelretorGenerateLightmapTexCoordSettings : PelretorSettings
 	{
-		public class PelretorSourceTexCoordLevelEx : PelretorSettingsProperty
+		public partial class PelretorSourceTexCoordLevelEx : PelretorSettingsProperty
 		{
 			public PelretorSourceTexCoordLevelEx(dynamic jsonData) : base("SourceTexCoordLevel")
 			{

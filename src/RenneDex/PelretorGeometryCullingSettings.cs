@@ -19,13 +19,13 @@ using Pelretor.Unity.EditorPlugin;
 
 namespace RenneDex
 {
-    public class PelretorGeometryCullingSettings : PelretorSettings
+    public partial class PelretorGeometryCullingSettings : PelretorSettings
     {
         /// <summary>
         /// Tree row for the clipping flag; it stores visibility and help text while the flag itself
         /// lives on Parent.
         /// </summary>
-        public class PelretorUseClippingGeometryEx : PelretorSettingsProperty
+        public partial class PelretorUseClippingGeometryEx : PelretorSettingsProperty
         {
             public PelretorGeometryCullingSettings Parent { get; set; }
 
@@ -163,7 +163,7 @@ namespace RenneDex
         /// Tree row for the selection set name; like the toggle row, the value it edits is stored
         /// on Parent.
         /// </summary>
-        public class PelretorClippingGeometrySelectionSetNameEx : PelretorSettingsProperty
+        public partial class PelretorClippingGeometrySelectionSetNameEx : PelretorSettingsProperty
         {
             public PelretorGeometryCullingSettings Parent { get; set; }
 

@@ -21,15 +21,8 @@ namespace RenneDex
     public partial class PelretorGeometryDataCasterSettings : PelretorSettings
     {
 
-        public class PelretorOutputDDSCompressionTypeEx : PelretorSettingsProperty
+        public partial class PelretorOutputDDSCompressionTypeEx : PelretorSettingsProperty
         {
-            public PelretorGeometryDataCasterSettings Parent { get; set; }
-
-            public EDDSCompressionType Value { get; set; }
-
-            public EDDSCompressionType DefaultValue { get; set; }
-
-            public override bool Visible { get; set; }
 
             /// <summary>
             /// jsonData may be null or may lack a Visible key, and either way the entry starts
@@ -144,7 +137,7 @@ namespace RenneDex
 
         }
 
-        public class PelretorGeometryDataFieldTypeEx : PelretorSettingsProperty
+        public partial class PelretorGeometryDataFieldTypeEx : PelretorSettingsProperty
         {
             public PelretorGeometryDataCasterSettings Parent { get; set; }
 

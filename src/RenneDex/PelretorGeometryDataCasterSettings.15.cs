@@ -13,7 +13,7 @@ namespace RenneDex
 {
     public partial class PelretorGeometryDataCasterSettings : PelretorSettings
     {
-        public class PelretorMappingLayerIndexEx : PelretorSettingsProperty
+        public partial class PelretorMappingLayerIndexEx : PelretorSettingsProperty
         {
             public PelretorMappingLayerIndexEx(dynamic jsonData) : base("MappingLayerIndex")
             {

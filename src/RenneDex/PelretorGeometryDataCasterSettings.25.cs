@@ -26,9 +26,9 @@ using Pelretor.Unity.EditorPlugin.Processing;
 
 namespace RenneDex
 {
-    public class PelretorGeometryDataCasterSettings : PelretorSettings
+    public partial class PelretorGeometryDataCasterSettings : PelretorSettings
     {
-        public class PelretorMappingInfBEx : PelretorSettingsProperty
+        public partial class PelretorMappingInfBEx : PelretorSettingsProperty
         {
 
             /// <summary>

@@ -13,10 +13,10 @@ using System.Globalization;
 
 namespace RenneDex
 {
-    public class PelretorGeometryDataCasterSettings
+    public partial class PelretorGeometryDataCasterSettings
         : PelretorSettings
     {
-        public class PelretorMappingSupBEx
+        public partial class PelretorMappingSupBEx
             : PelretorSettingsProperty
         {
             public PelretorMappingSupBEx(dynamic jsonData)

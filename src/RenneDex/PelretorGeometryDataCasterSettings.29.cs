@@ -10,13 +10,13 @@ using Pelretor.Unity.EditorPlugin;
 
 namespace RenneDex
 {
-    public class PelretorGeometryDataCasterSettings : PelretorSettings
+    public partial class PelretorGeometryDataCasterSettings : PelretorSettings
     {
         /// <summary>
         /// The constructor holds all the logic here; jsonData may be null, and then every setting
         /// keeps its built-in value.
         /// </summary>
-        public class PelretorMappingInfAEx : PelretorSettingsProperty
+        public partial class PelretorMappingInfAEx : PelretorSettingsProperty
         {
             public PelretorMappingInfAEx(dynamic jsonData) : base("MappingInfA")
             {

@@ -15,9 +15,9 @@ using UnityEngine;
 
 namespace RenneDex
 {
-    public class PelretorGeometryDataCasterSettings : PelretorSettings
+    public partial class PelretorGeometryDataCasterSettings : PelretorSettings
     {
-        public class PelretorOpacityChannelComponentEx : PelretorSettingsProperty
+        public partial class PelretorOpacityChannelComponentEx : PelretorSettingsProperty
         {
             public PelretorGeometryDataCasterSettings Parent
             {
@@ -116,7 +116,7 @@ namespace RenneDex
             }
         }
 
-        public class PelretorDitherTypeEx : PelretorSettingsProperty
+        public partial class PelretorDitherTypeEx : PelretorSettingsProperty
         {
             public PelretorGeometryDataCasterSettings Parent
             {

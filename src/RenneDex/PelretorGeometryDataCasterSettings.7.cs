@@ -10,9 +10,9 @@ using Pelretor.Unity.EditorPlugin;
 namespace RenneDex
 {
 
-    public class PelretorGeometryDataCasterSettings : PelretorSettings
+    public partial class PelretorGeometryDataCasterSettings : PelretorSettings
     {
-        public class PelretorDilationEx : PelretorSettingsProperty
+        public partial class PelretorDilationEx : PelretorSettingsProperty
         {
             public PelretorDilationEx(dynamic jsonData) : base("Dilation")
             {

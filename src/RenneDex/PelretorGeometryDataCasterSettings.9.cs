@@ -61,7 +61,7 @@ namespace RenneDex
 				Value = value;
 			}
 		}
-		public class PelretorOutputPixelFormatEx : PelretorSettingsProperty
+		public partial class PelretorOutputPixelFormatEx : PelretorSettingsProperty
 		{
 			public PelretorGeometryDataCasterSettings Parent{get;set;}
 			/// <summary>

@@ -11,7 +11,7 @@ namespace RenneDex
 {
     public partial class PelretorVisibilitySettings
     {
-        public class PelretorHemisphereFidelityEx : PelretorSettingsProperty
+        public partial class PelretorHemisphereFidelityEx : PelretorSettingsProperty
         {
             public PelretorHemisphereFidelityEx(dynamic jsonData) : base("HemisphereFidelity")
             {

@@ -10,11 +10,11 @@ namespace RenneDex
 {
     #region Settings
 
-    public class PelretorImpostorFromSingleViewSettings : PelretorSettings
+    public partial class PelretorImpostorFromSingleViewSettings : PelretorSettings
     {
         #region CENTER XEX
 
-        public class PelretorOverrideCenterXEx : PelretorSettingsProperty
+        public partial class PelretorOverrideCenterXEx : PelretorSettingsProperty
         {
             public PelretorOverrideCenterXEx(dynamic jsonData) : base("OverrideCenterX")
             {

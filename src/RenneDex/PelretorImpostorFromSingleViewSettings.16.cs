@@ -10,13 +10,13 @@ using Pelretor.Unity.EditorPlugin;
 
 namespace RenneDex
 {
-    public class PelretorImpostorFromSingleViewSettings : PelretorSettings
+    public partial class PelretorImpostorFromSingleViewSettings : PelretorSettings
     {
 
         #region Subclasses
 
         /// <summary> OverrideCenter Y text settings property </summary>
-        public class PelretorOverrideCenterYEx : PelretorSettingsProperty
+        public partial class PelretorOverrideCenterYEx : PelretorSettingsProperty
         {
             /// <summary>
             /// jsonData may be null; each lookup checks for that first, so a null argument leaves

@@ -9,9 +9,9 @@ using System;
 
 namespace RenneDex
 {
-    public class PelretorImpostorFromSingleViewSettings : PelretorSettings
+    public partial class PelretorImpostorFromSingleViewSettings : PelretorSettings
     {
-        public class PelretorOverrideCenterZEx : PelretorSettingsProperty
+        public partial class PelretorOverrideCenterZEx : PelretorSettingsProperty
         {
             /// <summary>
             /// jsonData is dynamic, so key lookups and the float casts below are resolved at run

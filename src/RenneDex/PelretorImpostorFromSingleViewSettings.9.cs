@@ -11,7 +11,7 @@ using Pelretor.Unity.EditorPlugin;
 using static Pelretor.Unity.EditorPlugin.Category;
 namespace RenneDex
 {
-    public class PelretorImpostorFromSingleViewSettings : PelretorSettings
+    public partial class PelretorImpostorFromSingleViewSettings : PelretorSettings
     {
         public class PelretorViewDirectionZEx : PelretorSettingsProperty
         {

@@ -10,12 +10,12 @@ using Pelretor.Unity.EditorPlugin;
 
 namespace RenneDex
 {
-    public class PelretorMappingImageSettings : PelretorSettings
+    public partial class PelretorMappingImageSettings : PelretorSettings
     {
     
     #region Nested Types
     
-     public class PelretorAutomaticTextureSizeMultiplierEx : PelretorSettingsProperty
+     public partial class PelretorAutomaticTextureSizeMultiplierEx : PelretorSettingsProperty
         {
             /// <summary>
             /// jsonData may be null, and each override checks for that, so a null argument leaves

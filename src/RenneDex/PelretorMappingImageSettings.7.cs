@@ -17,34 +17,13 @@ namespace RenneDex
     /// <summary>
     /// Mapping image settings.
     /// </summary>
-    public class PelretorMappingImageSettings : PelretorSettings
+    public partial class PelretorMappingImageSettings : PelretorSettings
     {
         /// <summary>
         /// Reads and writes GenerateTexCoords settings to Json.
         /// </summary>
-        public class PelretorGenerateTexCoordsEx : PelretorSettingsProperty
+        public partial class PelretorGenerateTexCoordsEx : PelretorSettingsProperty
         {
-            /// <summary>
-            /// Owning settings object; ShowUI reads GenerateTexCoords from it, so it must be set
-            /// before the entry is drawn.
-            /// </summary>
-            public PelretorMappingImageSettings Parent
-            {
-                get;
-                set;
-            }
-            public bool Value
-            {
-                get;
-                set;
-            }
-
-            public bool DefaultValue
-            {
-                get;
-                set;
-            }
-
             /// <summary>
             /// Visible comes from the "Visible" member of jsonData when present; a null object or a
             /// missing member leaves the entry visible.
@@ -147,7 +126,7 @@ namespace RenneDex
         /// <summary>
         /// Reads and writes GenerateTangents settings to Json.
         /// </summary>
-        public class PelretorGenerateTangentsEx : PelretorSettingsProperty
+        public partial class PelretorGenerateTangentsEx : PelretorSettingsProperty
         {
             public PelretorMappingImageSettings Parent
             {

@@ -10,9 +10,9 @@ using Pelretor.Unity.EditorPlugin;
 
 namespace RenneDex
 {
-    public class PelretorNormalCalculationSettings : PelretorSettings
+    public partial class PelretorNormalCalculationSettings : PelretorSettings
     {
-        public class PelretorHardEdgeAngleEx : PelretorSettingsProperty
+        public partial class PelretorHardEdgeAngleEx : PelretorSettingsProperty
         {
             public PelretorHardEdgeAngleEx(dynamic jsonData)
                 : base("HardEdgeAngle")

@@ -20,23 +20,6 @@ namespace RenneDex
 {
     public partial class PelretorPipelineSettings : PelretorSettings
     {
-        public override bool Visible { get; set; }
-
-        /// <summary>
-        /// All ten option objects must be assigned before Reset, SetEditMode or CreateUI runs,
-        /// because each method uses them without a null check.
-        /// </summary>
-        public PelretorTextureOutputPathEx TextureOutputPathUI { get; set; }
-        public PelretorPelretorBatchPathEx PelretorBatchPathUI { get; set; }
-        public PelretorOutputMaterialNameEx OutputMaterialNameUI { get; set; }
-        public PelretorOutputUniqueMaterialNamesEx OutputUniqueMaterialNamesUI { get; set; }
-        public PelretorReferenceExportModeEx ReferenceExportModeUI { get; set; }
-        public PelretorIntermediateStepEx IntermediateStepUI { get; set; }
-        public PelretorCascadedRunModeEx CascadedRunModeUI { get; set; }
-        public PelretorMergeResultWithImportedFileOnExportEx MergeResultWithImportedFileOnExportUI { get; set; }
-        public PelretorFlattenCascadedSceneEx FlattenCascadedSceneUI { get; set; }
-        public PelretorDeduplicateVerticesOnImportEx DeduplicateVerticesOnImportUI { get; set; }
-
         public override void Reset()
         {
             TextureOutputPathUI.Reset();

@@ -11,7 +11,7 @@ namespace RenneDex
 
     using Pelretor.Unity.EditorPlugin;
 
-    public class PelretorQuadReductionSettings : PelretorSettings
+    public partial class PelretorQuadReductionSettings : PelretorSettings
     {
         public class PelretorReductionTargetOnScreenSizeEx : PelretorSettingsProperty
         {

@@ -10,9 +10,9 @@ using Pelretor.Unity.EditorPlugin;
 
 namespace RenneDex
 {
-    public class PelretorQuadReductionSettings : PelretorSettings
+    public partial class PelretorQuadReductionSettings : PelretorSettings
     {
-        public class PelretorReductionTargetPolygonRatioEx : PelretorSettingsProperty
+        public partial class PelretorReductionTargetPolygonRatioEx : PelretorSettingsProperty
         {
             public PelretorReductionTargetPolygonRatioEx(dynamic jsonData)
                 : base("ReductionTargetPolygonRatio")

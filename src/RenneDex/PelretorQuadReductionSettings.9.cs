@@ -12,9 +12,9 @@ using System.Globalization;
 
 namespace RenneDex
 {
-    public class PelretorQuadReductionSettings : PelretorSettings
+    public partial class PelretorQuadReductionSettings : PelretorSettings
     {
-        public class PelretorReductionTargetPolygonCountEx : PelretorSettingsProperty
+        public partial class PelretorReductionTargetPolygonCountEx : PelretorSettingsProperty
         {
             public PelretorReductionTargetPolygonCountEx(dynamic jsonData) : base(@"ReductionTargetPolygonCount")
             {

@@ -11,9 +11,9 @@ using Pelretor.Unity.EditorPlugin;
 
 namespace RenneDex
 {
-    public class PelretorReductionSettings : PelretorSettings
+    public partial class PelretorReductionSettings : PelretorSettings
     {
-        public class PelretorGeometryImportanceEx : PelretorSettingsProperty
+        public partial class PelretorGeometryImportanceEx : PelretorSettingsProperty
         {
             /// <summary>
             /// A null jsonData skips every lookup below, leaving all options at their built-in

@@ -16,7 +16,7 @@ namespace RenneDex
 {
     public partial class PelretorReductionSettings : PelretorSettings
     {
-        public class PelretorMaterialImportanceEx : PelretorSettingsProperty
+        public partial class PelretorMaterialImportanceEx : PelretorSettingsProperty
         {
             public PelretorMaterialImportanceEx(dynamic jsonData) : base("MaterialImportance")
             {

@@ -13,7 +13,7 @@ namespace RenneDex
 	/// <summary>
 	/// Contains all settings available for Reduction
 	/// </summary>
-	public class PelretorReductionSettings : PelretorSettings
+	public partial class PelretorReductionSettings : PelretorSettings
 	{
 		/// <summary>
 		/// Importance of the boundaries between different sub-geometries (e.g. LODs).

@@ -22,7 +22,7 @@ using Newtonsoft.Json.Linq;
 
 namespace RenneDex
 {
-    public class PelretorReductionSettings : PelretorSettings
+    public partial class PelretorReductionSettings : PelretorSettings
     {
         #region PelretorGroupImportanceEx
 

@@ -8,11 +8,11 @@ using System;
 
 namespace RenneDex
 {
-    public class PelretorReductionSettings : PelretorSettings
+    public partial class PelretorReductionSettings : PelretorSettings
     {
         #region Inner Class
 
-        public class PelretorSymmetryDetectionToleranceEx : PelretorSettingsProperty
+        public partial class PelretorSymmetryDetectionToleranceEx : PelretorSettingsProperty
         {
             /// <summary>
             /// jsonData may be null, in which case every setting keeps its built-in value; each key

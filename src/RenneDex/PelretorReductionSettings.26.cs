@@ -14,7 +14,7 @@ using UnityEngine.UIElements;
 
 namespace RenneDex
 {
-    using property = PelretorReductionSettings.PelretorSettingsProperty;
+    using property = RenneDex.PelretorSettingsProperty;
     
     public partial class PelretorReductionSettings : PelretorSettings
     {

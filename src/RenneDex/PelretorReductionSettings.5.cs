@@ -9,7 +9,7 @@ namespace RenneDex
 {
     public partial class PelretorReductionSettings : PelretorSettings
     {
-        public partial class PelretorReductionTargetTriangleRatioEx : Pelretor.Unity.EditorPlugin.PelretorSettingsProperty
+        public partial class PelretorReductionTargetTriangleRatioEx : PelretorSettingsProperty
         {
             /// <summary>
             /// The constructor does not set Parent, and every accessor below dereferences it, so a

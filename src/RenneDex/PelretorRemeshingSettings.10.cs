@@ -13,7 +13,7 @@ namespace RenneDex
 {
     public partial class PelretorRemeshingSettings : PelretorSettings
     {
-        public class PelretorMaxDerivedOnScreenSizeEx : PelretorSettingsProperty
+        public partial class PelretorMaxDerivedOnScreenSizeEx : PelretorSettingsProperty
         {
             public PelretorMaxDerivedOnScreenSizeEx(dynamic jsonData) : 
               base("MaxDerivedOnScreenSize")

@@ -5,7 +5,7 @@ using Newtonsoft.Json.Linq;
 using UnityEngine.Rendering;
 
 namespace RenneDex {
-	public class PelretorRemeshingSettings : PelretorSettings {
+	public partial class PelretorRemeshingSettings : PelretorSettings {
 
 	}
 

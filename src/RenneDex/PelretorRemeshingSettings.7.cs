@@ -18,9 +18,9 @@ using static RenneDex.RenneDex;
 
 namespace RenneDex
 {
-    public class PelretorRemeshingSettings : PelretorSettings
+    public partial class PelretorRemeshingSettings : PelretorSettings
     {
-        public class PelretorOnScreenSizeEx : PelretorSettingsProperty
+        public partial class PelretorOnScreenSizeEx : PelretorSettingsProperty
         {
             public PelretorOnScreenSizeEx(dynamic jsonData) : base("OnScreenSize")
             {

@@ -9,9 +9,9 @@ using Pelretor.Unity.EditorPlugin;
 
 namespace RenneDex
 {
-    public class PelretorRepairSettings : PelretorSettings
+    public partial class PelretorRepairSettings : PelretorSettings
     {
-        public class PelretorProgressivePassesEx : PelretorSettingsProperty
+        public partial class PelretorProgressivePassesEx : PelretorSettingsProperty
         {
             public PelretorProgressivePassesEx(dynamic jsonData) : base("ProgressivePasses")
             {

@@ -16,9 +16,9 @@ using UnityEngine;
 
 namespace RenneDex
 {
-    public class PelretorRepairSettings : PelretorSettings
+    public partial class PelretorRepairSettings : PelretorSettings
     {
-        public class PelretorWeldOnlyWithinSceneNodeEx : PelretorSettingsProperty
+        public partial class PelretorWeldOnlyWithinSceneNodeEx : PelretorSettingsProperty
         {
             public PelretorRepairSettings Parent { get; set; }
             public bool Value { get; set; }
@@ -122,7 +122,7 @@ namespace RenneDex
             }
         }
 
-        public class PelretorWeldOnlyBetweenSceneNodesEx : PelretorSettingsProperty
+        public partial class PelretorWeldOnlyBetweenSceneNodesEx : PelretorSettingsProperty
         {
             public PelretorRepairSettings Parent { get; set; }
 

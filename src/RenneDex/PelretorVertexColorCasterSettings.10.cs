@@ -60,7 +60,7 @@ namespace RenneDex
                 Value = value;
             }
         }
-        public class PelretorOutputPixelFormatEx : PelretorSettingsProperty
+        public partial class PelretorOutputPixelFormatEx : PelretorSettingsProperty
         {
             public PelretorVertexColorCasterSettings Parent { get; set; }
             public new Pelretor.EPixelFormat Value

@@ -10,9 +10,9 @@ using Pelretor.Unity.EditorPlugin;
 
 namespace RenneDex
 {
-    public class PelretorVertexColorCasterSettings : PelretorSettings
+    public partial class PelretorVertexColorCasterSettings : PelretorSettings
     {
-        public class PelretorColorSpaceEdgeThresholdEx : PelretorSettingsProperty
+        public partial class PelretorColorSpaceEdgeThresholdEx : PelretorSettingsProperty
         {
             public PelretorColorSpaceEdgeThresholdEx(dynamic jsonData) : base("ColorSpaceEdgeThreshold")
             {

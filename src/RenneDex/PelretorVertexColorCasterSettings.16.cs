@@ -30,7 +30,7 @@ namespace RenneDex
 {
     public partial class PelretorVertexColorCasterSettings : PelretorSettings
     {
-        public class PelretorColorSpaceEdgeThresholdEx : PelretorSettingsProperty
+        public partial class PelretorColorSpaceEdgeThresholdEx : PelretorSettingsProperty
         {
             /// <summary>
             /// Must be set before ShowUI is called, because ShowUI reads the slider's starting

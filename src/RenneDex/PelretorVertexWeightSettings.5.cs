@@ -17,16 +17,10 @@ using UnityEngine;
 
 namespace RenneDex
 {
-    public class PelretorVertexWeightSettings : PelretorSettings
+    public partial class PelretorVertexWeightSettings : PelretorSettings
     {
-        public class PelretorUseVertexWeightsInTexcoordGeneratorEx : PelretorSettingsProperty
+        public partial class PelretorUseVertexWeightsInTexcoordGeneratorEx : PelretorSettingsProperty
         {
-            public PelretorVertexWeightSettings Parent { get; set; }
-
-            public bool Value { get; set; }
-
-            public bool DefaultValue { get; set; }
-
             public PelretorUseVertexWeightsInTexcoordGeneratorEx(object jsonData)
                 : base("UseVertexWeightsInTexcoordGenerator")
             {
@@ -112,7 +106,7 @@ namespace RenneDex
             }
         }
 
-        public class PelretorWeightsFromColorLevelEx : PelretorSettingsProperty
+        public partial class PelretorWeightsFromColorLevelEx : PelretorSettingsProperty
         {
             public PelretorVertexWeightSettings Parent { get; set; }
 

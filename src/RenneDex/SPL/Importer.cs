@@ -9,8 +9,6 @@
  * editor's own enums.
  */
 using System.Linq;
-using RenneDex.Base;
-using RenneDex.Enums;
 
 namespace RenneDex.SPL
 {

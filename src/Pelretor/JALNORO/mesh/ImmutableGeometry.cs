@@ -148,10 +148,10 @@ namespace Pelretor.JALNORO.mesh
 		/// Pairs the handle with Geometry_Release. The two-argument constructor below lets the
 		/// caller supply a different releaser.
 		/// </summary>
-		internal ImmutableGeometry(System.IntPtr handle) : base(handle, new Pelretor.Wrapper.Releaser(Pelretor.JALNORO.mesh.GeometryInterop.jalnoro_mesh_Geometry_Release))
+		internal ImmutableGeometry(System.IntPtr handle) : base(handle, new Pelretor.JALNORO.Wrapper.Releaser(Pelretor.JALNORO.mesh.GeometryInterop.jalnoro_mesh_Geometry_Release))
 		{
 		}
-		internal ImmutableGeometry(System.IntPtr handle, Pelretor.Wrapper.Releaser releaser) : base(handle, releaser)
+		internal ImmutableGeometry(System.IntPtr handle, Pelretor.JALNORO.Wrapper.Releaser releaser) : base(handle, releaser)
 		{
 		}
 	}

@@ -40,10 +40,10 @@ namespace Pelretor.JALNORO.scene
 				return new Pelretor.ListWrapper_string(Pelretor.JALNORO.scene.SelectionSetInterop.jalnoro_scene_SelectionSet_GetNodes(base.handle), new Pelretor.ListWrapper<string>.GetCountDelegate(Pelretor.JALNORO.scene.SelectionSetInterop.jalnoro_scene_SelectionSet_Nodes_GetCount), new Pelretor.ListWrapper_string.GetValueDelegate(Pelretor.JALNORO.scene.SelectionSetInterop.jalnoro_scene_SelectionSet_Nodes_GetValue), false);
 			}
 		}
-		internal ImmutableSelectionSet(System.IntPtr handle) : base(handle, new Pelretor.Wrapper.Releaser(Pelretor.JALNORO.scene.SelectionSetInterop.jalnoro_scene_SelectionSet_Release))
+		internal ImmutableSelectionSet(System.IntPtr handle) : base(handle, new Pelretor.JALNORO.Wrapper.Releaser(Pelretor.JALNORO.scene.SelectionSetInterop.jalnoro_scene_SelectionSet_Release))
 		{
 		}
-		internal ImmutableSelectionSet(System.IntPtr handle, Pelretor.Wrapper.Releaser releaser) : base(handle, releaser)
+		internal ImmutableSelectionSet(System.IntPtr handle, Pelretor.JALNORO.Wrapper.Releaser releaser) : base(handle, releaser)
 		{
 		}
 	}

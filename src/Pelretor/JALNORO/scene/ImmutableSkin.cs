@@ -67,10 +67,10 @@ namespace Pelretor.JALNORO.scene
 		{
 			return Pelretor.Marshal.AsOptionalObject<ImmutableTransform>(Pelretor.JALNORO.scene.SkinInterop.jalnoro_scene_Skin_GetInverseBindPose(base.handle, jointId), false);
 		}
-		internal ImmutableSkin(System.IntPtr handle) : base(handle, new Pelretor.Wrapper.Releaser(Pelretor.JALNORO.scene.SkinInterop.jalnoro_scene_Skin_Release))
+		internal ImmutableSkin(System.IntPtr handle) : base(handle, new Pelretor.JALNORO.Wrapper.Releaser(Pelretor.JALNORO.scene.SkinInterop.jalnoro_scene_Skin_Release))
 		{
 		}
-		internal ImmutableSkin(System.IntPtr handle, Pelretor.Wrapper.Releaser releaser) : base(handle, releaser)
+		internal ImmutableSkin(System.IntPtr handle, Pelretor.JALNORO.Wrapper.Releaser releaser) : base(handle, releaser)
 		{
 		}
 	}

@@ -344,20 +344,20 @@ namespace Pelretor.JALNORO.scene
 		/// Scene_New returns an object whose handle field is unwrapped here; the new wrapper pairs
 		/// that handle with Scene_Release.
 		/// </summary>
-		public MutableScene() : base(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_New().handle, new Pelretor.Wrapper.Releaser(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_Release))
+		public MutableScene() : base(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_New().handle, new Pelretor.JALNORO.Wrapper.Releaser(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_Release))
 		{
 		}
 		/// <summary>
 		/// Used for handles obtained elsewhere; it attaches the same Scene_Release releaser as the
 		/// public constructor.
 		/// </summary>
-		internal MutableScene(System.IntPtr handle) : base(handle, new Pelretor.Wrapper.Releaser(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_Release))
+		internal MutableScene(System.IntPtr handle) : base(handle, new Pelretor.JALNORO.Wrapper.Releaser(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_Release))
 		{
 		}
 		/// <summary>
 		/// Lets the caller choose the releaser instead of Scene_Release.
 		/// </summary>
-		internal MutableScene(System.IntPtr handle, Pelretor.Wrapper.Releaser releaser) : base(handle, releaser)
+		internal MutableScene(System.IntPtr handle, Pelretor.JALNORO.Wrapper.Releaser releaser) : base(handle, releaser)
 		{
 		}
 	}

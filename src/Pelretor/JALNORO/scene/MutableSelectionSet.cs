@@ -57,10 +57,10 @@ namespace Pelretor.JALNORO.scene
 		{
 			Pelretor.JALNORO.scene.SelectionSetInterop.jalnoro_scene_SelectionSet_AddNode(base.handle, nodeId, includeChildren);
 		}
-		internal MutableSelectionSet(System.IntPtr handle) : base(handle, new Pelretor.Wrapper.Releaser(Pelretor.JALNORO.scene.SelectionSetInterop.jalnoro_scene_SelectionSet_Release))
+		internal MutableSelectionSet(System.IntPtr handle) : base(handle, new Pelretor.JALNORO.Wrapper.Releaser(Pelretor.JALNORO.scene.SelectionSetInterop.jalnoro_scene_SelectionSet_Release))
 		{
 		}
-		internal MutableSelectionSet(System.IntPtr handle, Pelretor.Wrapper.Releaser releaser) : base(handle, releaser)
+		internal MutableSelectionSet(System.IntPtr handle, Pelretor.JALNORO.Wrapper.Releaser releaser) : base(handle, releaser)
 		{
 		}
 	}

@@ -89,10 +89,10 @@ namespace Pelretor.JALNORO.scene
 		{
 			return Pelretor.Marshal.AsOptionalObject<MutableTransform>(Pelretor.JALNORO.scene.SkinInterop.jalnoro_scene_Skin_GetInverseBindPose(base.handle, jointId), true);
 		}
-		internal MutableSkin(System.IntPtr handle) : base(handle, new Pelretor.Wrapper.Releaser(Pelretor.JALNORO.scene.SkinInterop.jalnoro_scene_Skin_Release))
+		internal MutableSkin(System.IntPtr handle) : base(handle, new Pelretor.JALNORO.Wrapper.Releaser(Pelretor.JALNORO.scene.SkinInterop.jalnoro_scene_Skin_Release))
 		{
 		}
-		internal MutableSkin(System.IntPtr handle, Pelretor.Wrapper.Releaser releaser) : base(handle, releaser)
+		internal MutableSkin(System.IntPtr handle, Pelretor.JALNORO.Wrapper.Releaser releaser) : base(handle, releaser)
 		{
 		}
 	}

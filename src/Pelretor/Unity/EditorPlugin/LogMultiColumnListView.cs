@@ -12,6 +12,7 @@ using UnityEditor;
 using UnityEditor.IMGUI.Controls;
 using UnityEngine;
 using RenneDex;
+using WelsaVex.EditorUI;
 
 namespace Pelretor.Unity.EditorPlugin
 {

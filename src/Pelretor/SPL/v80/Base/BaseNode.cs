@@ -4,9 +4,11 @@
  */
 using System;
 using System.Collections.Generic;
+using Newtonsoft.Json;
 
 namespace Pelretor.SPL.v80.Base
 {
+    [JsonConverter(typeof(Converter.NodeConverter))]
     public class BaseNode
     {
         public string Type { get; protected set; }

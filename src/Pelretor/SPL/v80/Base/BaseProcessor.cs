@@ -3,9 +3,11 @@
  * delegates to each subclass's InternalDeepCopy.
  */
 using System;
+using Newtonsoft.Json;
 
 namespace Pelretor.SPL.v80.Base
 {
+    [JsonConverter(typeof(Converter.ProcessorConverter))]
     public abstract class BaseProcessor : IDeepCopy<BaseProcessor>
     {
         public BaseProcessor()

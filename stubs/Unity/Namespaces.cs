@@ -1,0 +1,33 @@
+// Stands in for the Unity editor: namespaces that plug-in files name in using directives but take nothing from.
+// A namespace exists for the compiler only when it holds a type, so each gets one empty internal marker.
+namespace UnityEngine.Rendering { internal static class NamespaceMarker { } }
+namespace UnityEngine.SceneManagement { internal static class NamespaceMarker { } }
+namespace UnityEngine.UIElements { internal static class NamespaceMarker { } }
+namespace UnityEngine.Events { internal static class NamespaceMarker { } }
+namespace UnityEngine.Assertions { internal static class NamespaceMarker { } }
+namespace UnityEngine.TextCore { internal static class NamespaceMarker { } }
+namespace UnityEngine.Scripting { internal static class NamespaceMarker { } }
+namespace UnityEngine.Networking { internal static class NamespaceMarker { } }
+namespace UnityEngine.Analytics { internal static class NamespaceMarker { } }
+namespace UnityEditorInternal { internal static class NamespaceMarker { } }
+namespace UnityEditorInterop { internal static class NamespaceMarker { } }
+namespace UnityEditorInterop.ServiceFramework { internal static class NamespaceMarker { } }
+namespace UnityEditor.SceneManagement { internal static class NamespaceMarker { } }
+namespace UnityEditor.Experimental { internal static class NamespaceMarker { } }
+namespace UnityEditor.Experimental.SceneManagement { internal static class NamespaceMarker { } }
+namespace UnityEditor.Experimental.AssetImporters { internal static class NamespaceMarker { } }
+namespace UnityEditor.UIElements { internal static class NamespaceMarker { } }
+namespace UnityEditor.Callbacks { internal static class NamespaceMarker { } }
+namespace UnityEditor.Rendering { internal static class NamespaceMarker { } }
+namespace UnityEditor.IMGUI { internal static class NamespaceMarker { } }
+namespace UnityEditor.AnimatedValues { internal static class NamespaceMarker { } }
+namespace UnityEditor.VersionControl { internal static class NamespaceMarker { } }
+namespace UnityEditor.RenneDex { internal static class NamespaceMarker { } }
+namespace UnityEditor.RenneDex.Widgets { internal static class NamespaceMarker { } }
+namespace UnityEditor.Presets { internal static class NamespaceMarker { } }
+namespace UnityEditor.PackageManager { internal static class NamespaceMarker { } }
+namespace UnityEditor.Events { internal static class NamespaceMarker { } }
+namespace UnityEditor.Compilation { internal static class NamespaceMarker { } }
+namespace UnityEditor.Build { internal static class NamespaceMarker { } }
+namespace UnityEditor.Build.Reporting { internal static class NamespaceMarker { } }
+namespace UnityEditor.Animations { internal static class NamespaceMarker { } }
