@@ -3,6 +3,7 @@
  * nested groups. Each concrete group copies, saves and loads its own values.
  */
 using System.Collections.Generic;
+using System.ComponentModel;
 using Newtonsoft.Json.Linq;
 
 namespace RenneDex
@@ -10,6 +11,11 @@ namespace RenneDex
     public class PelretorSettings : PelretorTreeViewItem
     {
         public PelretorSettings(string name) : base(name)
+        {
+        }
+
+        /// <summary>Lets a property grid expand a property row into its own members.</summary>
+        public class PelretorGenericPropertyDescriptorConverter : ExpandableObjectConverter
         {
         }
 

@@ -4,7 +4,6 @@
  */
 using System;
 
-using Pelretor.JALNORO.common;
 
 namespace Pelretor.JALNORO.containers;
 

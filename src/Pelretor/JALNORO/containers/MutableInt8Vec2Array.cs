@@ -5,7 +5,6 @@
  */
 using System;
 
-using Pelretor.JALNORO.common;
 
 namespace Pelretor.JALNORO.containers;
 

@@ -14,7 +14,7 @@ namespace Pelretor.JALNORO.mesh
 		{
 			get
 			{
-				return Pelretor.Marshal.AsString(Pelretor.JALNORO.mesh.GeometryInterop.jalnoro_mesh_Geometry_GetExternalId(base.handle));
+				return Pelretor.JALNORO.Marshal.AsString(Pelretor.JALNORO.mesh.GeometryInterop.jalnoro_mesh_Geometry_GetExternalId(base.handle));
 			}
 		}
 		/// <summary>
@@ -25,28 +25,28 @@ namespace Pelretor.JALNORO.mesh
 		{
 			get
 			{
-				return Pelretor.Marshal.AsObject<ImmutableFieldData>(Pelretor.JALNORO.mesh.GeometryInterop.jalnoro_mesh_Geometry_GetVertices(base.handle), false);
+				return Pelretor.JALNORO.Marshal.AsObject<ImmutableFieldData>(Pelretor.JALNORO.mesh.GeometryInterop.jalnoro_mesh_Geometry_GetVertices(base.handle), false);
 			}
 		}
 		public ImmutableFieldData Edges
 		{
 			get
 			{
-				return Pelretor.Marshal.AsObject<ImmutableFieldData>(Pelretor.JALNORO.mesh.GeometryInterop.jalnoro_mesh_Geometry_GetEdges(base.handle), false);
+				return Pelretor.JALNORO.Marshal.AsObject<ImmutableFieldData>(Pelretor.JALNORO.mesh.GeometryInterop.jalnoro_mesh_Geometry_GetEdges(base.handle), false);
 			}
 		}
 		public ImmutableFieldData Corners
 		{
 			get
 			{
-				return Pelretor.Marshal.AsObject<ImmutableFieldData>(Pelretor.JALNORO.mesh.GeometryInterop.jalnoro_mesh_Geometry_GetCorners(base.handle), false);
+				return Pelretor.JALNORO.Marshal.AsObject<ImmutableFieldData>(Pelretor.JALNORO.mesh.GeometryInterop.jalnoro_mesh_Geometry_GetCorners(base.handle), false);
 			}
 		}
 		public ImmutableFieldData Faces
 		{
 			get
 			{
-				return Pelretor.Marshal.AsObject<ImmutableFieldData>(Pelretor.JALNORO.mesh.GeometryInterop.jalnoro_mesh_Geometry_GetFaces(base.handle), false);
+				return Pelretor.JALNORO.Marshal.AsObject<ImmutableFieldData>(Pelretor.JALNORO.mesh.GeometryInterop.jalnoro_mesh_Geometry_GetFaces(base.handle), false);
 			}
 		}
 		/// <summary>
@@ -86,11 +86,11 @@ namespace Pelretor.JALNORO.mesh
 		/// </summary>
 		public Pelretor.JALNORO.containers.ImmutableUint32Array? GetFaceCornerCount()
 		{
-			return Pelretor.Marshal.AsOptionalObject<Pelretor.JALNORO.containers.ImmutableUint32Array>(Pelretor.JALNORO.mesh.GeometryInterop.jalnoro_mesh_Geometry_GetFaceCornerCount(base.handle), false);
+			return Pelretor.JALNORO.Marshal.AsOptionalObject<Pelretor.JALNORO.containers.ImmutableUint32Array>(Pelretor.JALNORO.mesh.GeometryInterop.jalnoro_mesh_Geometry_GetFaceCornerCount(base.handle), false);
 		}
 		public Pelretor.JALNORO.containers.ImmutableUint32Array? GetFaceMaterialIndices()
 		{
-			return Pelretor.Marshal.AsOptionalObject<Pelretor.JALNORO.containers.ImmutableUint32Array>(Pelretor.JALNORO.mesh.GeometryInterop.jalnoro_mesh_Geometry_GetFaceMaterialIndices(base.handle), false);
+			return Pelretor.JALNORO.Marshal.AsOptionalObject<Pelretor.JALNORO.containers.ImmutableUint32Array>(Pelretor.JALNORO.mesh.GeometryInterop.jalnoro_mesh_Geometry_GetFaceMaterialIndices(base.handle), false);
 		}
 		/// <summary>
 		/// Corner coordinates, normals, tangents and bitangents all come back as nullable
@@ -98,19 +98,19 @@ namespace Pelretor.JALNORO.mesh
 		/// </summary>
 		public Pelretor.JALNORO.containers.ImmutableFloat32Vec3Array? GetCornerCoordinates()
 		{
-			return Pelretor.Marshal.AsOptionalObject<Pelretor.JALNORO.containers.ImmutableFloat32Vec3Array>(Pelretor.JALNORO.mesh.GeometryInterop.jalnoro_mesh_Geometry_GetCornerCoordinates(base.handle), false);
+			return Pelretor.JALNORO.Marshal.AsOptionalObject<Pelretor.JALNORO.containers.ImmutableFloat32Vec3Array>(Pelretor.JALNORO.mesh.GeometryInterop.jalnoro_mesh_Geometry_GetCornerCoordinates(base.handle), false);
 		}
 		public Pelretor.JALNORO.containers.ImmutableFloat32Vec3Array? GetCornerNormals()
 		{
-			return Pelretor.Marshal.AsOptionalObject<Pelretor.JALNORO.containers.ImmutableFloat32Vec3Array>(Pelretor.JALNORO.mesh.GeometryInterop.jalnoro_mesh_Geometry_GetCornerNormals(base.handle), false);
+			return Pelretor.JALNORO.Marshal.AsOptionalObject<Pelretor.JALNORO.containers.ImmutableFloat32Vec3Array>(Pelretor.JALNORO.mesh.GeometryInterop.jalnoro_mesh_Geometry_GetCornerNormals(base.handle), false);
 		}
 		public Pelretor.JALNORO.containers.ImmutableFloat32Vec3Array? GetCornerTangents()
 		{
-			return Pelretor.Marshal.AsOptionalObject<Pelretor.JALNORO.containers.ImmutableFloat32Vec3Array>(Pelretor.JALNORO.mesh.GeometryInterop.jalnoro_mesh_Geometry_GetCornerTangents(base.handle), false);
+			return Pelretor.JALNORO.Marshal.AsOptionalObject<Pelretor.JALNORO.containers.ImmutableFloat32Vec3Array>(Pelretor.JALNORO.mesh.GeometryInterop.jalnoro_mesh_Geometry_GetCornerTangents(base.handle), false);
 		}
 		public Pelretor.JALNORO.containers.ImmutableFloat32Vec3Array? GetCornerBitangents()
 		{
-			return Pelretor.Marshal.AsOptionalObject<Pelretor.JALNORO.containers.ImmutableFloat32Vec3Array>(Pelretor.JALNORO.mesh.GeometryInterop.jalnoro_mesh_Geometry_GetCornerBitangents(base.handle), false);
+			return Pelretor.JALNORO.Marshal.AsOptionalObject<Pelretor.JALNORO.containers.ImmutableFloat32Vec3Array>(Pelretor.JALNORO.mesh.GeometryInterop.jalnoro_mesh_Geometry_GetCornerBitangents(base.handle), false);
 		}
 		/// <summary>
 		/// Takes a uint set index because a geometry can carry several texture-coordinate sets, and
@@ -118,11 +118,11 @@ namespace Pelretor.JALNORO.mesh
 		/// </summary>
 		public Pelretor.JALNORO.containers.ImmutableFloat32Vec2Array? GetCornerTextureCoordinates(uint setIndex)
 		{
-			return Pelretor.Marshal.AsOptionalObject<Pelretor.JALNORO.containers.ImmutableFloat32Vec2Array>(Pelretor.JALNORO.mesh.GeometryInterop.jalnoro_mesh_Geometry_GetCornerTextureCoordinates(base.handle, setIndex), false);
+			return Pelretor.JALNORO.Marshal.AsOptionalObject<Pelretor.JALNORO.containers.ImmutableFloat32Vec2Array>(Pelretor.JALNORO.mesh.GeometryInterop.jalnoro_mesh_Geometry_GetCornerTextureCoordinates(base.handle, setIndex), false);
 		}
 		public Pelretor.JALNORO.containers.ImmutableFloat32Vec4Array? GetCornerColors(uint setIndex)
 		{
-			return Pelretor.Marshal.AsOptionalObject<Pelretor.JALNORO.containers.ImmutableFloat32Vec4Array>(Pelretor.JALNORO.mesh.GeometryInterop.jalnoro_mesh_Geometry_GetCornerColors(base.handle, setIndex), false);
+			return Pelretor.JALNORO.Marshal.AsOptionalObject<Pelretor.JALNORO.containers.ImmutableFloat32Vec4Array>(Pelretor.JALNORO.mesh.GeometryInterop.jalnoro_mesh_Geometry_GetCornerColors(base.handle, setIndex), false);
 		}
 		/// <summary>
 		/// Joint indices are signed four-component integer vectors, and GetCornerJointWeights
@@ -130,11 +130,11 @@ namespace Pelretor.JALNORO.mesh
 		/// </summary>
 		public Pelretor.JALNORO.containers.ImmutableInt32Vec4Array? GetCornerJointIndices()
 		{
-			return Pelretor.Marshal.AsOptionalObject<Pelretor.JALNORO.containers.ImmutableInt32Vec4Array>(Pelretor.JALNORO.mesh.GeometryInterop.jalnoro_mesh_Geometry_GetCornerJointIndices(base.handle), false);
+			return Pelretor.JALNORO.Marshal.AsOptionalObject<Pelretor.JALNORO.containers.ImmutableInt32Vec4Array>(Pelretor.JALNORO.mesh.GeometryInterop.jalnoro_mesh_Geometry_GetCornerJointIndices(base.handle), false);
 		}
 		public Pelretor.JALNORO.containers.ImmutableFloat32Vec4Array? GetCornerJointWeights()
 		{
-			return Pelretor.Marshal.AsOptionalObject<Pelretor.JALNORO.containers.ImmutableFloat32Vec4Array>(Pelretor.JALNORO.mesh.GeometryInterop.jalnoro_mesh_Geometry_GetCornerJointWeights(base.handle), false);
+			return Pelretor.JALNORO.Marshal.AsOptionalObject<Pelretor.JALNORO.containers.ImmutableFloat32Vec4Array>(Pelretor.JALNORO.mesh.GeometryInterop.jalnoro_mesh_Geometry_GetCornerJointWeights(base.handle), false);
 		}
 		/// <summary>
 		/// The copy comes back as a non-null ImmutableGeometry wrapped with the same false flag, so
@@ -142,7 +142,7 @@ namespace Pelretor.JALNORO.mesh
 		/// </summary>
 		public ImmutableGeometry DeepCopy()
 		{
-			return Pelretor.Marshal.AsObject<ImmutableGeometry>(Pelretor.JALNORO.mesh.GeometryInterop.jalnoro_mesh_Geometry_DeepCopy(base.handle), false);
+			return Pelretor.JALNORO.Marshal.AsObject<ImmutableGeometry>(Pelretor.JALNORO.mesh.GeometryInterop.jalnoro_mesh_Geometry_DeepCopy(base.handle), false);
 		}
 		/// <summary>
 		/// Pairs the handle with Geometry_Release. The two-argument constructor below lets the

@@ -7,7 +7,6 @@
 #nullable enable
 using System;
 using Pelretor.JALNORO.datastore;
-using Pelretor.JALNORO.foundation;
 
 namespace Pelretor.JALNORO.mesh
 {

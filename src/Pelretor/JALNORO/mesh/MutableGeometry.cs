@@ -12,7 +12,6 @@
 using System;
 using Pelretor.JALNORO.containers;
 using Pelretor.JALNORO.datastore;
-using Pelretor.JALNORO.foundation;
 
 namespace Pelretor.JALNORO.mesh
 {

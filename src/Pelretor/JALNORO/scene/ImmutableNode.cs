@@ -5,8 +5,6 @@
  * call goes back to the native node. The parent and component getters use AsOptionalObject, while
  * both transform members use AsObject.
  */
-using Pelretor.JALNORO.impl;
-using Pelretor.JALNORO.impl.collection;
 using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;

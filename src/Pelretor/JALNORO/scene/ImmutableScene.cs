@@ -8,8 +8,6 @@
  * with false. The type derives from ImmutableEntity rather than SG2Object.
  */
 using Pelretor.JALNORO.datastore;
-using Pelretor.JALNORO.impl;
-using Pelretor.JALNORO.impl.collection;
 using Pelretor.JALNORO.material;
 using Pelretor.JALNORO.mesh;
 using Pelretor.JALNORO.texture;

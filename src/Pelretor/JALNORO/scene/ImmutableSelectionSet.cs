@@ -12,21 +12,21 @@ namespace Pelretor.JALNORO.scene
 		{
 			get
 			{
-				return Pelretor.Marshal.AsString(Pelretor.JALNORO.scene.SelectionSetInterop.jalnoro_scene_SelectionSet_GetId(base.handle));
+				return Pelretor.JALNORO.Marshal.AsString(Pelretor.JALNORO.scene.SelectionSetInterop.jalnoro_scene_SelectionSet_GetId(base.handle));
 			}
 		}
 		public string ExternalId
 		{
 			get
 			{
-				return Pelretor.Marshal.AsString(Pelretor.JALNORO.scene.SelectionSetInterop.jalnoro_scene_SelectionSet_GetExternalId(base.handle));
+				return Pelretor.JALNORO.Marshal.AsString(Pelretor.JALNORO.scene.SelectionSetInterop.jalnoro_scene_SelectionSet_GetExternalId(base.handle));
 			}
 		}
 		public string Name
 		{
 			get
 			{
-				return Pelretor.Marshal.AsString(Pelretor.JALNORO.scene.SelectionSetInterop.jalnoro_scene_SelectionSet_GetName(base.handle));
+				return Pelretor.JALNORO.Marshal.AsString(Pelretor.JALNORO.scene.SelectionSetInterop.jalnoro_scene_SelectionSet_GetName(base.handle));
 			}
 		}
 		/// <summary>
@@ -37,7 +37,7 @@ namespace Pelretor.JALNORO.scene
 		{
 			get
 			{
-				return new Pelretor.ListWrapper_string(Pelretor.JALNORO.scene.SelectionSetInterop.jalnoro_scene_SelectionSet_GetNodes(base.handle), new Pelretor.ListWrapper<string>.GetCountDelegate(Pelretor.JALNORO.scene.SelectionSetInterop.jalnoro_scene_SelectionSet_Nodes_GetCount), new Pelretor.ListWrapper_string.GetValueDelegate(Pelretor.JALNORO.scene.SelectionSetInterop.jalnoro_scene_SelectionSet_Nodes_GetValue), false);
+				return new Pelretor.JALNORO.ListWrapper_string(Pelretor.JALNORO.scene.SelectionSetInterop.jalnoro_scene_SelectionSet_GetNodes(base.handle), new Pelretor.JALNORO.ListWrapper<string>.GetCountDelegate(Pelretor.JALNORO.scene.SelectionSetInterop.jalnoro_scene_SelectionSet_Nodes_GetCount), new Pelretor.JALNORO.ListWrapper_string.GetValueDelegate(Pelretor.JALNORO.scene.SelectionSetInterop.jalnoro_scene_SelectionSet_Nodes_GetValue), false);
 			}
 		}
 		internal ImmutableSelectionSet(System.IntPtr handle) : base(handle, new Pelretor.JALNORO.Wrapper.Releaser(Pelretor.JALNORO.scene.SelectionSetInterop.jalnoro_scene_SelectionSet_Release))

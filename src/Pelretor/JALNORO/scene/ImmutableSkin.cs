@@ -13,28 +13,28 @@ namespace Pelretor.JALNORO.scene
 		{
 			get
 			{
-				return Pelretor.Marshal.AsString(Pelretor.JALNORO.scene.SkinInterop.jalnoro_scene_Skin_GetId(base.handle));
+				return Pelretor.JALNORO.Marshal.AsString(Pelretor.JALNORO.scene.SkinInterop.jalnoro_scene_Skin_GetId(base.handle));
 			}
 		}
 		public string ExternalId
 		{
 			get
 			{
-				return Pelretor.Marshal.AsString(Pelretor.JALNORO.scene.SkinInterop.jalnoro_scene_Skin_GetExternalId(base.handle));
+				return Pelretor.JALNORO.Marshal.AsString(Pelretor.JALNORO.scene.SkinInterop.jalnoro_scene_Skin_GetExternalId(base.handle));
 			}
 		}
 		public string Name
 		{
 			get
 			{
-				return Pelretor.Marshal.AsString(Pelretor.JALNORO.scene.SkinInterop.jalnoro_scene_Skin_GetName(base.handle));
+				return Pelretor.JALNORO.Marshal.AsString(Pelretor.JALNORO.scene.SkinInterop.jalnoro_scene_Skin_GetName(base.handle));
 			}
 		}
 		public string RootJointId
 		{
 			get
 			{
-				return Pelretor.Marshal.AsString(Pelretor.JALNORO.scene.SkinInterop.jalnoro_scene_Skin_GetRootJointId(base.handle));
+				return Pelretor.JALNORO.Marshal.AsString(Pelretor.JALNORO.scene.SkinInterop.jalnoro_scene_Skin_GetRootJointId(base.handle));
 			}
 		}
 		/// <summary>
@@ -45,7 +45,7 @@ namespace Pelretor.JALNORO.scene
 		{
 			get
 			{
-				return new Pelretor.ListWrapper_string(Pelretor.JALNORO.scene.SkinInterop.jalnoro_scene_Skin_GetJoints(base.handle), new Pelretor.ListWrapper<string>.GetCountDelegate(Pelretor.JALNORO.scene.SkinInterop.jalnoro_scene_Skin_Joints_GetCount), new Pelretor.ListWrapper_string.GetValueDelegate(Pelretor.JALNORO.scene.SkinInterop.jalnoro_scene_Skin_Joints_GetValue), false);
+				return new Pelretor.JALNORO.ListWrapper_string(Pelretor.JALNORO.scene.SkinInterop.jalnoro_scene_Skin_GetJoints(base.handle), new Pelretor.JALNORO.ListWrapper<string>.GetCountDelegate(Pelretor.JALNORO.scene.SkinInterop.jalnoro_scene_Skin_Joints_GetCount), new Pelretor.JALNORO.ListWrapper_string.GetValueDelegate(Pelretor.JALNORO.scene.SkinInterop.jalnoro_scene_Skin_Joints_GetValue), false);
 			}
 		}
 		/// <summary>
@@ -56,7 +56,7 @@ namespace Pelretor.JALNORO.scene
 		{
 			get
 			{
-				return new Pelretor.ListWrapper_obj<ImmutableTransform>(Pelretor.JALNORO.scene.SkinInterop.jalnoro_scene_Skin_GetInverseBindPoses(base.handle), new Pelretor.ListWrapper<ImmutableTransform>.GetCountDelegate(Pelretor.JALNORO.scene.SkinInterop.jalnoro_scene_Skin_InverseBindPoses_GetCount), new Pelretor.ListWrapper_obj<ImmutableTransform>.GetValueDelegate(Pelretor.JALNORO.scene.SkinInterop.jalnoro_scene_Skin_InverseBindPoses_GetValue), false);
+				return new Pelretor.JALNORO.ListWrapper_obj<ImmutableTransform>(Pelretor.JALNORO.scene.SkinInterop.jalnoro_scene_Skin_GetInverseBindPoses(base.handle), new Pelretor.JALNORO.ListWrapper<ImmutableTransform>.GetCountDelegate(Pelretor.JALNORO.scene.SkinInterop.jalnoro_scene_Skin_InverseBindPoses_GetCount), new Pelretor.JALNORO.ListWrapper_obj<ImmutableTransform>.GetValueDelegate(Pelretor.JALNORO.scene.SkinInterop.jalnoro_scene_Skin_InverseBindPoses_GetValue), false);
 			}
 		}
 		/// <summary>
@@ -65,7 +65,7 @@ namespace Pelretor.JALNORO.scene
 		/// </summary>
 		public ImmutableTransform? GetInverseBindPose(string jointId)
 		{
-			return Pelretor.Marshal.AsOptionalObject<ImmutableTransform>(Pelretor.JALNORO.scene.SkinInterop.jalnoro_scene_Skin_GetInverseBindPose(base.handle, jointId), false);
+			return Pelretor.JALNORO.Marshal.AsOptionalObject<ImmutableTransform>(Pelretor.JALNORO.scene.SkinInterop.jalnoro_scene_Skin_GetInverseBindPose(base.handle, jointId), false);
 		}
 		internal ImmutableSkin(System.IntPtr handle) : base(handle, new Pelretor.JALNORO.Wrapper.Releaser(Pelretor.JALNORO.scene.SkinInterop.jalnoro_scene_Skin_Release))
 		{

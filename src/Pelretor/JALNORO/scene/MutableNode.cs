@@ -6,8 +6,6 @@
  * walk the whole tree. Id has no setter. The Create methods use AsObject, while the matching Get
  * methods use AsOptionalObject.
  */
-using Pelretor.JALNORO.impl;
-using Pelretor.JALNORO.impl.collection;
 using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;

@@ -24,7 +24,7 @@ namespace Pelretor.JALNORO.scene
 		{
 			get
 			{
-				return Pelretor.Marshal.AsString(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_GetSceneDirectory(base.handle));
+				return Pelretor.JALNORO.Marshal.AsString(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_GetSceneDirectory(base.handle));
 			}
 			set
 			{
@@ -39,7 +39,7 @@ namespace Pelretor.JALNORO.scene
 		{
 			get
 			{
-				return Pelretor.Marshal.AsObject<MutableNode>(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_GetRootNode(base.handle), true);
+				return Pelretor.JALNORO.Marshal.AsObject<MutableNode>(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_GetRootNode(base.handle), true);
 			}
 		}
 		/// <summary>
@@ -52,7 +52,7 @@ namespace Pelretor.JALNORO.scene
 		{
 			get
 			{
-				return new Pelretor.DictionaryWrapper_string_obj<MutableNode>(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_GetNodes(base.handle), new Pelretor.DictionaryWrapper<string, MutableNode>.GetCountDelegate(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_Nodes_GetCount), new Pelretor.DictionaryWrapper_string<MutableNode>.HasKeyDelegate(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_Nodes_HasKey), new Pelretor.DictionaryWrapper_string<MutableNode>.GetFirstKeyDelegate(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_Nodes_GetFirstKey), new Pelretor.DictionaryWrapper_string<MutableNode>.GetNextKeyDelegate(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_Nodes_GetNextKey), new Pelretor.DictionaryWrapper_string_obj<MutableNode>.GetValueDelegate(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_Nodes_GetValue), true);
+				return new Pelretor.JALNORO.DictionaryWrapper_string_obj<MutableNode>(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_GetNodes(base.handle), new Pelretor.JALNORO.DictionaryWrapper<string, MutableNode>.GetCountDelegate(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_Nodes_GetCount), new Pelretor.JALNORO.DictionaryWrapper_string<MutableNode>.HasKeyDelegate(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_Nodes_HasKey), new Pelretor.JALNORO.DictionaryWrapper_string<MutableNode>.GetFirstKeyDelegate(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_Nodes_GetFirstKey), new Pelretor.JALNORO.DictionaryWrapper_string<MutableNode>.GetNextKeyDelegate(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_Nodes_GetNextKey), new Pelretor.JALNORO.DictionaryWrapper_string_obj<MutableNode>.GetValueDelegate(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_Nodes_GetValue), true);
 			}
 		}
 		/// <summary>
@@ -64,42 +64,42 @@ namespace Pelretor.JALNORO.scene
 		{
 			get
 			{
-				return new Pelretor.ListWrapper_obj<Pelretor.JALNORO.mesh.MutableMesh>(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_GetMeshes(base.handle), new Pelretor.ListWrapper<Pelretor.JALNORO.mesh.MutableMesh>.GetCountDelegate(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_Meshes_GetCount), new Pelretor.ListWrapper_obj<Pelretor.JALNORO.mesh.MutableMesh>.GetValueDelegate(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_Meshes_GetValue), true);
+				return new Pelretor.JALNORO.ListWrapper_obj<Pelretor.JALNORO.mesh.MutableMesh>(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_GetMeshes(base.handle), new Pelretor.JALNORO.ListWrapper<Pelretor.JALNORO.mesh.MutableMesh>.GetCountDelegate(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_Meshes_GetCount), new Pelretor.JALNORO.ListWrapper_obj<Pelretor.JALNORO.mesh.MutableMesh>.GetValueDelegate(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_Meshes_GetValue), true);
 			}
 		}
 		public System.Collections.Generic.IReadOnlyList<Pelretor.JALNORO.material.MutableMaterial> Materials
 		{
 			get
 			{
-				return new Pelretor.ListWrapper_obj<Pelretor.JALNORO.material.MutableMaterial>(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_GetMaterials(base.handle), new Pelretor.ListWrapper<Pelretor.JALNORO.material.MutableMaterial>.GetCountDelegate(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_Materials_GetCount), new Pelretor.ListWrapper_obj<Pelretor.JALNORO.material.MutableMaterial>.GetValueDelegate(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_Materials_GetValue), true);
+				return new Pelretor.JALNORO.ListWrapper_obj<Pelretor.JALNORO.material.MutableMaterial>(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_GetMaterials(base.handle), new Pelretor.JALNORO.ListWrapper<Pelretor.JALNORO.material.MutableMaterial>.GetCountDelegate(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_Materials_GetCount), new Pelretor.JALNORO.ListWrapper_obj<Pelretor.JALNORO.material.MutableMaterial>.GetValueDelegate(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_Materials_GetValue), true);
 			}
 		}
 		public System.Collections.Generic.IReadOnlyList<Pelretor.JALNORO.texture.MutableTexture> Textures
 		{
 			get
 			{
-				return new Pelretor.ListWrapper_obj<Pelretor.JALNORO.texture.MutableTexture>(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_GetTextures(base.handle), new Pelretor.ListWrapper<Pelretor.JALNORO.texture.MutableTexture>.GetCountDelegate(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_Textures_GetCount), new Pelretor.ListWrapper_obj<Pelretor.JALNORO.texture.MutableTexture>.GetValueDelegate(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_Textures_GetValue), true);
+				return new Pelretor.JALNORO.ListWrapper_obj<Pelretor.JALNORO.texture.MutableTexture>(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_GetTextures(base.handle), new Pelretor.JALNORO.ListWrapper<Pelretor.JALNORO.texture.MutableTexture>.GetCountDelegate(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_Textures_GetCount), new Pelretor.JALNORO.ListWrapper_obj<Pelretor.JALNORO.texture.MutableTexture>.GetValueDelegate(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_Textures_GetValue), true);
 			}
 		}
 		public System.Collections.Generic.IReadOnlyList<MutableSkin> Skins
 		{
 			get
 			{
-				return new Pelretor.ListWrapper_obj<MutableSkin>(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_GetSkins(base.handle), new Pelretor.ListWrapper<MutableSkin>.GetCountDelegate(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_Skins_GetCount), new Pelretor.ListWrapper_obj<MutableSkin>.GetValueDelegate(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_Skins_GetValue), true);
+				return new Pelretor.JALNORO.ListWrapper_obj<MutableSkin>(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_GetSkins(base.handle), new Pelretor.JALNORO.ListWrapper<MutableSkin>.GetCountDelegate(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_Skins_GetCount), new Pelretor.JALNORO.ListWrapper_obj<MutableSkin>.GetValueDelegate(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_Skins_GetValue), true);
 			}
 		}
 		public System.Collections.Generic.IReadOnlyList<MutableSelectionSet> SelectionSets
 		{
 			get
 			{
-				return new Pelretor.ListWrapper_obj<MutableSelectionSet>(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_GetSelectionSets(base.handle), new Pelretor.ListWrapper<MutableSelectionSet>.GetCountDelegate(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_SelectionSets_GetCount), new Pelretor.ListWrapper_obj<MutableSelectionSet>.GetValueDelegate(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_SelectionSets_GetValue), true);
+				return new Pelretor.JALNORO.ListWrapper_obj<MutableSelectionSet>(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_GetSelectionSets(base.handle), new Pelretor.JALNORO.ListWrapper<MutableSelectionSet>.GetCountDelegate(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_SelectionSets_GetCount), new Pelretor.JALNORO.ListWrapper_obj<MutableSelectionSet>.GetValueDelegate(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_SelectionSets_GetValue), true);
 			}
 		}
 		public System.Collections.Generic.IReadOnlyList<Pelretor.JALNORO.datastore.ExternalResource> ExternalResources
 		{
 			get
 			{
-				return new Pelretor.ListWrapper_obj<Pelretor.JALNORO.datastore.ExternalResource>(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_GetExternalResources(base.handle), new Pelretor.ListWrapper<Pelretor.JALNORO.datastore.ExternalResource>.GetCountDelegate(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_ExternalResources_GetCount), new Pelretor.ListWrapper_obj<Pelretor.JALNORO.datastore.ExternalResource>.GetValueDelegate(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_ExternalResources_GetValue), true);
+				return new Pelretor.JALNORO.ListWrapper_obj<Pelretor.JALNORO.datastore.ExternalResource>(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_GetExternalResources(base.handle), new Pelretor.JALNORO.ListWrapper<Pelretor.JALNORO.datastore.ExternalResource>.GetCountDelegate(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_ExternalResources_GetCount), new Pelretor.JALNORO.ListWrapper_obj<Pelretor.JALNORO.datastore.ExternalResource>.GetValueDelegate(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_ExternalResources_GetValue), true);
 			}
 		}
 		/// <summary>
@@ -108,7 +108,7 @@ namespace Pelretor.JALNORO.scene
 		/// </summary>
 		public static MutableScene? Load(string filePath)
 		{
-			return Pelretor.Marshal.AsOptionalObject<MutableScene>(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_Load(filePath), true);
+			return Pelretor.JALNORO.Marshal.AsOptionalObject<MutableScene>(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_Load(filePath), true);
 		}
 		/// <summary>
 		/// The outcome comes back only as the returned bool; this wrapper throws nothing of its
@@ -124,18 +124,18 @@ namespace Pelretor.JALNORO.scene
 		/// </summary>
 		public MutableNode CreateRootNodeWithId(string nodeId)
 		{
-			return Pelretor.Marshal.AsObject<MutableNode>(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_CreateRootNodeWithId(base.handle, nodeId), true);
+			return Pelretor.JALNORO.Marshal.AsObject<MutableNode>(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_CreateRootNodeWithId(base.handle, nodeId), true);
 		}
 		/// <summary>
 		/// No id is passed, so whatever id the new node carries is chosen on the native side.
 		/// </summary>
 		public MutableNode CreateNode()
 		{
-			return Pelretor.Marshal.AsObject<MutableNode>(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_CreateNode(base.handle), true);
+			return Pelretor.JALNORO.Marshal.AsObject<MutableNode>(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_CreateNode(base.handle), true);
 		}
 		public MutableNode CreateNodeWithId(string nodeId)
 		{
-			return Pelretor.Marshal.AsObject<MutableNode>(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_CreateNodeWithId(base.handle, nodeId), true);
+			return Pelretor.JALNORO.Marshal.AsObject<MutableNode>(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_CreateNodeWithId(base.handle, nodeId), true);
 		}
 		/// <summary>
 		/// Takes an id rather than a node object; the bool result is the only signal of whether
@@ -166,7 +166,7 @@ namespace Pelretor.JALNORO.scene
 		/// </summary>
 		public MutableNode? GetNodeById(string nodeId)
 		{
-			return Pelretor.Marshal.AsOptionalObject<MutableNode>(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_GetNodeById(base.handle, nodeId), true);
+			return Pelretor.JALNORO.Marshal.AsOptionalObject<MutableNode>(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_GetNodeById(base.handle, nodeId), true);
 		}
 		/// <summary>
 		/// Like CreateNode, the id is left to the native side. CreateMeshWithId is the variant that
@@ -174,11 +174,11 @@ namespace Pelretor.JALNORO.scene
 		/// </summary>
 		public Pelretor.JALNORO.mesh.MutableMesh CreateMesh()
 		{
-			return Pelretor.Marshal.AsObject<Pelretor.JALNORO.mesh.MutableMesh>(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_CreateMesh(base.handle), true);
+			return Pelretor.JALNORO.Marshal.AsObject<Pelretor.JALNORO.mesh.MutableMesh>(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_CreateMesh(base.handle), true);
 		}
 		public Pelretor.JALNORO.mesh.MutableMesh CreateMeshWithId(string meshId)
 		{
-			return Pelretor.Marshal.AsObject<Pelretor.JALNORO.mesh.MutableMesh>(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_CreateMeshWithId(base.handle, meshId), true);
+			return Pelretor.JALNORO.Marshal.AsObject<Pelretor.JALNORO.mesh.MutableMesh>(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_CreateMeshWithId(base.handle, meshId), true);
 		}
 		/// <summary>
 		/// Reports the outcome only through the returned bool, as RemoveNode and RemoveMaterial do.
@@ -202,15 +202,15 @@ namespace Pelretor.JALNORO.scene
 		/// </summary>
 		public Pelretor.JALNORO.mesh.MutableMesh? GetMeshById(string meshId)
 		{
-			return Pelretor.Marshal.AsOptionalObject<Pelretor.JALNORO.mesh.MutableMesh>(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_GetMeshById(base.handle, meshId), true);
+			return Pelretor.JALNORO.Marshal.AsOptionalObject<Pelretor.JALNORO.mesh.MutableMesh>(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_GetMeshById(base.handle, meshId), true);
 		}
 		public Pelretor.JALNORO.mesh.MutableMesh? GetMeshByExternalId(string externalmeshId)
 		{
-			return Pelretor.Marshal.AsOptionalObject<Pelretor.JALNORO.mesh.MutableMesh>(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_GetMeshByExternalId(base.handle, externalmeshId), true);
+			return Pelretor.JALNORO.Marshal.AsOptionalObject<Pelretor.JALNORO.mesh.MutableMesh>(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_GetMeshByExternalId(base.handle, externalmeshId), true);
 		}
 		public Pelretor.JALNORO.mesh.MutableMesh? GetMeshByIndex(uint meshIndex)
 		{
-			return Pelretor.Marshal.AsOptionalObject<Pelretor.JALNORO.mesh.MutableMesh>(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_GetMeshByIndex(base.handle, meshIndex), true);
+			return Pelretor.JALNORO.Marshal.AsOptionalObject<Pelretor.JALNORO.mesh.MutableMesh>(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_GetMeshByIndex(base.handle, meshIndex), true);
 		}
 		/// <summary>
 		/// The material methods mirror the mesh ones: create with or without a caller id, remove by
@@ -218,11 +218,11 @@ namespace Pelretor.JALNORO.scene
 		/// </summary>
 		public Pelretor.JALNORO.material.MutableMaterial CreateMaterial()
 		{
-			return Pelretor.Marshal.AsObject<Pelretor.JALNORO.material.MutableMaterial>(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_CreateMaterial(base.handle), true);
+			return Pelretor.JALNORO.Marshal.AsObject<Pelretor.JALNORO.material.MutableMaterial>(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_CreateMaterial(base.handle), true);
 		}
 		public Pelretor.JALNORO.material.MutableMaterial CreateMaterialWithId(string materialId)
 		{
-			return Pelretor.Marshal.AsObject<Pelretor.JALNORO.material.MutableMaterial>(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_CreateMaterialWithId(base.handle, materialId), true);
+			return Pelretor.JALNORO.Marshal.AsObject<Pelretor.JALNORO.material.MutableMaterial>(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_CreateMaterialWithId(base.handle, materialId), true);
 		}
 		public bool RemoveMaterial(string materialId)
 		{
@@ -238,15 +238,15 @@ namespace Pelretor.JALNORO.scene
 		}
 		public Pelretor.JALNORO.material.MutableMaterial? GetMaterialById(string materialId)
 		{
-			return Pelretor.Marshal.AsOptionalObject<Pelretor.JALNORO.material.MutableMaterial>(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_GetMaterialById(base.handle, materialId), true);
+			return Pelretor.JALNORO.Marshal.AsOptionalObject<Pelretor.JALNORO.material.MutableMaterial>(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_GetMaterialById(base.handle, materialId), true);
 		}
 		public Pelretor.JALNORO.material.MutableMaterial? GetMaterialByExternalId(string externalMaterialId)
 		{
-			return Pelretor.Marshal.AsOptionalObject<Pelretor.JALNORO.material.MutableMaterial>(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_GetMaterialByExternalId(base.handle, externalMaterialId), true);
+			return Pelretor.JALNORO.Marshal.AsOptionalObject<Pelretor.JALNORO.material.MutableMaterial>(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_GetMaterialByExternalId(base.handle, externalMaterialId), true);
 		}
 		public Pelretor.JALNORO.material.MutableMaterial? GetMaterialByIndex(uint materialIndex)
 		{
-			return Pelretor.Marshal.AsOptionalObject<Pelretor.JALNORO.material.MutableMaterial>(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_GetMaterialByIndex(base.handle, materialIndex), true);
+			return Pelretor.JALNORO.Marshal.AsOptionalObject<Pelretor.JALNORO.material.MutableMaterial>(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_GetMaterialByIndex(base.handle, materialIndex), true);
 		}
 		/// <summary>
 		/// Unlike CreateMesh and CreateMaterial, texture creation returns a nullable result, so
@@ -254,7 +254,7 @@ namespace Pelretor.JALNORO.scene
 		/// </summary>
 		public Pelretor.JALNORO.texture.MutableTexture? CreateTexture(uint width, uint height)
 		{
-			return Pelretor.Marshal.AsOptionalObject<Pelretor.JALNORO.texture.MutableTexture>(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_CreateTexture(base.handle, width, height), true);
+			return Pelretor.JALNORO.Marshal.AsOptionalObject<Pelretor.JALNORO.texture.MutableTexture>(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_CreateTexture(base.handle, width, height), true);
 		}
 		/// <summary>
 		/// Nullable as well, so a path the native side cannot turn into a texture comes back as
@@ -262,15 +262,15 @@ namespace Pelretor.JALNORO.scene
 		/// </summary>
 		public Pelretor.JALNORO.texture.MutableTexture? CreateTextureFromFile(string filePath)
 		{
-			return Pelretor.Marshal.AsOptionalObject<Pelretor.JALNORO.texture.MutableTexture>(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_CreateTextureFromFile(base.handle, filePath), true);
+			return Pelretor.JALNORO.Marshal.AsOptionalObject<Pelretor.JALNORO.texture.MutableTexture>(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_CreateTextureFromFile(base.handle, filePath), true);
 		}
 		public Pelretor.JALNORO.texture.MutableTexture? GetTextureById(string textureId)
 		{
-			return Pelretor.Marshal.AsOptionalObject<Pelretor.JALNORO.texture.MutableTexture>(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_GetTextureById(base.handle, textureId), true);
+			return Pelretor.JALNORO.Marshal.AsOptionalObject<Pelretor.JALNORO.texture.MutableTexture>(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_GetTextureById(base.handle, textureId), true);
 		}
 		public Pelretor.JALNORO.texture.MutableTexture? GetTextureByExternalId(string externalTextureId)
 		{
-			return Pelretor.Marshal.AsOptionalObject<Pelretor.JALNORO.texture.MutableTexture>(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_GetTextureByExternalId(base.handle, externalTextureId), true);
+			return Pelretor.JALNORO.Marshal.AsOptionalObject<Pelretor.JALNORO.texture.MutableTexture>(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_GetTextureByExternalId(base.handle, externalTextureId), true);
 		}
 		/// <summary>
 		/// Textures, skins and selection sets add a by-name lookup on top of id, external-id and
@@ -278,11 +278,11 @@ namespace Pelretor.JALNORO.scene
 		/// </summary>
 		public Pelretor.JALNORO.texture.MutableTexture? GetTextureByName(string name)
 		{
-			return Pelretor.Marshal.AsOptionalObject<Pelretor.JALNORO.texture.MutableTexture>(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_GetTextureByName(base.handle, name), true);
+			return Pelretor.JALNORO.Marshal.AsOptionalObject<Pelretor.JALNORO.texture.MutableTexture>(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_GetTextureByName(base.handle, name), true);
 		}
 		public Pelretor.JALNORO.texture.MutableTexture? GetTextureByIndex(uint textureIndex)
 		{
-			return Pelretor.Marshal.AsOptionalObject<Pelretor.JALNORO.texture.MutableTexture>(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_GetTextureByIndex(base.handle, textureIndex), true);
+			return Pelretor.JALNORO.Marshal.AsOptionalObject<Pelretor.JALNORO.texture.MutableTexture>(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_GetTextureByIndex(base.handle, textureIndex), true);
 		}
 		/// <summary>
 		/// Skins and selection sets have only a parameterless create that returns a non-null
@@ -290,43 +290,43 @@ namespace Pelretor.JALNORO.scene
 		/// </summary>
 		public MutableSkin CreateSkin()
 		{
-			return Pelretor.Marshal.AsObject<MutableSkin>(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_CreateSkin(base.handle), true);
+			return Pelretor.JALNORO.Marshal.AsObject<MutableSkin>(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_CreateSkin(base.handle), true);
 		}
 		public MutableSkin? GetSkinById(string skinId)
 		{
-			return Pelretor.Marshal.AsOptionalObject<MutableSkin>(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_GetSkinById(base.handle, skinId), true);
+			return Pelretor.JALNORO.Marshal.AsOptionalObject<MutableSkin>(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_GetSkinById(base.handle, skinId), true);
 		}
 		public MutableSkin? GetSkinByExternalId(string externalSkinId)
 		{
-			return Pelretor.Marshal.AsOptionalObject<MutableSkin>(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_GetSkinByExternalId(base.handle, externalSkinId), true);
+			return Pelretor.JALNORO.Marshal.AsOptionalObject<MutableSkin>(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_GetSkinByExternalId(base.handle, externalSkinId), true);
 		}
 		public MutableSkin? GetSkinByName(string name)
 		{
-			return Pelretor.Marshal.AsOptionalObject<MutableSkin>(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_GetSkinByName(base.handle, name), true);
+			return Pelretor.JALNORO.Marshal.AsOptionalObject<MutableSkin>(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_GetSkinByName(base.handle, name), true);
 		}
 		public MutableSkin? GetSkinByIndex(uint skinIndex)
 		{
-			return Pelretor.Marshal.AsOptionalObject<MutableSkin>(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_GetSkinByIndex(base.handle, skinIndex), true);
+			return Pelretor.JALNORO.Marshal.AsOptionalObject<MutableSkin>(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_GetSkinByIndex(base.handle, skinIndex), true);
 		}
 		public MutableSelectionSet CreateSelectionSet()
 		{
-			return Pelretor.Marshal.AsObject<MutableSelectionSet>(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_CreateSelectionSet(base.handle), true);
+			return Pelretor.JALNORO.Marshal.AsObject<MutableSelectionSet>(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_CreateSelectionSet(base.handle), true);
 		}
 		public MutableSelectionSet? GetSelectionSetById(string selectionSetId)
 		{
-			return Pelretor.Marshal.AsOptionalObject<MutableSelectionSet>(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_GetSelectionSetById(base.handle, selectionSetId), true);
+			return Pelretor.JALNORO.Marshal.AsOptionalObject<MutableSelectionSet>(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_GetSelectionSetById(base.handle, selectionSetId), true);
 		}
 		public MutableSelectionSet? GetSelectionSetByExternalId(string externalSelectionSetId)
 		{
-			return Pelretor.Marshal.AsOptionalObject<MutableSelectionSet>(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_GetSelectionSetByExternalId(base.handle, externalSelectionSetId), true);
+			return Pelretor.JALNORO.Marshal.AsOptionalObject<MutableSelectionSet>(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_GetSelectionSetByExternalId(base.handle, externalSelectionSetId), true);
 		}
 		public MutableSelectionSet? GetSelectionSetByName(string name)
 		{
-			return Pelretor.Marshal.AsOptionalObject<MutableSelectionSet>(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_GetSelectionSetByName(base.handle, name), true);
+			return Pelretor.JALNORO.Marshal.AsOptionalObject<MutableSelectionSet>(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_GetSelectionSetByName(base.handle, name), true);
 		}
 		public MutableSelectionSet? GetSelectionSetByIndex(uint selectionSetIndex)
 		{
-			return Pelretor.Marshal.AsOptionalObject<MutableSelectionSet>(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_GetSelectionSetByIndex(base.handle, selectionSetIndex), true);
+			return Pelretor.JALNORO.Marshal.AsOptionalObject<MutableSelectionSet>(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_GetSelectionSetByIndex(base.handle, selectionSetIndex), true);
 		}
 		/// <summary>
 		/// Returns a nullable resource built from a file path. Resources are looked up only by id
@@ -334,11 +334,11 @@ namespace Pelretor.JALNORO.scene
 		/// </summary>
 		public Pelretor.JALNORO.datastore.ExternalResource? CreateExternalResource(string filePath)
 		{
-			return Pelretor.Marshal.AsOptionalObject<Pelretor.JALNORO.datastore.ExternalResource>(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_CreateExternalResource(base.handle, filePath), true);
+			return Pelretor.JALNORO.Marshal.AsOptionalObject<Pelretor.JALNORO.datastore.ExternalResource>(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_CreateExternalResource(base.handle, filePath), true);
 		}
 		public Pelretor.JALNORO.datastore.ExternalResource? GetExternalResourceById(string externalResourceId)
 		{
-			return Pelretor.Marshal.AsOptionalObject<Pelretor.JALNORO.datastore.ExternalResource>(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_GetExternalResourceById(base.handle, externalResourceId), true);
+			return Pelretor.JALNORO.Marshal.AsOptionalObject<Pelretor.JALNORO.datastore.ExternalResource>(Pelretor.JALNORO.scene.SceneInterop.jalnoro_scene_Scene_GetExternalResourceById(base.handle, externalResourceId), true);
 		}
 		/// <summary>
 		/// Scene_New returns an object whose handle field is unwrapped here; the new wrapper pairs

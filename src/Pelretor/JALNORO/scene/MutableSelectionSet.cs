@@ -13,14 +13,14 @@ namespace Pelretor.JALNORO.scene
 		{
 			get
 			{
-				return Pelretor.Marshal.AsString(Pelretor.JALNORO.scene.SelectionSetInterop.jalnoro_scene_SelectionSet_GetId(base.handle));
+				return Pelretor.JALNORO.Marshal.AsString(Pelretor.JALNORO.scene.SelectionSetInterop.jalnoro_scene_SelectionSet_GetId(base.handle));
 			}
 		}
 		public string ExternalId
 		{
 			get
 			{
-				return Pelretor.Marshal.AsString(Pelretor.JALNORO.scene.SelectionSetInterop.jalnoro_scene_SelectionSet_GetExternalId(base.handle));
+				return Pelretor.JALNORO.Marshal.AsString(Pelretor.JALNORO.scene.SelectionSetInterop.jalnoro_scene_SelectionSet_GetExternalId(base.handle));
 			}
 			set
 			{
@@ -31,7 +31,7 @@ namespace Pelretor.JALNORO.scene
 		{
 			get
 			{
-				return Pelretor.Marshal.AsString(Pelretor.JALNORO.scene.SelectionSetInterop.jalnoro_scene_SelectionSet_GetName(base.handle));
+				return Pelretor.JALNORO.Marshal.AsString(Pelretor.JALNORO.scene.SelectionSetInterop.jalnoro_scene_SelectionSet_GetName(base.handle));
 			}
 			set
 			{
@@ -46,7 +46,7 @@ namespace Pelretor.JALNORO.scene
 		{
 			get
 			{
-				return new Pelretor.ListWrapper_string(Pelretor.JALNORO.scene.SelectionSetInterop.jalnoro_scene_SelectionSet_GetNodes(base.handle), new Pelretor.ListWrapper<string>.GetCountDelegate(Pelretor.JALNORO.scene.SelectionSetInterop.jalnoro_scene_SelectionSet_Nodes_GetCount), new Pelretor.ListWrapper_string.GetValueDelegate(Pelretor.JALNORO.scene.SelectionSetInterop.jalnoro_scene_SelectionSet_Nodes_GetValue), false);
+				return new Pelretor.JALNORO.ListWrapper_string(Pelretor.JALNORO.scene.SelectionSetInterop.jalnoro_scene_SelectionSet_GetNodes(base.handle), new Pelretor.JALNORO.ListWrapper<string>.GetCountDelegate(Pelretor.JALNORO.scene.SelectionSetInterop.jalnoro_scene_SelectionSet_Nodes_GetCount), new Pelretor.JALNORO.ListWrapper_string.GetValueDelegate(Pelretor.JALNORO.scene.SelectionSetInterop.jalnoro_scene_SelectionSet_Nodes_GetValue), false);
 			}
 		}
 		/// <summary>

@@ -13,14 +13,14 @@ namespace Pelretor.JALNORO.scene
 		{
 			get
 			{
-				return Pelretor.Marshal.AsString(Pelretor.JALNORO.scene.SkinInterop.jalnoro_scene_Skin_GetId(base.handle));
+				return Pelretor.JALNORO.Marshal.AsString(Pelretor.JALNORO.scene.SkinInterop.jalnoro_scene_Skin_GetId(base.handle));
 			}
 		}
 		public string ExternalId
 		{
 			get
 			{
-				return Pelretor.Marshal.AsString(Pelretor.JALNORO.scene.SkinInterop.jalnoro_scene_Skin_GetExternalId(base.handle));
+				return Pelretor.JALNORO.Marshal.AsString(Pelretor.JALNORO.scene.SkinInterop.jalnoro_scene_Skin_GetExternalId(base.handle));
 			}
 			set
 			{
@@ -31,7 +31,7 @@ namespace Pelretor.JALNORO.scene
 		{
 			get
 			{
-				return Pelretor.Marshal.AsString(Pelretor.JALNORO.scene.SkinInterop.jalnoro_scene_Skin_GetName(base.handle));
+				return Pelretor.JALNORO.Marshal.AsString(Pelretor.JALNORO.scene.SkinInterop.jalnoro_scene_Skin_GetName(base.handle));
 			}
 			set
 			{
@@ -45,7 +45,7 @@ namespace Pelretor.JALNORO.scene
 		{
 			get
 			{
-				return Pelretor.Marshal.AsString(Pelretor.JALNORO.scene.SkinInterop.jalnoro_scene_Skin_GetRootJointId(base.handle));
+				return Pelretor.JALNORO.Marshal.AsString(Pelretor.JALNORO.scene.SkinInterop.jalnoro_scene_Skin_GetRootJointId(base.handle));
 			}
 			set
 			{
@@ -60,7 +60,7 @@ namespace Pelretor.JALNORO.scene
 		{
 			get
 			{
-				return new Pelretor.ListWrapper_string(Pelretor.JALNORO.scene.SkinInterop.jalnoro_scene_Skin_GetJoints(base.handle), new Pelretor.ListWrapper<string>.GetCountDelegate(Pelretor.JALNORO.scene.SkinInterop.jalnoro_scene_Skin_Joints_GetCount), new Pelretor.ListWrapper_string.GetValueDelegate(Pelretor.JALNORO.scene.SkinInterop.jalnoro_scene_Skin_Joints_GetValue), false);
+				return new Pelretor.JALNORO.ListWrapper_string(Pelretor.JALNORO.scene.SkinInterop.jalnoro_scene_Skin_GetJoints(base.handle), new Pelretor.JALNORO.ListWrapper<string>.GetCountDelegate(Pelretor.JALNORO.scene.SkinInterop.jalnoro_scene_Skin_Joints_GetCount), new Pelretor.JALNORO.ListWrapper_string.GetValueDelegate(Pelretor.JALNORO.scene.SkinInterop.jalnoro_scene_Skin_Joints_GetValue), false);
 			}
 		}
 		/// <summary>
@@ -70,7 +70,7 @@ namespace Pelretor.JALNORO.scene
 		{
 			get
 			{
-				return new Pelretor.ListWrapper_obj<MutableTransform>(Pelretor.JALNORO.scene.SkinInterop.jalnoro_scene_Skin_GetInverseBindPoses(base.handle), new Pelretor.ListWrapper<MutableTransform>.GetCountDelegate(Pelretor.JALNORO.scene.SkinInterop.jalnoro_scene_Skin_InverseBindPoses_GetCount), new Pelretor.ListWrapper_obj<MutableTransform>.GetValueDelegate(Pelretor.JALNORO.scene.SkinInterop.jalnoro_scene_Skin_InverseBindPoses_GetValue), true);
+				return new Pelretor.JALNORO.ListWrapper_obj<MutableTransform>(Pelretor.JALNORO.scene.SkinInterop.jalnoro_scene_Skin_GetInverseBindPoses(base.handle), new Pelretor.JALNORO.ListWrapper<MutableTransform>.GetCountDelegate(Pelretor.JALNORO.scene.SkinInterop.jalnoro_scene_Skin_InverseBindPoses_GetCount), new Pelretor.JALNORO.ListWrapper_obj<MutableTransform>.GetValueDelegate(Pelretor.JALNORO.scene.SkinInterop.jalnoro_scene_Skin_InverseBindPoses_GetValue), true);
 			}
 		}
 		/// <summary>
@@ -79,7 +79,7 @@ namespace Pelretor.JALNORO.scene
 		/// </summary>
 		public uint AddInverseBindPose(string jointId, MutableTransform inverseBindPose)
 		{
-			return Pelretor.JALNORO.scene.SkinInterop.jalnoro_scene_Skin_AddInverseBindPose(base.handle, jointId, Pelretor.Marshal.AsHandle(inverseBindPose));
+			return Pelretor.JALNORO.scene.SkinInterop.jalnoro_scene_Skin_AddInverseBindPose(base.handle, jointId, Pelretor.JALNORO.Marshal.AsHandle(inverseBindPose));
 		}
 		/// <summary>
 		/// Nullable lookup by joint id, wrapped as MutableTransform with the flag true, in contrast
@@ -87,7 +87,7 @@ namespace Pelretor.JALNORO.scene
 		/// </summary>
 		public MutableTransform? GetInverseBindPose(string jointId)
 		{
-			return Pelretor.Marshal.AsOptionalObject<MutableTransform>(Pelretor.JALNORO.scene.SkinInterop.jalnoro_scene_Skin_GetInverseBindPose(base.handle, jointId), true);
+			return Pelretor.JALNORO.Marshal.AsOptionalObject<MutableTransform>(Pelretor.JALNORO.scene.SkinInterop.jalnoro_scene_Skin_GetInverseBindPose(base.handle, jointId), true);
 		}
 		internal MutableSkin(System.IntPtr handle) : base(handle, new Pelretor.JALNORO.Wrapper.Releaser(Pelretor.JALNORO.scene.SkinInterop.jalnoro_scene_Skin_Release))
 		{

@@ -10,11 +10,11 @@ namespace Pelretor.JALNORO.scene
 	{
 		public static MutableTransform GetWorldTransform(MutableNode node)
 		{
-			return Pelretor.Marshal.AsObject<MutableTransform>(Pelretor.JALNORO.scene.SceneHelperInterop.jalnoro_scene_SceneHelper_GetWorldTransform(Pelretor.Marshal.AsHandle(node)), true);
+			return Pelretor.JALNORO.Marshal.AsObject<MutableTransform>(Pelretor.JALNORO.scene.SceneHelperInterop.jalnoro_scene_SceneHelper_GetWorldTransform(Pelretor.JALNORO.Marshal.AsHandle(node)), true);
 		}
 		public static MutableScene CreateFlattenScene(MutableScene scene, Pelretor.JALNORO.datastore.EntityHandler entityHandler)
 		{
-			return Pelretor.Marshal.AsObject<MutableScene>(Pelretor.JALNORO.scene.SceneHelperInterop.jalnoro_scene_SceneHelper_CreateFlattenScene(Pelretor.Marshal.AsHandle(scene), Pelretor.Marshal.AsHandle(entityHandler)), true);
+			return Pelretor.JALNORO.Marshal.AsObject<MutableScene>(Pelretor.JALNORO.scene.SceneHelperInterop.jalnoro_scene_SceneHelper_CreateFlattenScene(Pelretor.JALNORO.Marshal.AsHandle(scene), Pelretor.JALNORO.Marshal.AsHandle(entityHandler)), true);
 		}
 	}
 }

@@ -6,10 +6,7 @@
  * Strings go in as marshalled ANSI text but come back as bare pointers. Format and field type
  * cross the boundary as the enums declared in EnumsInterop.
  */
-using Pelretor.JALNORO.material.core;
-using static Pelretor.JALNORO.material.core.TypesInterop;
 using Pelretor.JALNORO.material.picomatter;
-using static Pelretor.JALNORO.material.picomatter.TypesInterop;
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
@@ -44,7 +41,7 @@ namespace Pelretor.JALNORO.material.picomatter
         /// decides when it reaches Release.
         /// </summary>
         [DllImport("Pelretor_JALNORO_c.dll", CharSet = CharSet.Ansi)]
-        internal static extern TypesInterop.HandleAndType jalnoro_material_picomatter_AttributeEx_NewReference(IntPtr handle);
+        internal static extern HandleAndType jalnoro_material_picomatter_AttributeEx_NewReference(IntPtr handle);
 
         /// <summary>
         /// No managed check stops later calls from reusing the same IntPtr, so callers must track

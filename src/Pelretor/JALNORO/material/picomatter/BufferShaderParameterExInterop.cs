@@ -5,10 +5,7 @@
  * an ANSI-marshalled string. That includes the type, which is a free-form string here rather than
  * an enum. The id has a getter but no setter.
  */
-using Pelretor.JALNORO.material.core;
-using static Pelretor.JALNORO.material.core.TypesInterop;
 using Pelretor.JALNORO.material.picomatter;
-using static Pelretor.JALNORO.material.picomatter.TypesInterop;
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
@@ -41,7 +38,7 @@ namespace Pelretor.JALNORO.material.picomatter
         /// handed to Release by whoever keeps it.
         /// </summary>
         [DllImport("Pelretor_JALNORO_c.dll", CharSet = CharSet.Ansi)]
-        internal static extern TypesInterop.HandleAndType jalnoro_material_picomatter_BufferShaderParameterEx_NewReference(IntPtr handle);
+        internal static extern HandleAndType jalnoro_material_picomatter_BufferShaderParameterEx_NewReference(IntPtr handle);
 
         /// <summary>
         /// After this call the IntPtr should not be passed to any other method in this class, since

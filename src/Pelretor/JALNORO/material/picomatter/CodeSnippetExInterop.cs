@@ -4,10 +4,7 @@
  * always through the object's handle as the first argument. NewReference and Release manage
  * further handles to the same kind of object, and the id can be read but not set.
  */
-using Pelretor.JALNORO.material.core;
-using static Pelretor.JALNORO.material.core.TypesInterop;
 using Pelretor.JALNORO.material.picomatter;
-using static Pelretor.JALNORO.material.picomatter.TypesInterop;
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
@@ -39,7 +36,7 @@ namespace Pelretor.JALNORO.material.picomatter
         /// The HandleAndType is produced natively and nothing here releases it.
         /// </summary>
         [DllImport("Pelretor_JALNORO_c.dll", CharSet = CharSet.Ansi)]
-        internal static extern TypesInterop.HandleAndType jalnoro_material_picomatter_CodeSnippetEx_NewReference(IntPtr handle);
+        internal static extern HandleAndType jalnoro_material_picomatter_CodeSnippetEx_NewReference(IntPtr handle);
 
         /// <summary>
         /// Once a handle has been passed here, later calls with it are not checked on the managed

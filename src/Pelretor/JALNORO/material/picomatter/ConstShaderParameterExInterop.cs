@@ -5,10 +5,7 @@
  * handle references, and GetId has no matching setter. Because the value is a string, numbers have
  * to be formatted by the caller before SetValue and parsed after GetValue.
  */
-using Pelretor.JALNORO.material.core;
-using static Pelretor.JALNORO.material.core.TypesInterop;
 using Pelretor.JALNORO.material.picomatter;
-using static Pelretor.JALNORO.material.picomatter.TypesInterop;
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
@@ -40,7 +37,7 @@ namespace Pelretor.JALNORO.material.picomatter
         /// The HandleAndType is returned from the native side and is not released in this class.
         /// </summary>
         [DllImport("Pelretor_JALNORO_c.dll", CharSet = CharSet.Ansi)]
-        internal static extern TypesInterop.HandleAndType jalnoro_material_picomatter_ConstShaderParameterEx_NewReference(IntPtr handle);
+        internal static extern HandleAndType jalnoro_material_picomatter_ConstShaderParameterEx_NewReference(IntPtr handle);
 
         /// <summary>
         /// Nothing on the managed side blocks further calls with a handle after it has been passed

@@ -5,10 +5,7 @@
  * takes a bare IntPtr. As in the other bindings, the field's handle is always the first argument,
  * and the id is read-only.
  */
-using Pelretor.JALNORO.material.core;
-using static Pelretor.JALNORO.material.core.TypesInterop;
 using Pelretor.JALNORO.material.picomatter;
-using static Pelretor.JALNORO.material.picomatter.TypesInterop;
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
@@ -40,7 +37,7 @@ namespace Pelretor.JALNORO.material.picomatter
         /// The returned HandleAndType is native and nothing here releases it.
         /// </summary>
         [DllImport("Pelretor_JALNORO_c.dll", CharSet = CharSet.Ansi)]
-        internal static extern TypesInterop.HandleAndType jalnoro_material_picomatter_CustomFieldEx_NewReference(IntPtr handle);
+        internal static extern HandleAndType jalnoro_material_picomatter_CustomFieldEx_NewReference(IntPtr handle);
 
         /// <summary>
         /// After this call the handle is not checked again on the managed side.
@@ -70,7 +67,7 @@ namespace Pelretor.JALNORO.material.picomatter
         /// </summary>
         [DllImport("Pelretor_JALNORO_c.dll", CharSet = CharSet.Ansi)]
 
-        internal static extern TypesInterop.HandleAndType jalnoro_material_picomatter_CustomFieldEx_GetData(IntPtr handle);
+        internal static extern HandleAndType jalnoro_material_picomatter_CustomFieldEx_GetData(IntPtr handle);
 
 
         /// <summary>

@@ -6,10 +6,7 @@
  * native side receives. EAttributeFormat is uint-based with explicit, non-contiguous values. Every
  * other enum is int-based and counts up from 0.
  */
-using Pelretor.JALNORO.material.core;
-using static Pelretor.JALNORO.material.core.TypesInterop;
 using Pelretor.JALNORO.material.picomatter;
-using static Pelretor.JALNORO.material.picomatter.TypesInterop;
 using System;
 using System.Collections.Generic;
 

@@ -6,10 +6,7 @@
  * the entry point or channel to any other object; that lookup, if any, is outside these
  * declarations.
  */
-using Pelretor.JALNORO.material.core;
-using static Pelretor.JALNORO.material.core.TypesInterop;
 using Pelretor.JALNORO.material.picomatter;
-using static Pelretor.JALNORO.material.picomatter.TypesInterop;
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
@@ -41,7 +38,7 @@ namespace Pelretor.JALNORO.material.picomatter
         /// The HandleAndType comes from the native library and is not released in this class.
         /// </summary>
         [DllImport("Pelretor_JALNORO_c.dll", CharSet = CharSet.Ansi)]
-        internal static extern TypesInterop.HandleAndType jalnoro_material_picomatter_EvaluationFunctionEx_NewReference(IntPtr handle);
+        internal static extern HandleAndType jalnoro_material_picomatter_EvaluationFunctionEx_NewReference(IntPtr handle);
 
         /// <summary>
         /// No managed check prevents reuse of the IntPtr after this call.

@@ -13,13 +13,7 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
-using Pelretor.Common;
-using Pelretor.Internal;
-using Pelretor.Math;
 using Pelretor.JALNORO;
-using Pelretor.JALNORO.Attributes;
-using Pelretor.JALNORO.Basic;
-using Pelretor.JALNORO.Material;
 
 namespace Pelretor.JALNORO.material.picomatter
 {

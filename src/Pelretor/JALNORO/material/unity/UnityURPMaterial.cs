@@ -9,8 +9,6 @@
  */
 #nullable enable
 using System;
-using Pelretor.JALNORO.foundation;
-using Pelretor.JALNORO.math;
 
 namespace Pelretor.JALNORO.material.unity
 {
