@@ -370,6 +370,8 @@ class PelretorPINVOKE {
   [DllImport("Pelretor", EntryPoint="SG_QUADFLAG_TRIANGLE_get")] public static extern uint SG_QUADFLAG_TRIANGLE_get();
   [DllImport("Pelretor", EntryPoint="SG_SUPPORTED_CUSTOM_NODE_SHADER_CODE_SIZE_get")] public static extern uint SG_SUPPORTED_CUSTOM_NODE_SHADER_CODE_SIZE_get();
   [DllImport("Pelretor", EntryPoint="Succeeded")] public static extern bool Succeeded(int a0);
+  [DllImport("Pelretor", EntryPoint="delete_ShadingColor")] public static extern void delete_ShadingColor(HandleRef a0);
+  [DllImport("Pelretor", EntryPoint="delete_rdata")] public static extern void delete_rdata(HandleRef a0);
   [DllImport("Pelretor", EntryPoint="delete_spAggregationPipeline")] public static extern void delete_spAggregationPipeline(HandleRef a0);
   [DllImport("Pelretor", EntryPoint="delete_spAggregationProcessor")] public static extern void delete_spAggregationProcessor(HandleRef a0);
   [DllImport("Pelretor", EntryPoint="delete_spAggregationSettings")] public static extern void delete_spAggregationSettings(HandleRef a0);
@@ -426,6 +428,7 @@ class PelretorPINVOKE {
   [DllImport("Pelretor", EntryPoint="delete_spHighDensityMeshReductionProcessor")] public static extern void delete_spHighDensityMeshReductionProcessor(HandleRef a0);
   [DllImport("Pelretor", EntryPoint="delete_spHighDensityMeshReductionSettings")] public static extern void delete_spHighDensityMeshReductionSettings(HandleRef a0);
   [DllImport("Pelretor", EntryPoint="delete_spImageComparer")] public static extern void delete_spImageComparer(HandleRef a0);
+  [DllImport("Pelretor", EntryPoint="delete_spImageData")] public static extern void delete_spImageData(HandleRef a0);
   [DllImport("Pelretor", EntryPoint="delete_spImageDataExporter")] public static extern void delete_spImageDataExporter(HandleRef a0);
   [DllImport("Pelretor", EntryPoint="delete_spImageDataImporter")] public static extern void delete_spImageDataImporter(HandleRef a0);
   [DllImport("Pelretor", EntryPoint="delete_spImpostorFromSingleViewPipeline")] public static extern void delete_spImpostorFromSingleViewPipeline(HandleRef a0);
@@ -441,6 +444,7 @@ class PelretorPINVOKE {
   [DllImport("Pelretor", EntryPoint="delete_spMappingImageMeshData")] public static extern void delete_spMappingImageMeshData(HandleRef a0);
   [DllImport("Pelretor", EntryPoint="delete_spMappingImageOutputMaterialSettings")] public static extern void delete_spMappingImageOutputMaterialSettings(HandleRef a0);
   [DllImport("Pelretor", EntryPoint="delete_spMappingImageSettings")] public static extern void delete_spMappingImageSettings(HandleRef a0);
+  [DllImport("Pelretor", EntryPoint="delete_spMaterial")] public static extern void delete_spMaterial(HandleRef a0);
   [DllImport("Pelretor", EntryPoint="delete_spMaterialCaster")] public static extern void delete_spMaterialCaster(HandleRef a0);
   [DllImport("Pelretor", EntryPoint="delete_spMaterialCasterSettings")] public static extern void delete_spMaterialCasterSettings(HandleRef a0);
   [DllImport("Pelretor", EntryPoint="delete_spMaterialCasterSource")] public static extern void delete_spMaterialCasterSource(HandleRef a0);
@@ -514,6 +518,12 @@ class PelretorPINVOKE {
   [DllImport("Pelretor", EntryPoint="delete_spShaderEvaluationFunction")] public static extern void delete_spShaderEvaluationFunction(HandleRef a0);
   [DllImport("Pelretor", EntryPoint="delete_spShaderEvaluationFunctionTable")] public static extern void delete_spShaderEvaluationFunctionTable(HandleRef a0);
   [DllImport("Pelretor", EntryPoint="delete_spShaderGenerator")] public static extern void delete_spShaderGenerator(HandleRef a0);
+  [DllImport("Pelretor", EntryPoint="delete_spShaderParameterBuffer")] public static extern void delete_spShaderParameterBuffer(HandleRef a0);
+  [DllImport("Pelretor", EntryPoint="delete_spShaderParameterSampler")] public static extern void delete_spShaderParameterSampler(HandleRef a0);
+  [DllImport("Pelretor", EntryPoint="delete_spShaderParameterSamplerState")] public static extern void delete_spShaderParameterSamplerState(HandleRef a0);
+  [DllImport("Pelretor", EntryPoint="delete_spShaderParameterTable")] public static extern void delete_spShaderParameterTable(HandleRef a0);
+  [DllImport("Pelretor", EntryPoint="delete_spShaderParameterTexture")] public static extern void delete_spShaderParameterTexture(HandleRef a0);
+  [DllImport("Pelretor", EntryPoint="delete_spShaderParameterTextureArray")] public static extern void delete_spShaderParameterTextureArray(HandleRef a0);
   [DllImport("Pelretor", EntryPoint="delete_spShadingAddNode")] public static extern void delete_spShadingAddNode(HandleRef a0);
   [DllImport("Pelretor", EntryPoint="delete_spShadingBrightnessContrastNode")] public static extern void delete_spShadingBrightnessContrastNode(HandleRef a0);
   [DllImport("Pelretor", EntryPoint="delete_spShadingClampNode")] public static extern void delete_spShadingClampNode(HandleRef a0);
@@ -550,6 +560,7 @@ class PelretorPINVOKE {
   [DllImport("Pelretor", EntryPoint="delete_spStringArray")] public static extern void delete_spStringArray(HandleRef a0);
   [DllImport("Pelretor", EntryPoint="delete_spSurfaceMapper")] public static extern void delete_spSurfaceMapper(HandleRef a0);
   [DllImport("Pelretor", EntryPoint="delete_spTJunctionEliminator")] public static extern void delete_spTJunctionEliminator(HandleRef a0);
+  [DllImport("Pelretor", EntryPoint="delete_spTable")] public static extern void delete_spTable(HandleRef a0);
   [DllImport("Pelretor", EntryPoint="delete_spTangentCalculator")] public static extern void delete_spTangentCalculator(HandleRef a0);
   [DllImport("Pelretor", EntryPoint="delete_spTexCoordAdjuster")] public static extern void delete_spTexCoordAdjuster(HandleRef a0);
   [DllImport("Pelretor", EntryPoint="delete_spTexture")] public static extern void delete_spTexture(HandleRef a0);
@@ -2267,6 +2278,7 @@ class PelretorPINVOKE {
   [DllImport("Pelretor", EntryPoint="spImageDataImporter_SetImportOnlyHeader")] public static extern void spImageDataImporter_SetImportOnlyHeader(HandleRef a0, bool a1);
   [DllImport("Pelretor", EntryPoint="spImageDataImporter_SetMaxHeight")] public static extern void spImageDataImporter_SetMaxHeight(HandleRef a0, uint a1);
   [DllImport("Pelretor", EntryPoint="spImageDataImporter_SetMaxWidth")] public static extern void spImageDataImporter_SetMaxWidth(HandleRef a0, uint a1);
+  [DllImport("Pelretor", EntryPoint="spImageData_SWIGUpcast")] public static extern IntPtr spImageData_SWIGUpcast(IntPtr a0);
   [DllImport("Pelretor", EntryPoint="spImpostorFromSingleViewPipeline_AddCascadedPipeline")] public static extern void spImpostorFromSingleViewPipeline_AddCascadedPipeline(HandleRef a0, HandleRef a1);
   [DllImport("Pelretor", EntryPoint="spImpostorFromSingleViewPipeline_AddMaterialCaster")] public static extern void spImpostorFromSingleViewPipeline_AddMaterialCaster(HandleRef a0, HandleRef a1, uint a2);
   [DllImport("Pelretor", EntryPoint="spImpostorFromSingleViewPipeline_AddMaterialCasterByType")] public static extern IntPtr spImpostorFromSingleViewPipeline_AddMaterialCasterByType(HandleRef a0, string a1, uint a2);
@@ -2786,6 +2798,7 @@ class PelretorPINVOKE {
   [DllImport("Pelretor", EntryPoint="spMaterialTable_SafeCast")] public static extern IntPtr spMaterialTable_SafeCast(HandleRef a0);
   [DllImport("Pelretor", EntryPoint="spMaterialTable_SetItem")] public static extern void spMaterialTable_SetItem(HandleRef a0, int a1, HandleRef a2);
   [DllImport("Pelretor", EntryPoint="spMaterialTable_SetMaterial")] public static extern void spMaterialTable_SetMaterial(HandleRef a0, int a1, HandleRef a2);
+  [DllImport("Pelretor", EntryPoint="spMaterial_SWIGUpcast")] public static extern IntPtr spMaterial_SWIGUpcast(IntPtr a0);
   [DllImport("Pelretor", EntryPoint="spMatrix4x4_DeepCopy")] public static extern void spMatrix4x4_DeepCopy(HandleRef a0, HandleRef a1);
   [DllImport("Pelretor", EntryPoint="spMatrix4x4_Determinant3x3")] public static extern float spMatrix4x4_Determinant3x3(HandleRef a0);
   [DllImport("Pelretor", EntryPoint="spMatrix4x4_Direction3ArrayMultiply")] public static extern void spMatrix4x4_Direction3ArrayMultiply(HandleRef a0, HandleRef a1);
@@ -4562,6 +4575,12 @@ class PelretorPINVOKE {
   [DllImport("Pelretor", EntryPoint="spShaderGenerator_SetIdentifersPrefix")] public static extern void spShaderGenerator_SetIdentifersPrefix(HandleRef a0, string a1);
   [DllImport("Pelretor", EntryPoint="spShaderGenerator_SetMaterial")] public static extern void spShaderGenerator_SetMaterial(HandleRef a0, HandleRef a1);
   [DllImport("Pelretor", EntryPoint="spShaderGenerator_UnloadData")] public static extern void spShaderGenerator_UnloadData(HandleRef a0);
+  [DllImport("Pelretor", EntryPoint="spShaderParameterBuffer_SWIGUpcast")] public static extern IntPtr spShaderParameterBuffer_SWIGUpcast(IntPtr a0);
+  [DllImport("Pelretor", EntryPoint="spShaderParameterSamplerState_SWIGUpcast")] public static extern IntPtr spShaderParameterSamplerState_SWIGUpcast(IntPtr a0);
+  [DllImport("Pelretor", EntryPoint="spShaderParameterSampler_SWIGUpcast")] public static extern IntPtr spShaderParameterSampler_SWIGUpcast(IntPtr a0);
+  [DllImport("Pelretor", EntryPoint="spShaderParameterTable_SWIGUpcast")] public static extern IntPtr spShaderParameterTable_SWIGUpcast(IntPtr a0);
+  [DllImport("Pelretor", EntryPoint="spShaderParameterTextureArray_SWIGUpcast")] public static extern IntPtr spShaderParameterTextureArray_SWIGUpcast(IntPtr a0);
+  [DllImport("Pelretor", EntryPoint="spShaderParameterTexture_SWIGUpcast")] public static extern IntPtr spShaderParameterTexture_SWIGUpcast(IntPtr a0);
   [DllImport("Pelretor", EntryPoint="spShadingAddNode_GetDefaultParameterAlpha")] public static extern float spShadingAddNode_GetDefaultParameterAlpha(HandleRef a0, int a1);
   [DllImport("Pelretor", EntryPoint="spShadingAddNode_GetDefaultParameterBlue")] public static extern float spShadingAddNode_GetDefaultParameterBlue(HandleRef a0, int a1);
   [DllImport("Pelretor", EntryPoint="spShadingAddNode_GetDefaultParameterGreen")] public static extern float spShadingAddNode_GetDefaultParameterGreen(HandleRef a0, int a1);
@@ -5117,6 +5136,7 @@ class PelretorPINVOKE {
   [DllImport("Pelretor", EntryPoint="spTJunctionEliminator_SetProcessSelectionSetName")] public static extern void spTJunctionEliminator_SetProcessSelectionSetName(HandleRef a0, string a1);
   [DllImport("Pelretor", EntryPoint="spTJunctionEliminator_SetScene")] public static extern void spTJunctionEliminator_SetScene(HandleRef a0, HandleRef a1);
   [DllImport("Pelretor", EntryPoint="spTJunctionEliminator_SetWeldDist")] public static extern void spTJunctionEliminator_SetWeldDist(HandleRef a0, float a1);
+  [DllImport("Pelretor", EntryPoint="spTable_SWIGUpcast")] public static extern IntPtr spTable_SWIGUpcast(IntPtr a0);
   [DllImport("Pelretor", EntryPoint="spTangentCalculator_CalculateTangents")] public static extern void spTangentCalculator_CalculateTangents(HandleRef a0, HandleRef a1);
   [DllImport("Pelretor", EntryPoint="spTangentCalculator_CalculateTangentsForNodeHierarchy")] public static extern void spTangentCalculator_CalculateTangentsForNodeHierarchy(HandleRef a0, HandleRef a1);
   [DllImport("Pelretor", EntryPoint="spTangentCalculator_CalculateTangentsOnScene")] public static extern int spTangentCalculator_CalculateTangentsOnScene(HandleRef a0, HandleRef a1, bool a2);

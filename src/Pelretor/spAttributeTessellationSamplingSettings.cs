@@ -10,6 +10,7 @@
 namespace Pelretor {
 
 using System;
+using EAttributeFormat = global::Pelretor.JALNORO.material.picomatter.EAttributeFormat;
 
 using System.Runtime.InteropServices;
 

@@ -11,6 +11,7 @@
 namespace Pelretor {
 
 using System;
+using EImageColorSpace = global::Pelretor.JALNORO.EImageColorSpace;
 using System.Runtime.InteropServices;
 
 /// <summary>

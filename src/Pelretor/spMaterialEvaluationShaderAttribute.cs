@@ -5,6 +5,7 @@
  * into native code as plain ints.
  */
 using System;
+using EAttributeFormat = global::Pelretor.JALNORO.material.picomatter.EAttributeFormat;
 using System.Runtime.InteropServices;
 
 namespace Pelretor {

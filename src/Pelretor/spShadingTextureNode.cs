@@ -7,6 +7,7 @@
  * error into a managed exception.
  */
 namespace Pelretor {
+using EImageColorSpace = global::Pelretor.JALNORO.EImageColorSpace;
 public class spShadingTextureNode : spShadingNode {
   /// <summary>
   /// This level's own raw pointer to the texture node, separate from the private handles of

@@ -6,6 +6,7 @@
 namespace Pelretor {
 
 using System;
+using EImageColorSpace = global::Pelretor.JALNORO.EImageColorSpace;
 using System.Runtime.InteropServices;
 
 public class spTexture : spObject {

@@ -58,7 +58,7 @@ namespace Pelretor.SPL.v80.Settings
 			// Of the billboard flags, only the visibility-weights flag starts true. All the others
 			// start false.
 			BillboardUseVisibilityWeights = true;
-			FoliageType = Pelretor.SPL.v80.Enum.FoliageType.SG_FOLIAGETYPE_FLIPBOOK;
+			FoliageType = global::Pelretor.SPL.v80.Enum.FoliageType.SG_FOLIAGETYPE_FLIPBOOK;
         }
 	  }
 }

@@ -1,0 +1,34 @@
+/*
+ * Wraps a native shader buffer parameter behind a pointer handle. The wrapper passes it to and from the native calls of the
+ * other classes; Dispose deletes the native object only when this wrapper owns it.
+ */
+namespace Pelretor {
+
+using System;
+using System.Runtime.InteropServices;
+
+public class spShaderParameterBuffer : spObject {
+  private HandleRef swigCPtr;
+
+  internal spShaderParameterBuffer(IntPtr cPtr, bool cMemoryOwn) : base(PelretorPINVOKE.spShaderParameterBuffer_SWIGUpcast(cPtr), cMemoryOwn) {
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  internal static HandleRef getCPtr(spShaderParameterBuffer obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+
+  protected override void Dispose(bool disposing) {
+    lock(IPelretor.swigObjectsOwned) {
+      if(disposing && swigCMemOwn) {
+        swigCMemOwn = false;
+        if(swigCPtr.Handle != IntPtr.Zero) PelretorPINVOKE.delete_spShaderParameterBuffer(swigCPtr);
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
+      }
+      base.Dispose(disposing);
+    }
+  }
+
+}
+
+}

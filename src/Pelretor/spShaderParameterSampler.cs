@@ -1,0 +1,34 @@
+/*
+ * Wraps a native shader sampler parameter behind a pointer handle. The wrapper passes it to and from the native calls of the
+ * other classes; Dispose deletes the native object only when this wrapper owns it.
+ */
+namespace Pelretor {
+
+using System;
+using System.Runtime.InteropServices;
+
+public class spShaderParameterSampler : spObject {
+  private HandleRef swigCPtr;
+
+  internal spShaderParameterSampler(IntPtr cPtr, bool cMemoryOwn) : base(PelretorPINVOKE.spShaderParameterSampler_SWIGUpcast(cPtr), cMemoryOwn) {
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  internal static HandleRef getCPtr(spShaderParameterSampler obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+
+  protected override void Dispose(bool disposing) {
+    lock(IPelretor.swigObjectsOwned) {
+      if(disposing && swigCMemOwn) {
+        swigCMemOwn = false;
+        if(swigCPtr.Handle != IntPtr.Zero) PelretorPINVOKE.delete_spShaderParameterSampler(swigCPtr);
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
+      }
+      base.Dispose(disposing);
+    }
+  }
+
+}
+
+}
