@@ -7,7 +7,6 @@
  */
 namespace RenneDex
 {
-    using ICSharpCode.SharpZipLib.Zip;
     using Newtonsoft.Json;
     using Newtonsoft.Json.Linq;
     using Pelretor.Unity.EditorPlugin;
@@ -17,7 +16,6 @@ namespace RenneDex
     using UnityEditor;
     using UnityEditor.IMGUI.Controls;
     using UnityEngine;
-    using static RenneDex.EditorGUIUtils;
 
     public partial class PelretorFlipbookSettings : PelretorSettings
     {

@@ -8,7 +8,6 @@
  */
 using System;
 using System.Collections.Generic;
-using RenneDex.CustomControls;
 using UnityEditor;
 using UnityEditor.IMGUI.Controls;
 using UnityEngine;

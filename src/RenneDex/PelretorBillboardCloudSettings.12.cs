@@ -11,7 +11,6 @@ using UnityEditor;
 using UnityEngine;
 using UnityEngine.Rendering;
 using Object = UnityEngine.Object;
-using Pelretor.Bridging;
 using Pelretor.Unity.EditorPlugin;
 
 namespace RenneDex

@@ -5,7 +5,6 @@
  * Bounds can only narrow the range of -1 to 1; an out-of-range bound is logged and ignored.
  */
 using System;
-using JetBrains.Annotations;
 using UnityEngine;
 using Pelretor;
 using Pelretor.Unity.EditorPlugin;

@@ -3,7 +3,6 @@
  * own name. When requested, the matching UI component's saved state goes under the same name plus
  * "UI". Nested foliage settings are added only when they exist.
  */
-using Unity.EditorCoroutines.Editor;
 using UnityEditor;
 using UnityEngine;
 using UnityEngine.Analytics;

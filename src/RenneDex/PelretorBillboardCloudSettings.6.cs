@@ -7,7 +7,6 @@
 using System;
 using System.Globalization;
 using Pelretor;
-using Pelretor.SSF;
 using Pelretor.Unity.EditorPlugin;
 using UnityEditor;
 

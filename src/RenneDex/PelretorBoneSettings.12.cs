@@ -14,7 +14,6 @@ using UnityEngine;
 
 using Pelretor;
 using Pelretor.Unity.EditorPlugin;
-using Pelretor.Unity.EditorPlugin.Native;
 using Newtonsoft.Json.Linq;
 
 namespace RenneDex

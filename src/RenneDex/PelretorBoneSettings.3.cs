@@ -7,7 +7,6 @@
  * properties must be set before DeepCopy runs.
  */
 using Pelretor;
-using Unity.EditorCoroutines.Editor;
 using UnityEditor;
 using UnityEngine;
 

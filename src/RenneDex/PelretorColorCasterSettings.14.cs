@@ -14,7 +14,6 @@ using UnityEngine;
 using System.Collections.Generic;
 
 using Pelretor;
-using Unity.Collections.LowLevel.Unsafe;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 

@@ -13,7 +13,6 @@ using UnityEditor;
 using Pelretor;
 using System.Linq;
 using System.Security.Cryptography;
-using RenneDex_Implementations;
 using System.ComponentModel;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Serialization;

@@ -2,11 +2,8 @@ using UnityEditorInternal;
 using UnityEditor;
 using UnityEngine;
 using Pelretor;
-using PelretorUnityEditorSDK;
-using static Pelretor.Unity.EditorPlugin.SerializeUtils;
 using Pelretor.Unity.EditorPlugin;
 using Microsoft.CSharp.RuntimeBinder;
-using static Pelretor.Unity.EditorPlugin.Profiling;
 
 namespace RenneDex
 {

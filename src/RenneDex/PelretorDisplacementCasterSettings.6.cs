@@ -7,7 +7,6 @@
  */
 using Newtonsoft.Json.Linq;
 using Pelretor;
-using RenneDex.Model;
 using System;
 using System.Collections.Generic;
 using System.Linq;

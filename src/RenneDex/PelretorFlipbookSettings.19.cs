@@ -9,7 +9,6 @@ using System.Globalization;
 using UnityEditor;
 using UnityEngine;
 using Newtonsoft.Json.Linq;
-using Pelretor.Unity.EditorPlugin.StringExtensionFunctions;
 using Pelretor.Unity.EditorPlugin;
 
 #region RenneDex

@@ -9,7 +9,6 @@ using System;
 using System.Globalization;
 using System.Linq;
 using Pelretor.Unity.EditorPlugin;
-using RenneDex.Utils;
 using UnityEditor;
 using UnityEditor.SceneManagement;
 using UnityEngine;

@@ -19,7 +19,6 @@ using UnityEditor.Callbacks;
 using UnityEditor.IMGUI.Controls;
 
 using Pelretor.Unity.EditorPlugin;
-using Pelretor.Unity.EditorPlugin.Modules;
 
 namespace RenneDex
 {

@@ -13,7 +13,6 @@ using UnityEngine;
 using UnityEditor.IMGUI.Controls;
 using UnityEngine.UIElements;
 using UnityEditor;
-using Pelretor.Unity.EditorPlugin.PelretorExtensions;
 using UnityEditor.Experimental;
 using Newtonsoft.Json.Linq;
 

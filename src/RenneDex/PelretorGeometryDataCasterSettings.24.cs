@@ -9,10 +9,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using static RenneDex.PelretorSupGExBlendShapeCasterSettings;
-using static RenneDex.PelretorBaseSettings;
 using Newtonsoft.Json.Linq;
-using Pelretor.EditorPlugin;
 using UnityEditor;
 using UnityEditor.IMGUI.Controls;
 using UnityEngine;

@@ -8,9 +8,6 @@
 using System;
 using UnityEditor;
 using Pelretor;
-using Pelretor.Common;
-using Pelretor.Caster;
-using Pelretor.Data;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;

@@ -6,8 +6,6 @@
  * copy steps, and the list holds twenty-one entries.
  */
 using Pelretor;
-using Pelretor.Loader;
-using Pelretor.SSPG;
 
 namespace RenneDex
 {

@@ -6,7 +6,6 @@
  * changes. SaveJson writes only display metadata.
  */
 using Newtonsoft.Json.Linq;
-using RenneDex.Util;
 using System;
 using System.Collections.Generic;
 using System.Linq;

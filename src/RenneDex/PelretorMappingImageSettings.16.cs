@@ -11,7 +11,6 @@
 
 using System.ComponentModel;
 using UnityEditor.IMGUI.Controls;
-using RenneDex.EditorTreeView;
 
 using System;
 using System.Collections.Generic;

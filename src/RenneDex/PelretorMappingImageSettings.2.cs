@@ -10,7 +10,6 @@ using Newtonsoft.Json.Linq;
 using UnityEditor;
 using UnityEngine;
 using RenneDex;
-using RenneDex.PelretorHelpers;
 using Newtonsoft.Json;
 using UnityEditor.Experimental.SceneManagement;
 

@@ -8,7 +8,6 @@
  */
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using RenneDex.FbxConversion;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -5,7 +5,6 @@
 using UnityEngine;
 using UnityEditor;
 using UnityEditor.IMGUI.Controls;
-using Assets.RenneDex;
 
 //Pipeline item
 namespace RenneDex

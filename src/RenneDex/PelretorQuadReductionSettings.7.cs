@@ -14,11 +14,6 @@ using System.ComponentModel;
 using UnityEditor;
 using UnityEditor.IMGUI.Controls;
 using UnityEngine;
-using static RenneDex.PelretorBaseSettings;
-using static RenneDex.PelretorSafeZoneSettings;
-using static RenneDex.PelretorSkinnedQuadRemeshingSettings;
-using static RenneDex.PelretorSkinnedTriangleRemeshingSettings;
-using static RenneDex.PelretorTextureMapping;
 
 namespace RenneDex
 {

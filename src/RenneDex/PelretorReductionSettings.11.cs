@@ -11,7 +11,6 @@ using UnityEditor.IMGUI.Controls;
 using System;
 using Newtonsoft.Json.Linq;
 using Pelretor.Unity.EditorPlugin;
-using Pelretor.Unity.EditorPlugin.RenneDex.Widgets.Common;
 using System.Collections.Generic;
 
 namespace RenneDex

@@ -18,7 +18,7 @@ namespace RenneDex
 		/// <summary>
 		/// Importance of the boundaries between different sub-geometries (e.g. LODs).
 		/// </summary>
-		public class PelretorGroupImportanceEx : PelretorSettingsProperty
+		public partial class PelretorGroupImportanceEx : PelretorSettingsProperty
 		{
 			/// <summary>
 			/// jsonData may be null, in which case every value keeps its default; each key is

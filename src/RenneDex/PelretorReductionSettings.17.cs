@@ -26,7 +26,7 @@ namespace RenneDex
     {
         #region PelretorGroupImportanceEx
 
-        public class PelretorGroupImportanceEx : PelretorSettingsProperty
+        public partial class PelretorGroupImportanceEx : PelretorSettingsProperty
         {
 
             public PelretorReductionSettings Parent { get; set; }

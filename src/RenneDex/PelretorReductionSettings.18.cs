@@ -13,7 +13,6 @@ using UnityEngine;
 using UnityEditor;
 using UnityEditor.IMGUI.Controls;
 
-using RenneDex.PelretorSerialization;
 
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;

@@ -5,7 +5,6 @@
  * value back. The geometry-importance entry keeps no value of its own: it reads and writes its
  * parent's GeometryImportance, which is limited to the range 0 to 10.
  */
-using RenneDex.ValueEditors;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

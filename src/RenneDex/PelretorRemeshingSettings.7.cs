@@ -9,12 +9,8 @@ using System;
 using System.Globalization;
 using UnityEditor;
 using UnityEngine;
-using static Pelretor.Unity.EditorPlugin.ImporterSettingsBase;
 using Pelretor.Unity.EditorPlugin;
-using static RenneDex.PelretorImportSettings;
-using static Pelretor.Unity.EditorPlugin.PelretorSpace;
 using static RenneDex.PelretorRemeshingSettings;
-using static RenneDex.RenneDex;
 
 namespace RenneDex
 {

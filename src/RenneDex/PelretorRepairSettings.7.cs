@@ -20,15 +20,6 @@ namespace RenneDex
     {
         public partial class PelretorWeldOnlyWithinSceneNodeEx : PelretorSettingsProperty
         {
-            public PelretorRepairSettings Parent { get; set; }
-            public bool Value { get; set; }
-            public bool DefaultValue { get; set; }
-
-            public override bool Visible
-            {
-                get; set;
-            }
-
             public PelretorWeldOnlyWithinSceneNodeEx(System.Object jsonData) : base("WeldOnlyWithinSceneNode")
             {
                 {

@@ -22,13 +22,6 @@ namespace RenneDex
     {
         public partial class PelretorWeldOnlyBetweenSceneNodesEx : PelretorSettingsProperty
         {
-            public PelretorRepairSettings Parent { get; set; }
-
-            public bool Value { get; set; }
-            public bool DefaultValue { get; set; }
-
-            public override bool Visible { get; set; }
-
             /// <summary>
             /// A null jsonData, or one with no Visible entry, leaves the toggle visible.
             /// </summary>

@@ -12,7 +12,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using UndoEditor = UnityEditor.Undo;
 using UnityEditor;
 using UnityEditor.IMGUI.Controls;
 using UnityEngine;

@@ -13,18 +13,6 @@ using Newtonsoft.Json.Linq;
 using UnityEditor.IMGUI.Controls;
 using UnityEngine;
 using UnityEditor;
-using PixelFormat = Pelretor.PixelFormat;
-using DDSCompressionType = Pelretor.DDSCompressionType;
-using ImageFileFormat = Pelretor.ImageFileFormat;
-using UseMultisampling = Pelretor.UseMultisampling;
-using ColorSpaceType = Pelretor.ColorSpaceType;
-using ColorLevel = Pelretor.ColorLevel;
-using DitherType = Pelretor.DitherType;
-using FillMode = Pelretor.FillMode;
-using MaterialChannel = Pelretor.MaterialChannel;
-using OpacityChannel = Pelretor.OpacityChannel;
-using OpacityChannelComponent = Pelretor.OpacityChannelComponent;
-using ColorDilation = Pelretor.Dilation;
 
 namespace RenneDex
 {
@@ -32,16 +20,7 @@ namespace RenneDex
     {
         public partial class PelretorColorSpaceEdgeThresholdEx : PelretorSettingsProperty
         {
-            /// <summary>
-            /// Must be set before ShowUI is called, because ShowUI reads the slider's starting
-            /// value from it.
-            /// </summary>
-            public PelretorVertexColorCasterSettings Parent { get; set; }
-            public float Value { get; set; }
-            public float DefaultValue { get; set; }
-            public float MinValue { get; set; }
-            public float MaxValue { get; set; }
-            public float TicksFrequencyValue { get; set; }
+            // Parent, Value and the bounds are declared in PelretorVertexColorCasterSettings.14.cs.
 
             public override void Reset()
             {

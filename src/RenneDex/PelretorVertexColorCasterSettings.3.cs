@@ -5,8 +5,6 @@
  * above give short names to the nested option types.
  */
 using PelretorNet = Pelretor;
-using PelretorComponent = Pelretor.PelretorComponent;
-using EInvalidParameterException = Pelretor.EInvalidParameterException;
 using UnityEditor;
 using UnityEngine;
 using UnityEditor.IMGUI.Controls;

@@ -4,12 +4,10 @@
  * followed by the saved state of its editor control, under the setting's name plus "UI". Enum
  * settings are stored as integers rather than names.
  */
-using RenneDex.Settings;
 using UnityEditor;
 using UnityEngine;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using RenneDex.Utilities.Editor;
 
 namespace RenneDex
 {

@@ -9,7 +9,6 @@ using System.Globalization;
 using Microsoft.Win32;
 using Pelretor;
 using Pelretor.Unity.EditorPlugin;
-using Pelretor.Unity.EditorPlugin.UI;
 using UnityEditor;
 using UnityEngine;
 

@@ -14,7 +14,6 @@ using Pelretor;
 using UnityEditor;
 using UnityEditor.IMGUI.Controls;
 using UnityEngine;
-using static RenneDex.PelretorInternalUtility;
 
 namespace RenneDex
 {

@@ -5,7 +5,6 @@
  * value and stores the result, and adds or removes itself in a tree view. The threshold keeps no
  * value of its own and reads and writes the parent's field instead.
  */
-using AOT;
 using Newtonsoft.Json.Linq;
 using System;
 using UnityEditor;

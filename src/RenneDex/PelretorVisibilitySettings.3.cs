@@ -8,7 +8,6 @@
 namespace RenneDex
 {
     using UnityEngine;
-    using LitJson;
     using Pelretor;
     using Pelretor.Unity.EditorPlugin;
     using Newtonsoft.Json.Linq;

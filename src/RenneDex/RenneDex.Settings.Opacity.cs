@@ -7,7 +7,6 @@
 #pragma warning disable CS1591 // Missing XML comment for publicly visible type or member '...'
 using UnityEditor;
 using UnityEngine;
-using RenneDex.BridgeModels;
 using UnityEditor.IMGUI.Controls;
 using Newtonsoft.Json.Linq;
 
