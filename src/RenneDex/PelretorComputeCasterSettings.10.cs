@@ -120,7 +120,7 @@ namespace RenneDex
             /// This property has no storage of its own, so Parent must be set before Value is read
             /// or written.
             /// </summary>
-            public Pelretor.EImageColorSpace Value
+            public Pelretor.JALNORO.EImageColorSpace Value
             {
                 get => Parent.OutputColorSpace;
                 set
@@ -130,9 +130,9 @@ namespace RenneDex
                     OnPropertyChanged("Value");
                 }
             }
-            public Pelretor.EImageColorSpace DefaultValue { get; set; }
+            public Pelretor.JALNORO.EImageColorSpace DefaultValue { get; set; }
 
-            public Array EnumValues { get { return Enum.GetValues(typeof(Pelretor.EImageColorSpace)); } }
+            public Array EnumValues { get { return Enum.GetValues(typeof(Pelretor.JALNORO.EImageColorSpace)); } }
 
             /// <summary>
             /// Unlike the DDS row, this constructor reads no JSON, so the row always starts
@@ -143,7 +143,7 @@ namespace RenneDex
                 Type = "enum";
                 HelpText = "Defines the output pixel color space to use. Please note that all internal processing is done in linear space, including super sampling mixing. Conversion to gamma space is done after mixing, right before conversion to the output pixel format.";
                 TypeOverride = "";
-                DefaultValue = Pelretor.EImageColorSpace.Linear;
+                DefaultValue = Pelretor.JALNORO.EImageColorSpace.Linear;
                 Visible = true;
             }
         }

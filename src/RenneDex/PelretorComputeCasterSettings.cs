@@ -265,8 +265,8 @@ namespace RenneDex
         }
         public PelretorOutputDDSCompressionTypeEx OutputDDSCompressionTypeUI { get; set; }
 
-        private Pelretor.EImageColorSpace _OutputColorSpace;
-        public Pelretor.EImageColorSpace OutputColorSpace
+        private Pelretor.JALNORO.EImageColorSpace _OutputColorSpace;
+        public Pelretor.JALNORO.EImageColorSpace OutputColorSpace
         { 
             get 
             { 

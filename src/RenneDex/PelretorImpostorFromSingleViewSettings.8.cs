@@ -21,7 +21,7 @@ namespace RenneDex
         #if UNITY_EDITOR
 
         [System.Serializable]
-        public class PelretorViewDirectionYEx : PelretorSettingsProperty
+        public partial class PelretorViewDirectionYEx : PelretorSettingsProperty
         {
             public PelretorViewDirectionYEx(dynamic jsonData) : base("ViewDirectionY")
             {

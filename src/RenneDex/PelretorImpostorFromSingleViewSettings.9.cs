@@ -13,7 +13,7 @@ namespace RenneDex
 {
     public partial class PelretorImpostorFromSingleViewSettings : PelretorSettings
     {
-        public class PelretorViewDirectionZEx : PelretorSettingsProperty
+        public partial class PelretorViewDirectionZEx : PelretorSettingsProperty
         {
             /// <summary>
             /// Each read below checks jsonData for null first, and member access on the dynamic

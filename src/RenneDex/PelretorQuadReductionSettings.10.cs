@@ -13,7 +13,7 @@ namespace RenneDex
 
     public partial class PelretorQuadReductionSettings : PelretorSettings
     {
-        public class PelretorReductionTargetOnScreenSizeEx : PelretorSettingsProperty
+        public partial class PelretorReductionTargetOnScreenSizeEx : PelretorSettingsProperty
         {
             public PelretorReductionTargetOnScreenSizeEx(dynamic jsonData) : base("ReductionTargetOnScreenSize")
             {

@@ -139,7 +139,7 @@ namespace RenneDex
         #endregion
 
         #region PelretorVertexColorImportanceEx
-        public class PelretorVertexColorImportanceEx : PelretorSettingsProperty
+        public partial class PelretorVertexColorImportanceEx : PelretorSettingsProperty
         {
             #region fields
 

@@ -11,11 +11,11 @@ namespace Pelretor.Unity.EditorPlugin
 {
     using System;
     using System.Collections.Generic;
-    using Pelretor.JALNORO;
-    using Pelretor.JALNORO.material;
-    using Pelretor.JALNORO.scene;
-    using Pelretor.JALNORO.texture;
-    using Pelretor.JALNORO.material.picomatter;
+    using global::Pelretor.JALNORO;
+    using global::Pelretor.JALNORO.material;
+    using global::Pelretor.JALNORO.scene;
+    using global::Pelretor.JALNORO.texture;
+    using global::Pelretor.JALNORO.material.picomatter;
     using System.Linq;
     using UnityEngine;
     using UnityEngine.Rendering;

@@ -7,7 +7,7 @@
  * settings into sampler settings. Each helper adds new objects to the shader passed to it and
  * keeps no state between calls.
  */
-using Pelretor.JALNORO.material.picomatter;
+using global::Pelretor.JALNORO.material.picomatter;
 using RenneDex;
 using System;
 using System.Linq;
@@ -21,7 +21,7 @@ namespace Pelretor.Unity.EditorPlugin
         /// Each pipeline-specific subclass writes the evaluation shaders for the prefab's materials
         /// into the given scene and pipeline.
         /// </summary>
-        public abstract void ExportEvaluationShaders(GameObject prefabGameObject, Pelretor.JALNORO.scene.MutableScene sg2Scene, spPipeline sgPipeline);
+        public abstract void ExportEvaluationShaders(GameObject prefabGameObject, global::Pelretor.JALNORO.scene.MutableScene sg2Scene, spPipeline sgPipeline);
 
         public static PelretorUnityBaseMaterial CreateForThisPipeline()
         {
@@ -35,32 +35,32 @@ namespace Pelretor.Unity.EditorPlugin
                 return new PelretorStandard();
         }
 
-        protected Pelretor.JALNORO.material.picomatter.ESamplerAddressMode GetWrap(TextureWrapMode unityWrap)
+        protected global::Pelretor.JALNORO.material.picomatter.ESamplerAddressMode GetWrap(TextureWrapMode unityWrap)
         {
             // The default is ClampToBorder, so any wrap mode not matched below also ends up as
             // ClampToBorder.
-            Pelretor.JALNORO.material.picomatter.ESamplerAddressMode moduleId = Pelretor.JALNORO.material.picomatter.ESamplerAddressMode.ClampToBorder;
+            global::Pelretor.JALNORO.material.picomatter.ESamplerAddressMode moduleId = global::Pelretor.JALNORO.material.picomatter.ESamplerAddressMode.ClampToBorder;
             if (unityWrap == UnityEngine.TextureWrapMode.Clamp)
             {
-                moduleId = Pelretor.JALNORO.material.picomatter.ESamplerAddressMode.ClampToBorder;
+                moduleId = global::Pelretor.JALNORO.material.picomatter.ESamplerAddressMode.ClampToBorder;
             }
             else if (unityWrap == UnityEngine.TextureWrapMode.Repeat)
             {
-                moduleId = Pelretor.JALNORO.material.picomatter.ESamplerAddressMode.Repeat;
+                moduleId = global::Pelretor.JALNORO.material.picomatter.ESamplerAddressMode.Repeat;
             }
             else if (unityWrap == UnityEngine.TextureWrapMode.Mirror || unityWrap == UnityEngine.TextureWrapMode.MirrorOnce)
             {
                 // Both Mirror and MirrorOnce map to the single Mirror address mode.
-                moduleId = Pelretor.JALNORO.material.picomatter.ESamplerAddressMode.Mirror;
+                moduleId = global::Pelretor.JALNORO.material.picomatter.ESamplerAddressMode.Mirror;
             }
 
             return moduleId;
         }
 
-        protected Pelretor.JALNORO.material.picomatter.ESamplerFilter GetFilter(UnityEngine.FilterMode filterMode)
+        protected global::Pelretor.JALNORO.material.picomatter.ESamplerFilter GetFilter(UnityEngine.FilterMode filterMode)
         {
             // Only Point maps to Nearest; Bilinear and Trilinear both map to Linear.
-            return filterMode == UnityEngine.FilterMode.Point ? Pelretor.JALNORO.material.picomatter.ESamplerFilter.Nearest : Pelretor.JALNORO.material.picomatter.ESamplerFilter.Linear;
+            return filterMode == UnityEngine.FilterMode.Point ? global::Pelretor.JALNORO.material.picomatter.ESamplerFilter.Nearest : global::Pelretor.JALNORO.material.picomatter.ESamplerFilter.Linear;
         }
 
         protected void CreateEvaluationShaderHeader(MutableEvaluationShaderEx sg2PicoMatterMaterialEvaluationShader, int materialIndex, string[] headerAttributes, float[] values)
@@ -71,7 +71,7 @@ namespace Pelretor.Unity.EditorPlugin
             Buffer.BlockCopy(values, 0, byteValues, 0, byteValues.Length);
             ReadOnlySpan<byte> materialUniformColor = new ReadOnlySpan<byte>(byteValues);
 
-            Pelretor.JALNORO.material.picomatter.MutableCustomFieldEx geometryFieldMaterialUniformColor = sg2PicoMatterMaterialEvaluationShader.CreateCustomField();
+            global::Pelretor.JALNORO.material.picomatter.MutableCustomFieldEx geometryFieldMaterialUniformColor = sg2PicoMatterMaterialEvaluationShader.CreateCustomField();
             // The field name includes materialIndex, so each material's constant data gets its own
             // distinct name.
             geometryFieldMaterialUniformColor.Name = $"ConstantDataFields_{materialIndex}";
@@ -90,14 +90,14 @@ namespace Pelretor.Unity.EditorPlugin
                         {string.Join(";\n", headerAttributes)};
                     }};";
 
-            Pelretor.JALNORO.material.picomatter.MutableCodeSnippetEx headerCodeSnippet = sg2PicoMatterMaterialEvaluationShader.CreateCodeSnippet();
+            global::Pelretor.JALNORO.material.picomatter.MutableCodeSnippetEx headerCodeSnippet = sg2PicoMatterMaterialEvaluationShader.CreateCodeSnippet();
             headerCodeSnippet.Name = "HeaderCodeSnippet";
             headerCodeSnippet.Code = headerText;
             // The snippet is created and then registered as the shader's header by Id, so
             // SceneStruct is declared for the shader code.
             sg2PicoMatterMaterialEvaluationShader.HeaderCodeSnippetId = headerCodeSnippet.Id;
 
-            Pelretor.JALNORO.material.picomatter.MutableBufferShaderParameterEx parameterCameraViewProjection = sg2PicoMatterMaterialEvaluationShader.CreateBufferShaderParameter();
+            global::Pelretor.JALNORO.material.picomatter.MutableBufferShaderParameterEx parameterCameraViewProjection = sg2PicoMatterMaterialEvaluationShader.CreateBufferShaderParameter();
             parameterCameraViewProjection.Name = "CustomBuffer";
             // The buffer parameter connects the constant-data field to the shader through its Id.
             // Its Type must name the same struct the header declares, SceneStruct.
@@ -109,7 +109,7 @@ namespace Pelretor.Unity.EditorPlugin
         {
             // The attribute name and the geometry field name are both "Normal", read as three
             // 32-bit floats.
-            Pelretor.JALNORO.material.picomatter.MutableAttributeEx parameterNormals = sg2PicoMatterMaterialEvaluationShader.CreateAttribute();
+            global::Pelretor.JALNORO.material.picomatter.MutableAttributeEx parameterNormals = sg2PicoMatterMaterialEvaluationShader.CreateAttribute();
             parameterNormals.Name = "Normal";
             parameterNormals.FieldType = EGeometryFieldType.Normals;
             parameterNormals.FieldName = "Normal";
@@ -119,7 +119,7 @@ namespace Pelretor.Unity.EditorPlugin
         protected void CreateEvaluationShaderTangentAttribute(MutableEvaluationShaderEx sg2PicoMatterMaterialEvaluationShader)
         {
             // Tangents are read from the "Tangents0" field as three 32-bit floats.
-            Pelretor.JALNORO.material.picomatter.MutableAttributeEx parameterNormals = sg2PicoMatterMaterialEvaluationShader.CreateAttribute();
+            global::Pelretor.JALNORO.material.picomatter.MutableAttributeEx parameterNormals = sg2PicoMatterMaterialEvaluationShader.CreateAttribute();
             parameterNormals.Name = "Tangents0";
             parameterNormals.FieldType = EGeometryFieldType.Tangents;
             parameterNormals.FieldName = "Tangents0";
@@ -129,7 +129,7 @@ namespace Pelretor.Unity.EditorPlugin
         protected void CreateEvaluationShaderBitangentAttribute(MutableEvaluationShaderEx sg2PicoMatterMaterialEvaluationShader)
         {
             // Bitangents are read from the "Bitangents0" field as three 32-bit floats.
-            Pelretor.JALNORO.material.picomatter.MutableAttributeEx parameterNormals = sg2PicoMatterMaterialEvaluationShader.CreateAttribute();
+            global::Pelretor.JALNORO.material.picomatter.MutableAttributeEx parameterNormals = sg2PicoMatterMaterialEvaluationShader.CreateAttribute();
             parameterNormals.Name = "Bitangents0";
             parameterNormals.FieldType = EGeometryFieldType.Bitangents;
             parameterNormals.FieldName = "Bitangents0";
@@ -138,7 +138,7 @@ namespace Pelretor.Unity.EditorPlugin
 
         protected void CreateEvaluationShaderTexCoordAttribute(MutableEvaluationShaderEx sg2PicoMatterMaterialEvaluationShader, int texCoordIndex, string fieldName)
         {
-            Pelretor.JALNORO.material.picomatter.MutableAttributeEx parameterAttribute = sg2PicoMatterMaterialEvaluationShader.CreateAttribute();
+            global::Pelretor.JALNORO.material.picomatter.MutableAttributeEx parameterAttribute = sg2PicoMatterMaterialEvaluationShader.CreateAttribute();
             // The attribute name comes from the index, so index 1 gives "TexCoord1". The geometry
             // field it reads is whatever name the caller passes.
             parameterAttribute.Name = $"TexCoord{texCoordIndex}";
@@ -159,12 +159,12 @@ namespace Pelretor.Unity.EditorPlugin
             // All three objects are named from materialChannel, so "Albedo" gives "AlbedoTexture",
             // "AlbedoSamplerState" and "AlbedoSampler". Calling twice with the same channel adds a
             // second set with the same names.
-            Pelretor.JALNORO.material.picomatter.MutableTextureShaderParameterEx parameterAlbedoTexture = sg2PicoMatterMaterialEvaluationShader.CreateTextureShaderParameter();
+            global::Pelretor.JALNORO.material.picomatter.MutableTextureShaderParameterEx parameterAlbedoTexture = sg2PicoMatterMaterialEvaluationShader.CreateTextureShaderParameter();
             parameterAlbedoTexture.Name = $"{materialChannel}Texture";
             parameterAlbedoTexture.Type = ETextureParameterType.Single;
             parameterAlbedoTexture.AddTextureId(textureId);
 
-            Pelretor.JALNORO.material.picomatter.MutableSamplerStateEx samplerAlbedoState = sg2PicoMatterMaterialEvaluationShader.CreateSamplerState();
+            global::Pelretor.JALNORO.material.picomatter.MutableSamplerStateEx samplerAlbedoState = sg2PicoMatterMaterialEvaluationShader.CreateSamplerState();
             samplerAlbedoState.Name = $"{materialChannel}SamplerState";
             // One filter is used for both minification and magnification.
             samplerAlbedoState.MinFilter = filterMode;
@@ -175,7 +175,7 @@ namespace Pelretor.Unity.EditorPlugin
             // Texture coordinates are read as normalized values, not as texel positions.
             samplerAlbedoState.UnNormalizedCoordinates = false;
 
-            Pelretor.JALNORO.material.picomatter.MutableSamplerShaderParameterEx parameterAlbedoSampler = sg2PicoMatterMaterialEvaluationShader.CreateSamplerShaderParameter();
+            global::Pelretor.JALNORO.material.picomatter.MutableSamplerShaderParameterEx parameterAlbedoSampler = sg2PicoMatterMaterialEvaluationShader.CreateSamplerShaderParameter();
             parameterAlbedoSampler.Name = $"{materialChannel}Sampler";
             // The sampler parameter joins the sampler state, through its Id, with the same texture
             // id given to the texture parameter.

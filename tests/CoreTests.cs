@@ -1,0 +1,17 @@
+using Pelretor;
+using Xunit;
+
+public class CoreTests
+{
+	[Fact]
+	public void ReductionPipelineKeepsItsSettingAndRunsOnAScene()
+	{
+		IPelretor sdk = Pelretor.Pelretor.InitializePelretor();
+		Assert.NotNull(sdk);
+		spReductionPipeline pipeline = sdk.CreateReductionPipeline();
+		pipeline.GetReductionSettings().SetReductionTargetTriangleRatio(0.25f);
+		Assert.Equal(0.25f, pipeline.GetReductionSettings().GetReductionTargetTriangleRatio());
+		spScene scene = sdk.CreateScene();
+		Assert.Equal(EErrorCodes.NoError, pipeline.RunScene(scene, EPipelineRunMode.RunInThisProcess));
+	}
+}
