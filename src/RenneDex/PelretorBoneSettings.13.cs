@@ -148,8 +148,7 @@ namespace RenneDex
             public string DefaultValue { get; set; }
 
             /// <summary>
-            /// Unlike the lock property, this one takes no JSON and is always visible after
-            /// construction.
+            /// Always visible after construction; the JSON constructor then reads Visible.
             /// </summary>
             public PelretorRemoveBoneSelectionSetNameEx() : base("RemoveBoneSelectionSetName")
             {

@@ -8,6 +8,7 @@
  */
 using System;
 using Pelretor;
+using Pelretor.JALNORO;
 using UnityEditor.IMGUI.Controls;
 using UnityEngine;
 using UnityEditor;

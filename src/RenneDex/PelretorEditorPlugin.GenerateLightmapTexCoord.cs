@@ -1,8 +1,8 @@
 /*
  * Two slider settings for the lightmap texture size, each tied to a parent settings object and
  * shown as a row in an editor tree view. CreateUI puts the row in the tree, and ShowUI draws an
- * integer slider limited to MinValue and MaxValue. The height setting stores its value in the
- * parent's TextureHeight and notifies listeners, while the width setting keeps its value locally.
+ * integer slider limited to MinValue and MaxValue. Each setting stores its value in the parent's
+ * TextureWidth or TextureHeight and notifies listeners.
  */
 using System;
 using System.Collections.Generic;
@@ -21,7 +21,15 @@ namespace RenneDex
     {
         public PelretorGenerateLightmapTexCoordSettings Parent { get; set; }
 
-        public int Value { get; set; }
+        public int Value
+        {
+            get { return Parent.TextureWidth; }
+            set
+            {
+                Parent.TextureWidth = value;
+                OnPropertyChanged("Value");
+            }
+        }
         public int DefaultValue { get; set; }
         public int MinValue { get; set; }
         public int MaxValue { get; set; }
@@ -93,8 +101,8 @@ namespace RenneDex
         {
             string name = ObjectNames.NicifyVariableName(Name);
 
-            // The slider starts from the parent's TextureWidth, and the slider's result is stored
-            // in this setting's Value.
+            // The slider starts from the parent's TextureWidth, and the slider's result is written
+            // back through Value.
             int valueInt = Parent.TextureWidth;
 
             valueInt = EditorGUI.IntSlider(rect, new GUIContent(name, HelpText), valueInt, MinValue, MaxValue);

@@ -25,45 +25,45 @@ namespace RenneDex
 				base.Type = "uint";
 				base.HelpText = "Deprecated: Use NumberOfColumns and NumberOfRows instead. If NumberOfColumns or NumberOfRows are nonzero, they will be used instead. Determines the number of views generated for the flip book impostor. Value has to be a squared number.";
 				base.TypeOverride = "";
-				base.DefaultValue = 9;
-				base.MinValue = 0;
-				base.DefaultMinValue = 0;
+				this.DefaultValue = 9;
+				this.MinValue = 0;
+				this.DefaultMinValue = 0;
 				if (jsonData != null && jsonData.GetValue("MinValue") != null)
 				{
 					int num = (int)jsonData.MinValue;
 					// The default is assigned first because this check compares against it: a JSON
 					// MinValue of -1 fails, logs a warning and leaves 0, while 4 is accepted.
-					if (num >= (int)base.MinValue)
+					if (num >= (int)this.MinValue)
 					{
-						base.MinValue = num;
+						this.MinValue = num;
 					}
 					else
 					{
-						PelretorLogger.Instance.Log(Category.Warning, "NumberOfViews: Invalid MinValue " + num.ToString(CultureInfo.InvariantCulture) + ", using default value " + base.DefaultMinValue.ToString(CultureInfo.InvariantCulture), null);
+						PelretorLogger.Instance.Log(Category.Warning, "NumberOfViews: Invalid MinValue " + num.ToString(CultureInfo.InvariantCulture) + ", using default value " + this.DefaultMinValue.ToString(CultureInfo.InvariantCulture), null);
 					}
 				}
-				base.MaxValue = 64;
-				base.DefaultMaxValue = 64;
+				this.MaxValue = 64;
+				this.DefaultMaxValue = 64;
 				if (jsonData != null && jsonData.GetValue("MaxValue") != null)
 				{
 					int num2 = (int)jsonData.MaxValue;
 					// A MaxValue of 16 is accepted, but 100 logs a warning and keeps 64.
-					if (num2 <= (int)base.MaxValue)
+					if (num2 <= (int)this.MaxValue)
 					{
-						base.MaxValue = num2;
+						this.MaxValue = num2;
 					}
 					else
 					{
-						PelretorLogger.Instance.Log(Category.Warning, "NumberOfViews: Invalid MaxValue " + num2.ToString(CultureInfo.InvariantCulture) + ", using default value " + base.DefaultMaxValue.ToString(CultureInfo.InvariantCulture), null);
+						PelretorLogger.Instance.Log(Category.Warning, "NumberOfViews: Invalid MaxValue " + num2.ToString(CultureInfo.InvariantCulture) + ", using default value " + this.DefaultMaxValue.ToString(CultureInfo.InvariantCulture), null);
 					}
 				}
 				if (jsonData != null && jsonData.GetValue("TicksFrequencyValue") != null)
 				{
-					base.TicksFrequencyValue = (int)jsonData.TicksFrequencyValue;
+					this.TicksFrequencyValue = (int)jsonData.TicksFrequencyValue;
 				}
 				else
 				{
-					base.TicksFrequencyValue = 1;
+					this.TicksFrequencyValue = 1;
 				}
 				if (jsonData != null && jsonData.GetValue("Visible") != null)
 				{

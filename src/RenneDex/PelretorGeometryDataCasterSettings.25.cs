@@ -18,9 +18,6 @@ using Object = UnityEngine.Object;
 using Logger = Pelretor.Unity.EditorPlugin.Logger;
 
 using ILP = System.Collections.Generic.IList<Pelretor.Unity.EditorPlugin.Processing.LODProcessingState>;
-using ILPI = System.Collections.Generic.IList<(Pelretor.Unity.EditorPlugin.Processing.LODProcessingState CurrentState,
-        Pelretor.Unity.EditorPlugin.Processing.LODProcessingState NewState,
-        Pelretor.IPelretorException Exception)>; 
 
 using Pelretor.Unity.EditorPlugin.Processing;
 

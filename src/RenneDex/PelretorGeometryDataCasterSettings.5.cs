@@ -1,9 +1,8 @@
 /*
  * Wraps two geometry data caster options as settings properties, each with a name, help text and a
- * default. The opacity property keeps its own value and its visibility, which it reads from
- * optional JSON. It can reset, make a shallow copy, save its visibility, and add or remove itself
- * in a tree view. The dither property stores no value of its own and reads and writes it through
- * the parent.
+ * default. The opacity property keeps its visibility, which it reads from optional JSON. It can
+ * reset, make a shallow copy, save its visibility, and add or remove itself in a tree view. Neither
+ * property stores a value of its own: each reads and writes it through the parent.
  */
 using System;
 using Newtonsoft.Json;
@@ -24,13 +23,25 @@ namespace RenneDex
                 get;
                 set;
             }
-            public EColorComponent Value { get; set; }
+            public EColorComponent Value
+            {
+                get { return Parent.OpacityChannelComponent; }
+                set
+                {
+                    Parent.OpacityChannelComponent = value;
+                    OnPropertyChanged("Value");
+                }
+            }
             public EColorComponent DefaultValue { get; set; }
 
             /// <summary>
             /// jsonData may be null, and a missing Visible entry leaves the item visible, so older
             /// saved data still shows.
             /// </summary>
+            public PelretorOpacityChannelComponentEx() : this(null)
+            {
+            }
+
             public PelretorOpacityChannelComponentEx(dynamic jsonData) : base("OpacityChannelComponent")
             {
                 Type = "enum";
@@ -108,8 +119,8 @@ namespace RenneDex
             public override void ShowUI(Rect rect)
             {
                 var guiContent = ObjectNames.NicifyVariableName(Name);
-                // The popup starts from the parent's stored setting rather than from Value, and
-                // the user's choice is then written to Value.
+                // The popup starts from the parent's stored setting, and the user's choice is then
+                // written back through Value.
                 var currentSetting = (Enum)Parent.OpacityChannelComponent;
                 currentSetting = EditorGUI.EnumPopup(rect, new GUIContent(guiContent, HelpText), currentSetting);
                 Value = (EColorComponent)currentSetting;

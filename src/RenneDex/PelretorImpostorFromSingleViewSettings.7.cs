@@ -23,45 +23,45 @@ namespace RenneDex
 				base.Type = "real";
 				base.HelpText = "The X component of the ViewDirection vector. The ViewDirection determines how the resulting impostor geometry will be oriented. The billboard will be perpendicular to this vector.";
 				base.TypeOverride = "";
-				base.DefaultValue = 0f;
-				base.MinValue = -1f;
-				base.DefaultMinValue = -1f;
+				this.DefaultValue = 0f;
+				this.MinValue = -1f;
+				this.DefaultMinValue = -1f;
 				if (jsonData != null && jsonData.GetValue("MinValue") != null)
 				{
 					float minValue = (float)jsonData.MinValue;
 					// A minimum of -0.5 is accepted, while -2 is logged and -1 stays.
-					if (minValue >= base.MinValue)
+					if (minValue >= this.MinValue)
 					{
-						base.MinValue = minValue;
+						this.MinValue = minValue;
 					}
 					else
 					{
-						PelretorLogger.Instance.Log(Category.Warning, "ViewDirectionX: Invalid MinValue " + minValue.ToString(CultureInfo.InvariantCulture) + ", using default value " + base.DefaultMinValue.ToString(CultureInfo.InvariantCulture), null);
+						PelretorLogger.Instance.Log(Category.Warning, "ViewDirectionX: Invalid MinValue " + minValue.ToString(CultureInfo.InvariantCulture) + ", using default value " + this.DefaultMinValue.ToString(CultureInfo.InvariantCulture), null);
 					}
 				}
-				base.MaxValue = 1f;
-				base.DefaultMaxValue = 1f;
+				this.MaxValue = 1f;
+				this.DefaultMaxValue = 1f;
 				if (jsonData != null && jsonData.GetValue("MaxValue") != null)
 				{
 					float maxValue = (float)jsonData.MaxValue;
 					// As with the minimum, 0.5 is accepted, while 1.5 is logged and 1 stays.
-					if (maxValue <= base.MaxValue)
+					if (maxValue <= this.MaxValue)
 					{
-						base.MaxValue = maxValue;
+						this.MaxValue = maxValue;
 					}
 					else
 					{
-						PelretorLogger.Instance.Log(Category.Warning, "ViewDirectionX: Invalid MaxValue " + maxValue.ToString(CultureInfo.InvariantCulture) + ", using default value " + base.DefaultMaxValue.ToString(CultureInfo.InvariantCulture), null);
+						PelretorLogger.Instance.Log(Category.Warning, "ViewDirectionX: Invalid MaxValue " + maxValue.ToString(CultureInfo.InvariantCulture) + ", using default value " + this.DefaultMaxValue.ToString(CultureInfo.InvariantCulture), null);
 					}
 				}
 				if (jsonData != null && jsonData.GetValue("TicksFrequencyValue") != null)
 				{
 					// The configured step is used as given, with no range check.
-					base.TicksFrequencyValue = (float)jsonData.TicksFrequencyValue;
+					this.TicksFrequencyValue = (float)jsonData.TicksFrequencyValue;
 				}
 				else
 				{
-					base.TicksFrequencyValue = 0.1f;
+					this.TicksFrequencyValue = 0.1f;
 				}
 				if (jsonData != null && jsonData.GetValue("Visible") != null)
 				{

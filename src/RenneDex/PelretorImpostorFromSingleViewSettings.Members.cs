@@ -5,7 +5,9 @@
 using System;
 using Newtonsoft.Json.Linq;
 using Pelretor;
+using UnityEditor;
 using UnityEditor.IMGUI.Controls;
+using UnityEngine;
 
 namespace RenneDex
 {
@@ -13,6 +15,9 @@ namespace RenneDex
     {
         public partial class PelretorTexCoordPaddingEx : PelretorSettingsProperty
         {
+            public PelretorTexCoordPaddingEx() : this(null)
+            {
+            }
             public PelretorImpostorFromSingleViewSettings Parent { get; set; }
             public float Value
             {
@@ -32,6 +37,11 @@ namespace RenneDex
         }
         public partial class PelretorTightFittingDepthOffsetEx : PelretorSettingsProperty
         {
+            public override void Reset() { Value = DefaultValue; }
+            public override void ShowUI(Rect rect)
+            {
+                Value = EditorGUI.Slider(rect, new GUIContent(ObjectNames.NicifyVariableName(Name), HelpText), Parent.TightFittingDepthOffset, MinValue, MaxValue);
+            }
             public JObject SaveJson()
             {
                 dynamic jsonObject = new JObject();
@@ -56,6 +66,26 @@ namespace RenneDex
         }
         public partial class PelretorViewDirectionXEx : PelretorSettingsProperty
         {
+            public PelretorViewDirectionXEx() : this(null)
+            {
+            }
+            public float Value
+            {
+                get { return Parent.ViewDirectionX; }
+                set
+                {
+                    Parent.ViewDirectionX = value;
+                    OnPropertyChanged("Value");
+                }
+            }
+            public float MinValue { get; set; }
+            public float MaxValue { get; set; }
+            public float TicksFrequencyValue { get; set; }
+            public override void Reset() { Value = DefaultValue; }
+            public override void ShowUI(Rect rect)
+            {
+                Value = EditorGUI.Slider(rect, new GUIContent(ObjectNames.NicifyVariableName(Name), HelpText), Parent.ViewDirectionX, MinValue, MaxValue);
+            }
             public PelretorImpostorFromSingleViewSettings Parent { get; set; }
             public float DefaultValue { get; set; }
             public float DefaultMinValue { get; set; }
@@ -84,6 +114,23 @@ namespace RenneDex
         }
         public partial class PelretorViewDirectionYEx : PelretorSettingsProperty
         {
+            public PelretorViewDirectionYEx() : this(null)
+            {
+            }
+            public float Value
+            {
+                get { return Parent.ViewDirectionY; }
+                set
+                {
+                    Parent.ViewDirectionY = value;
+                    OnPropertyChanged("Value");
+                }
+            }
+            public override void Reset() { Value = DefaultValue; }
+            public override void ShowUI(Rect rect)
+            {
+                Value = EditorGUI.Slider(rect, new GUIContent(ObjectNames.NicifyVariableName(Name), HelpText), Parent.ViewDirectionY, MinValue, MaxValue);
+            }
             public PelretorImpostorFromSingleViewSettings Parent { get; set; }
             public float DefaultValue { get; set; }
             public float MinValue { get; set; }
@@ -115,6 +162,23 @@ namespace RenneDex
         }
         public partial class PelretorViewDirectionZEx : PelretorSettingsProperty
         {
+            public PelretorViewDirectionZEx() : this(null)
+            {
+            }
+            public float Value
+            {
+                get { return Parent.ViewDirectionZ; }
+                set
+                {
+                    Parent.ViewDirectionZ = value;
+                    OnPropertyChanged("Value");
+                }
+            }
+            public override void Reset() { Value = DefaultValue; }
+            public override void ShowUI(Rect rect)
+            {
+                Value = EditorGUI.Slider(rect, new GUIContent(ObjectNames.NicifyVariableName(Name), HelpText), Parent.ViewDirectionZ, MinValue, MaxValue);
+            }
             public PelretorImpostorFromSingleViewSettings Parent { get; set; }
             public float DefaultValue { get; set; }
             public float MinValue { get; set; }

@@ -5,7 +5,9 @@
 using System;
 using Newtonsoft.Json.Linq;
 using Pelretor;
+using UnityEditor;
 using UnityEditor.IMGUI.Controls;
+using UnityEngine;
 
 namespace RenneDex
 {
@@ -13,6 +15,18 @@ namespace RenneDex
     {
         public partial class PelretorApplyNewMaterialIdsEx : PelretorSettingsProperty
         {
+            public PelretorApplyNewMaterialIdsEx(dynamic jsonData) : this()
+            {
+                if (jsonData != null && jsonData.GetValue("Visible") != null)
+                {
+                    Visible = Convert.ToBoolean(jsonData.Visible);
+                }
+            }
+            public override void Reset() { Value = DefaultValue; }
+            public override void ShowUI(Rect rect)
+            {
+                Value = EditorGUI.Toggle(rect, new GUIContent(ObjectNames.NicifyVariableName(Name), HelpText), Parent.ApplyNewMaterialIds);
+            }
             public PelretorApplyNewMaterialIdsEx DeepCopy() { return (PelretorApplyNewMaterialIdsEx)MemberwiseClone(); }
             public JObject SaveJson()
             {
@@ -38,6 +52,9 @@ namespace RenneDex
         }
         public partial class PelretorAutomaticTextureSizeMultiplierEx : PelretorSettingsProperty
         {
+            public PelretorAutomaticTextureSizeMultiplierEx() : this(null)
+            {
+            }
             public PelretorMappingImageSettings Parent { get; set; }
             public float Value
             {
@@ -82,6 +99,9 @@ namespace RenneDex
         }
         public partial class PelretorTexCoordLevelEx : PelretorSettingsProperty
         {
+            public PelretorTexCoordLevelEx() : this(null)
+            {
+            }
             public PelretorMappingImageSettings Parent { get; set; }
             public int Value
             {

@@ -13,6 +13,9 @@ namespace RenneDex
     {
         public partial class PelretorOpacityChannelComponentEx : PelretorSettingsProperty
         {
+            public PelretorOpacityChannelComponentEx() : this(null)
+            {
+            }
             public PelretorOpacityCasterSettings Parent { get; set; }
             public Pelretor.EColorComponent Value
             {
@@ -27,6 +30,13 @@ namespace RenneDex
         }
         public partial class PelretorOutputDDSCompressionTypeEx : PelretorSettingsProperty
         {
+            public PelretorOutputDDSCompressionTypeEx(dynamic jsonData) : this()
+            {
+                if (jsonData != null && jsonData.GetValue("Visible") != null)
+                {
+                    Visible = Convert.ToBoolean(jsonData.Visible);
+                }
+            }
             public PelretorOutputDDSCompressionTypeEx DeepCopy() { return (PelretorOutputDDSCompressionTypeEx)MemberwiseClone(); }
             public JObject SaveJson()
             {
@@ -52,6 +62,9 @@ namespace RenneDex
         }
         public partial class PelretorOutputToTessellatedAttributesEx : PelretorSettingsProperty
         {
+            public PelretorOutputToTessellatedAttributesEx() : this(null)
+            {
+            }
             public PelretorOpacityCasterSettings Parent { get; set; }
             public Boolean Value
             {

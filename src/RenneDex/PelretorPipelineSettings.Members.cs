@@ -13,6 +13,9 @@ namespace RenneDex
     {
         public partial class PelretorCascadedRunModeEx : PelretorSettingsProperty
         {
+            public PelretorCascadedRunModeEx() : this(null)
+            {
+            }
             public PelretorPipelineSettings Parent { get; set; }
             public EPipelineRunMode Value
             {
@@ -27,6 +30,9 @@ namespace RenneDex
         }
         public partial class PelretorDeduplicateVerticesOnImportEx : PelretorSettingsProperty
         {
+            public PelretorDeduplicateVerticesOnImportEx() : this(null)
+            {
+            }
             public PelretorPipelineSettings Parent { get; set; }
             public bool Value
             {
@@ -41,6 +47,13 @@ namespace RenneDex
         }
         public partial class PelretorIntermediateStepEx : PelretorSettingsProperty
         {
+            public PelretorIntermediateStepEx(dynamic jsonData) : this()
+            {
+                if (jsonData != null && jsonData.GetValue("Visible") != null)
+                {
+                    Visible = Convert.ToBoolean(jsonData.Visible);
+                }
+            }
             public void CreateUI(TreeView treeView, TreeViewItem treeViewParentItem, bool createInvisibleTreeViewItems)
             {
                 if (!createInvisibleTreeViewItems && !Visible)
@@ -59,6 +72,13 @@ namespace RenneDex
         }
         public partial class PelretorMergeResultWithImportedFileOnExportEx : PelretorSettingsProperty
         {
+            public PelretorMergeResultWithImportedFileOnExportEx(dynamic jsonData) : this()
+            {
+                if (jsonData != null && jsonData.GetValue("Visible") != null)
+                {
+                    Visible = Convert.ToBoolean(jsonData.Visible);
+                }
+            }
             public void CreateUI(TreeView treeView, TreeViewItem treeViewParentItem, bool createInvisibleTreeViewItems)
             {
                 if (!createInvisibleTreeViewItems && !Visible)
@@ -77,6 +97,9 @@ namespace RenneDex
         }
         public partial class PelretorOutputUniqueMaterialNamesEx : PelretorSettingsProperty
         {
+            public PelretorOutputUniqueMaterialNamesEx() : this(null)
+            {
+            }
             public PelretorPipelineSettings Parent { get; set; }
             public bool Value
             {
@@ -91,6 +114,13 @@ namespace RenneDex
         }
         public partial class PelretorPelretorBatchPathEx : PelretorSettingsProperty
         {
+            public PelretorPelretorBatchPathEx(dynamic jsonData) : this()
+            {
+                if (jsonData != null && jsonData.GetValue("Visible") != null)
+                {
+                    Visible = Convert.ToBoolean(jsonData.Visible);
+                }
+            }
             public void CreateUI(TreeView treeView, TreeViewItem treeViewParentItem, bool createInvisibleTreeViewItems)
             {
                 if (!createInvisibleTreeViewItems && !Visible)

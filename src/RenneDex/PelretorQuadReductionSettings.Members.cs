@@ -13,6 +13,9 @@ namespace RenneDex
     {
         public partial class PelretorReductionTargetOnScreenSizeEx : PelretorSettingsProperty
         {
+            public PelretorReductionTargetOnScreenSizeEx() : this(null)
+            {
+            }
             public PelretorQuadReductionSettings Parent { get; set; }
             public int DefaultValue { get; set; }
             public int MinValue { get; set; }

@@ -11,6 +11,10 @@ namespace RenneDex
 {
     public partial class PelretorReductionSettings : PelretorSettings
     {
+        public PelretorReductionSettings(dynamic jsonData) : this()
+        {
+            LoadJson(jsonData);
+        }
         public partial class PelretorCreateGeomorphGeometryEx : PelretorSettingsProperty
         {
             public JObject SaveJson()
@@ -37,6 +41,9 @@ namespace RenneDex
         }
         public partial class PelretorEdgeSetImportanceEx : PelretorSettingsProperty
         {
+            public PelretorEdgeSetImportanceEx() : this(null)
+            {
+            }
             public PelretorReductionSettings Parent { get; set; }
             public float Value
             {
@@ -56,6 +63,9 @@ namespace RenneDex
         }
         public partial class PelretorGroupImportanceEx : PelretorSettingsProperty
         {
+            public PelretorGroupImportanceEx() : this(null)
+            {
+            }
             public float DefaultMinValue { get; set; }
             public float DefaultMaxValue { get; set; }
         }
@@ -109,6 +119,14 @@ namespace RenneDex
         }
         public partial class PelretorLimitMaxEdgeLengthEx : PelretorSettingsProperty
         {
+            public PelretorLimitMaxEdgeLengthEx() : base("LimitMaxEdgeLength")
+            {
+                Type = "bool";
+                HelpText = "If set, the reducer limits the length of the triangle edges to the size specified in MaxEdgeLength.";
+                TypeOverride = "";
+                DefaultValue = false;
+                Visible = true;
+            }
             public PelretorReductionSettings Parent { get; set; }
             public bool Value
             {
@@ -171,6 +189,9 @@ namespace RenneDex
         }
         public partial class PelretorMergeGeometriesEx : PelretorSettingsProperty
         {
+            public PelretorMergeGeometriesEx() : this(null)
+            {
+            }
             public PelretorReductionSettings Parent { get; set; }
             public bool Value
             {
@@ -185,6 +206,9 @@ namespace RenneDex
         }
         public partial class PelretorPreserveQuadFlagsEx : PelretorSettingsProperty
         {
+            public PelretorPreserveQuadFlagsEx() : this(null)
+            {
+            }
             public PelretorReductionSettings Parent { get; set; }
             public bool Value
             {
@@ -199,6 +223,9 @@ namespace RenneDex
         }
         public partial class PelretorReductionHeuristicsEx : PelretorSettingsProperty
         {
+            public PelretorReductionHeuristicsEx() : this(null)
+            {
+            }
             public PelretorReductionSettings Parent { get; set; }
             public Pelretor.EReductionHeuristics Value
             {
@@ -213,6 +240,9 @@ namespace RenneDex
         }
         public partial class PelretorReductionTargetOnScreenSizeEx : PelretorSettingsProperty
         {
+            public PelretorReductionTargetOnScreenSizeEx() : this(null)
+            {
+            }
             public PelretorReductionSettings Parent { get; set; }
             public int DefaultValue { get; set; }
             public int MinValue { get; set; }
@@ -316,6 +346,9 @@ namespace RenneDex
         }
         public partial class PelretorSymmetryOffsetEx : PelretorSettingsProperty
         {
+            public PelretorSymmetryOffsetEx() : this(null)
+            {
+            }
             public PelretorReductionSettings Parent { get; set; }
             public float Value
             {
@@ -335,6 +368,9 @@ namespace RenneDex
         }
         public partial class PelretorUseAutomaticSymmetryDetectionEx : PelretorSettingsProperty
         {
+            public PelretorUseAutomaticSymmetryDetectionEx() : this(null)
+            {
+            }
             public PelretorReductionSettings Parent { get; set; }
             public bool Value
             {
@@ -349,6 +385,9 @@ namespace RenneDex
         }
         public partial class PelretorUseHighQualityNormalCalculationEx : PelretorSettingsProperty
         {
+            public PelretorUseHighQualityNormalCalculationEx() : this(null)
+            {
+            }
             public PelretorReductionSettings Parent { get; set; }
             public bool Value
             {

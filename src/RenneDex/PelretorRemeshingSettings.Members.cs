@@ -13,6 +13,9 @@ namespace RenneDex
     {
         public partial class PelretorGeometricalAccuracyEx : PelretorSettingsProperty
         {
+            public PelretorGeometricalAccuracyEx() : this(null)
+            {
+            }
             public PelretorRemeshingSettings Parent { get; set; }
             public float DefaultValue { get; set; }
             public float MinValue { get; set; }
@@ -45,6 +48,9 @@ namespace RenneDex
         }
         public partial class PelretorHardEdgeAngleEx : PelretorSettingsProperty
         {
+            public PelretorHardEdgeAngleEx() : this(null)
+            {
+            }
             public PelretorRemeshingSettings Parent { get; set; }
             public float Value
             {
@@ -64,6 +70,9 @@ namespace RenneDex
         }
         public partial class PelretorMaxDeviationEx : PelretorSettingsProperty
         {
+            public PelretorMaxDeviationEx() : this(null)
+            {
+            }
             public PelretorRemeshingSettings Parent { get; set; }
             public float Value
             {
@@ -158,6 +167,9 @@ namespace RenneDex
         }
         public partial class PelretorTopologicalAccuracyEx : PelretorSettingsProperty
         {
+            public PelretorTopologicalAccuracyEx() : this(null)
+            {
+            }
             public PelretorRemeshingSettings Parent { get; set; }
             public float Value
             {

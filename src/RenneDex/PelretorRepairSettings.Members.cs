@@ -38,6 +38,9 @@ namespace RenneDex
         }
         public partial class PelretorWeldOnlyWithinMaterialEx : PelretorSettingsProperty
         {
+            public PelretorWeldOnlyWithinMaterialEx() : this(null)
+            {
+            }
             public PelretorRepairSettings Parent { get; set; }
             public bool Value
             {

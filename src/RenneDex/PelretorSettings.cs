@@ -1,6 +1,7 @@
 /*
  * A group of pipeline settings: one node of the settings tree whose Items are its properties and
- * nested groups. Each concrete group copies, saves and loads its own values.
+ * nested groups. Each concrete group copies, saves and loads its own values; resetting and locking
+ * pass down to every item unless a group does its own.
  */
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -33,6 +34,11 @@ namespace RenneDex
 
         protected virtual void LoadJson(dynamic jsonData)
         {
+        }
+
+        public override void Reset()
+        {
+            foreach (var item in Items) item.Reset();
         }
 
         /// <summary>Locks or unlocks the group and every item in it.</summary>

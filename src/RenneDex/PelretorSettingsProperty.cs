@@ -1,13 +1,14 @@
 /*
  * A single setting of a settings group: its name, its value type as the pipeline file names it
- * ("bool", "real", "uint", ...), an optional type override and the help text shown as the row's
- * tooltip. Each property class adds its own value, default and bounds.
+ * ("bool", "real", "uint", ...), an optional type override, the help text shown as the row's
+ * tooltip, and whether the row is paired with an on/off flag (HasDependencyObject). Each property
+ * class adds its own value, default and bounds.
  */
 namespace RenneDex
 {
     public class PelretorSettingsProperty : PelretorTreeViewItem
     {
-        public PelretorSettingsProperty(string name) : base(name)
+        public PelretorSettingsProperty(string Name) : base(Name)
         {
         }
 
@@ -16,5 +17,7 @@ namespace RenneDex
         public string TypeOverride { get; set; }
 
         public string HelpText { get; set; }
+
+        public bool HasDependencyObject { get; set; }
     }
 }

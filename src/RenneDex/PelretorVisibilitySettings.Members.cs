@@ -5,14 +5,68 @@
 using System;
 using Newtonsoft.Json.Linq;
 using Pelretor;
+using UnityEditor;
 using UnityEditor.IMGUI.Controls;
+using UnityEngine;
 
 namespace RenneDex
 {
     public partial class PelretorVisibilitySettings : PelretorSettings
     {
+        public void CreateUI(TreeView treeView, TreeViewItem treeViewParentItem, bool createInvisibleTreeViewItems)
+        {
+            VisibilityCameraModeUI.CreateUI(treeView, this, createInvisibleTreeViewItems);
+            HemisphereUpVectorUI.CreateUI(treeView, this, createInvisibleTreeViewItems);
+            HemisphereCoverageAngleUI.CreateUI(treeView, this, createInvisibleTreeViewItems);
+            HemisphereFidelityUI.CreateUI(treeView, this, createInvisibleTreeViewItems);
+            SphereFidelityUI.CreateUI(treeView, this, createInvisibleTreeViewItems);
+            CameraSelectionSetNameUI.CreateUI(treeView, this, createInvisibleTreeViewItems);
+            OccluderSelectionSetNameUI.CreateUI(treeView, this, createInvisibleTreeViewItems);
+            RemoveTrianglesNotOccludingOtherTrianglesUI.CreateUI(treeView, this, createInvisibleTreeViewItems);
+            FillNonVisibleAreaThresholdUI.CreateUI(treeView, this, createInvisibleTreeViewItems);
+            UseBackfaceCullingUI.CreateUI(treeView, this, createInvisibleTreeViewItems);
+            CullOccludedGeometryUI.CreateUI(treeView, this, createInvisibleTreeViewItems);
+            ConservativeModeUI.CreateUI(treeView, this, createInvisibleTreeViewItems);
+            VisibilityWeightsPowerUI.CreateUI(treeView, this, createInvisibleTreeViewItems);
+            UseVisibilityWeightsInTexcoordGeneratorUI.CreateUI(treeView, this, createInvisibleTreeViewItems);
+            UseVisibilityWeightsInReducerUI.CreateUI(treeView, this, createInvisibleTreeViewItems);
+            ForceVisibilityCalculationUI.CreateUI(treeView, this, createInvisibleTreeViewItems);
+            ComputeVisibilityModeUI.CreateUI(treeView, this, createInvisibleTreeViewItems);
+            if (hasChildren && (createInvisibleTreeViewItems || Visible))
+            {
+                if (treeViewParentItem.children == null || !treeViewParentItem.children.Contains(this))
+                {
+                    treeViewParentItem.AddChild(this);
+                }
+            }
+            else if (treeViewParentItem.children != null && treeViewParentItem.children.Contains(this))
+            {
+                treeViewParentItem.children.Remove(this);
+            }
+        }
         public partial class PelretorCameraSelectionSetNameEx : PelretorSettingsProperty
         {
+            public TreeView TreeView { get; set; }
+            public void CreateUI(TreeView treeView, TreeViewItem treeViewParentItem, bool createInvisibleTreeViewItems)
+            {
+                TreeView = treeView;
+                if (!createInvisibleTreeViewItems && !Visible)
+                {
+                    if (treeViewParentItem.children != null && treeViewParentItem.children.Contains(this))
+                    {
+                        treeViewParentItem.children.Remove(this);
+                    }
+                    return;
+                }
+                if (treeViewParentItem.children == null || !treeViewParentItem.children.Contains(this))
+                {
+                    treeViewParentItem.AddChild(this);
+                }
+            }
+            public override void ShowUI(Rect rect)
+            {
+                Value = EditorGUI.TextField(rect, new GUIContent(ObjectNames.NicifyVariableName(Name), HelpText), Parent.CameraSelectionSetName);
+            }
             public JObject SaveJson()
             {
                 dynamic jsonObject = new JObject();
@@ -22,6 +76,9 @@ namespace RenneDex
         }
         public partial class PelretorComputeVisibilityModeEx : PelretorSettingsProperty
         {
+            public PelretorComputeVisibilityModeEx() : this(null)
+            {
+            }
             public PelretorVisibilitySettings Parent { get; set; }
             public Pelretor.EComputeVisibilityMode Value
             {
@@ -36,6 +93,34 @@ namespace RenneDex
         }
         public partial class PelretorForceVisibilityCalculationEx : PelretorSettingsProperty
         {
+            public TreeView TreeView { get; set; }
+            public void CreateUI(TreeView treeView, TreeViewItem treeViewParentItem, bool createInvisibleTreeViewItems)
+            {
+                TreeView = treeView;
+                if (!createInvisibleTreeViewItems && !Visible)
+                {
+                    if (treeViewParentItem.children != null && treeViewParentItem.children.Contains(this))
+                    {
+                        treeViewParentItem.children.Remove(this);
+                    }
+                    return;
+                }
+                if (treeViewParentItem.children == null || !treeViewParentItem.children.Contains(this))
+                {
+                    treeViewParentItem.AddChild(this);
+                }
+            }
+            public override void ShowUI(Rect rect)
+            {
+                Value = EditorGUI.Toggle(rect, new GUIContent(ObjectNames.NicifyVariableName(Name), HelpText), Parent.ForceVisibilityCalculation);
+            }
+            public PelretorForceVisibilityCalculationEx(dynamic jsonData) : this()
+            {
+                if (jsonData != null && jsonData.GetValue("Visible") != null)
+                {
+                    Visible = Convert.ToBoolean(jsonData.Visible);
+                }
+            }
             public JObject SaveJson()
             {
                 dynamic jsonObject = new JObject();
@@ -45,6 +130,27 @@ namespace RenneDex
         }
         public partial class PelretorHemisphereFidelityEx : PelretorSettingsProperty
         {
+            public TreeView TreeView { get; set; }
+            public void CreateUI(TreeView treeView, TreeViewItem treeViewParentItem, bool createInvisibleTreeViewItems)
+            {
+                TreeView = treeView;
+                if (!createInvisibleTreeViewItems && !Visible)
+                {
+                    if (treeViewParentItem.children != null && treeViewParentItem.children.Contains(this))
+                    {
+                        treeViewParentItem.children.Remove(this);
+                    }
+                    return;
+                }
+                if (treeViewParentItem.children == null || !treeViewParentItem.children.Contains(this))
+                {
+                    treeViewParentItem.AddChild(this);
+                }
+            }
+            public override void ShowUI(Rect rect)
+            {
+                Value = EditorGUI.IntSlider(rect, new GUIContent(ObjectNames.NicifyVariableName(Name), HelpText), Parent.HemisphereFidelity, MinValue, MaxValue);
+            }
             public JObject SaveJson()
             {
                 dynamic jsonObject = new JObject();
@@ -54,6 +160,9 @@ namespace RenneDex
         }
         public partial class PelretorHemisphereUpVectorEx : PelretorSettingsProperty
         {
+            public PelretorHemisphereUpVectorEx() : this(null)
+            {
+            }
             public PelretorVisibilitySettings Parent { get; set; }
             public Pelretor.EUpVector Value
             {
@@ -68,6 +177,9 @@ namespace RenneDex
         }
         public partial class PelretorRemoveTrianglesNotOccludingOtherTrianglesEx : PelretorSettingsProperty
         {
+            public PelretorRemoveTrianglesNotOccludingOtherTrianglesEx() : this(null)
+            {
+            }
             public PelretorVisibilitySettings Parent { get; set; }
             public bool Value
             {
@@ -82,6 +194,9 @@ namespace RenneDex
         }
         public partial class PelretorSphereFidelityEx : PelretorSettingsProperty
         {
+            public PelretorSphereFidelityEx() : this(null)
+            {
+            }
             public PelretorVisibilitySettings Parent { get; set; }
             public int Value
             {
