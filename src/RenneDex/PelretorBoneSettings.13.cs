@@ -2,7 +2,7 @@
  * Two nested setting properties let a user pick selection-set names that lock bones or force their
  * removal during bone LOD. The lock property reads its visibility from JSON data and writes it
  * back with SaveJson. It adds itself to a parent tree item or removes itself from it, depending on
- * visibility. It also draws a popup of selection-set names from GeneratorUtils, with "Not used"
+ * visibility. It also draws a popup of selection-set names from PelretorUtils, with "Not used"
  * first, and stores the choice on its parent. The remove property keeps no value of its own; it
  * forwards Value to its parent and raises a change event on each write.
  */
@@ -99,7 +99,7 @@ namespace RenneDex
                 string selectionSetNameOne = Parent.LockBoneSelectionSetName;
 
                 int selectionSetIndexOne = 0;
-                string[] selectionSetNames = GeneratorUtils.GetSelectionSetNamesInSelection();
+                string[] selectionSetNames = PelretorUtils.GetSelectionSetNamesInSelection();
                 List<GUIContent> selectionSetGUIContent = new List<GUIContent>();
 
                 // The "Not used" entry at index 0 shifts every name one slot, so popup index i+1

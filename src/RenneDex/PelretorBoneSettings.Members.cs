@@ -280,7 +280,7 @@ namespace RenneDex
             public override void ShowUI(Rect rect)
             {
                 // As the lock set row: "Not used" at index 0, then the selection sets in the selection.
-                string[] selectionSetNames = GeneratorUtils.GetSelectionSetNamesInSelection();
+                string[] selectionSetNames = PelretorUtils.GetSelectionSetNamesInSelection();
                 var options = new List<GUIContent> { new GUIContent("Not used") };
                 int index = 0;
                 for (int i = 0; i < selectionSetNames.Length; i++)

@@ -1,7 +1,8 @@
 /*
  * Members of the compute caster settings rows that their other parts use and none declares: the
  * output pixel format row, the value side of the opacity component and image file format rows,
- * and the dilation row's constructor from saved data.
+ * the dilation row's constructor from saved data, and the tree-view steps of the multisampling
+ * row.
  */
 using System;
 using System.Globalization;
@@ -171,6 +172,31 @@ namespace RenneDex
                 {
                     Visible = Convert.ToBoolean(jsonData.Visible);
                 }
+            }
+        }
+
+        public partial class PelretorUseMultisamplingEx : PelretorSettingsProperty
+        {
+            public void CreateUI(TreeView treeView, TreeViewItem treeViewParentItem, bool createInvisibleTreeViewItems)
+            {
+                TreeView = treeView;
+                if (!createInvisibleTreeViewItems && !Visible)
+                {
+                    if (treeViewParentItem.children != null && treeViewParentItem.children.Contains(this))
+                    {
+                        treeViewParentItem.children.Remove(this);
+                    }
+                }
+                else if (treeViewParentItem.children == null || !treeViewParentItem.children.Contains(this))
+                {
+                    treeViewParentItem.AddChild(this);
+                }
+            }
+
+            public override void ShowUI(Rect rect)
+            {
+                var value = EditorGUI.Toggle(rect, new GUIContent(ObjectNames.NicifyVariableName(Name), HelpText), Parent.UseMultisampling);
+                Value = value;
             }
         }
     }

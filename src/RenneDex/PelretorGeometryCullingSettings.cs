@@ -307,7 +307,7 @@ namespace RenneDex
                 string currentSetName = Parent.ClippingGeometrySelectionSetName;
                 int selectedIndex = 0;
                 
-                string[] setNames = GeneratorUtils.GetSelectionSetNamesInSelection();
+                string[] setNames = PelretorUtils.GetSelectionSetNamesInSelection();
 
                 var selectionSetList = new List<GUIContent>();
                 selectionSetList.Add(new GUIContent("Not used"));

@@ -106,7 +106,7 @@ namespace RenneDex
 				// Index 0 is "Not used", so camera i shows at index i + 1. If the current name
 				// matches the second camera, the index is 2; with no match it stays 0.
 				var defaultSelectionSetIndex = 0;
-				var cameraNames = GeneratorUtils.GetCameraObjectNamesInScene();
+				var cameraNames = PelretorUtils.GetCameraObjectNamesInScene();
 				var selectionSetNames = new List<GUIContent>();
 				selectionSetNames.Add(new GUIContent("Not used"));
 

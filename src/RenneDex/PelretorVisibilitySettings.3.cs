@@ -31,9 +31,9 @@ namespace RenneDex
             {
                 jsonData.VisibilityCameraModeUI = this.VisibilityCameraModeUI.SaveJson();
             }
-            // Stores the result of GeneratorUtils.ConvertUpVector instead of the raw field, so the
+            // Stores the result of PelretorUtils.ConvertUpVector instead of the raw field, so the
             // JSON holds whatever form that helper produces.
-            jsonData.HemisphereUpVector = GeneratorUtils.ConvertUpVector(this.HemisphereUpVector);
+            jsonData.HemisphereUpVector = PelretorUtils.ConvertUpVector(this.HemisphereUpVector);
             if (serializeUIComponents)
             {
                 jsonData.HemisphereUpVectorUI = this.HemisphereUpVectorUI.SaveJson();

@@ -36,7 +36,7 @@ namespace RenneDex
             // HemisphereUpVector
             if (jsonData.GetValue("HemisphereUpVector") != null)
             {
-                HemisphereUpVector = Pelretor.Unity.EditorPlugin.GeneratorUtils.ConvertUpVector((EUpVector)(int)jsonData.HemisphereUpVector);
+                HemisphereUpVector = Pelretor.Unity.EditorPlugin.PelretorUtils.ConvertUpVector((EUpVector)(int)jsonData.HemisphereUpVector);
             }
 
             // HemisphereCoverageAngle
