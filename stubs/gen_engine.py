@@ -59,6 +59,14 @@ static int class_is_a(const char *cls, const char *type) {
   return 0;
 }
 static int is_a(void *h, const char *type) { return h && type && class_is_a(((Obj*)h)->type, type); }
+/* Scene files pass through unchanged: an imported scene remembers its file, an export copies it. */
+static int copy_file(const char *from, const char *to) {
+  char b[65536]; size_t n; FILE *in = fopen(from, "rb"), *out;
+  if (!in) return -1;
+  if (!(out = fopen(to, "wb"))) { fclose(in); return -1; }
+  while ((n = fread(b, 1, sizeof b, in)) > 0) fwrite(b, 1, n, out);
+  fclose(in); fclose(out); return 0;
+}
 
 """
 
@@ -69,7 +77,15 @@ for f in glob.glob(os.path.join(PELRETOR, '*.cs')):
     parent.update(re.findall(r'class (\w+) : (\w+)', s))
     wraps.update((e, t) for t, e in re.findall(r'new (\w+)\(PelretorPINVOKE\.(\w+)\(', s))
 
+# Processing keeps the geometry: a pipeline's processed scene (and its cascades') is the scene it ran on.
+SPECIAL = {
+    'spSceneImporter_Run': 'FILE *f = fopen(get_s(a0, "ImportFilePath"), "rb"); if (!f) return -1; fclose(f); put_s(get_p(a0, "Scene", "spScene"), "File", get_s(a0, "ImportFilePath")); return 0;',
+    'spSceneExporter_Run': 'return copy_file(get_s(get_p(a0, "Scene", "spScene"), "File"), get_s(a0, "ExportFilePath"));',
+    'spPipeline_RunScene': 'int i, n = (int)get_i(a0, "#CascadedPipeline"); put_p(a0, "ProcessedScene", a1); for (i = 0; i < n; i++) spPipeline_RunScene(get_p(a0, idx("CascadedPipeline", i), "spPipeline"), a1, a2); return 0;',
+}
+
 def body(name, ret, args):
+    if name in SPECIAL: return SPECIAL[name]
     cls, _, m = name.partition('_')
     a = ['a%d' % i for i in range(len(args))]
     num = lambda t: t in ('bool', 'byte', 'char', 'short', 'ushort', 'int', 'uint')
@@ -90,8 +106,16 @@ def body(name, ret, args):
         return '' if ret is None else 'return 0;' if ret != 'char*' else 'return dup("");'
     key = lambda k: '"%s"' % k
     # Add<N>(h, v): appends v as item <count of N> of list N and returns its index.
+    # Add<N>ByType(h, type, ...): makes an object of class sp<type> and appends it to list N.
+    if m.startswith('Add') and m.endswith('ByType') and ret == 'void*':
+        return 'char c[128]; void *o; int i; snprintf(c, 128, "sp%%s", a1); o = obj_new(c); i = add(a0, "%s"); put_p(a0, idx("%s", i), o); return o;' % (m[3:-6], m[3:-6])
     if m.startswith('Add') and len(args) >= 2:
         n = m[3:]
+        # Add<N> that returns an object: the added object, or a new one made for the list.
+        if ret == 'void*' and args[1] in ('HandleRef', 'IntPtr'):
+            return 'int i = add(a0, %s); put_p(a0, idx(%s, i), a1); return a1;' % (key(n), key(n))
+        if ret == 'void*':
+            return 'void *o = obj_new("%s"); int i = add(a0, %s); put_p(a0, idx(%s, i), o); return o;' % (wraps.get(name, 'spObject'), key(n), key(n))
         st = 'int i = add(a0, %s); %s' % (key(n), store('a0', 'idx(%s, i)' % key(n), args[1], 'a1'))
         return st + (' return i;' if ret else '')
     if m.startswith(('Set', 'Clear', 'Remove', 'Enable', 'Copy', 'Reset')) and ret is None or m.startswith('Set'):
@@ -104,6 +128,7 @@ def body(name, ret, args):
         return store('a0', k, args[-1], a[-1]) + ('' if ret is None else ' return 0;')
     if ret is None: return ''
     n = m[3:] if m.startswith('Get') else m
+    if len(args) == 2 and n.endswith('ByIndex'): n = n[:-7]
     if n.endswith('Count') and len(args) == 1: return 'return (%s)get_i(a0, "#" %s);' % (ret, key(n[:-5] or 'Item'))
     k = key(n) if len(args) == 1 else 'idx%s(%s, a1)' % ('s' if args[1] == 'string' else '', key(n)) if num(args[1]) or args[1] == 'string' else key(n)
     if ret == 'void*': return 'return get_p(a0, %s, "%s");' % (k, wraps.get(name, 'spObject'))

@@ -1773,6 +1773,14 @@ namespace Pelretor{
         }
 
         /// <summary>
+        /// The overload without a decoration mask leaves the mask to the native default.
+        /// </summary>
+        public void EnableLogToFile(ELogLevel logLevel) {
+            PelretorPINVOKE.IPelretor_EnableLogToFile__SWIG_2(swigCPtr, (int)logLevel);
+            if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
+        }
+
+        /// <summary>
         /// Passes logFileName to the second entry point as given; the managed side checks neither
         /// path nor emptiness.
         /// </summary>

@@ -207,6 +207,7 @@ class PelretorPINVOKE {
   [DllImport("Pelretor", EntryPoint="IPelretor_CreateWelder")] public static extern IntPtr IPelretor_CreateWelder(HandleRef a0);
   [DllImport("Pelretor", EntryPoint="IPelretor_EnableLogToFile__SWIG_0")] public static extern void IPelretor_EnableLogToFile__SWIG_0(HandleRef a0, int a1, uint a2);
   [DllImport("Pelretor", EntryPoint="IPelretor_EnableLogToFile__SWIG_1")] public static extern void IPelretor_EnableLogToFile__SWIG_1(HandleRef a0, int a1, uint a2, string a3);
+  [DllImport("Pelretor", EntryPoint="IPelretor_EnableLogToFile__SWIG_2")] public static extern void IPelretor_EnableLogToFile__SWIG_2(HandleRef a0, int a1);
   [DllImport("Pelretor", EntryPoint="IPelretor_ErrorOccurred")] public static extern bool IPelretor_ErrorOccurred(HandleRef a0);
   [DllImport("Pelretor", EntryPoint="IPelretor_GetErrorMessages")] public static extern void IPelretor_GetErrorMessages(HandleRef a0, HandleRef a1);
   [DllImport("Pelretor", EntryPoint="IPelretor_GetGlobalAllowDirectXSetting")] public static extern bool IPelretor_GetGlobalAllowDirectXSetting(HandleRef a0);

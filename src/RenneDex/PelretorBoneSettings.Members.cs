@@ -162,6 +162,11 @@ namespace RenneDex
             public int DefaultMaxValue { get; set; }
             public int TicksFrequencyValue { get; set; }
             public bool DependencyObject { get { return Parent.BoneReductionTargetBoneCountEnabled; } set { Parent.BoneReductionTargetBoneCountEnabled = value; OnPropertyChanged("DependencyObject"); } }
+            public override bool Visible
+            {
+                get { return Parent.BoneReductionTargetBoneCountEnabledUI != null ? Parent.BoneReductionTargetBoneCountEnabledUI.DependencyVisible : visible; }
+                set { OnPropertyChanged("Visible"); }
+            }
 
             public PelretorBoneReductionTargetBoneCountEx() : this(null)
             {
@@ -203,6 +208,11 @@ namespace RenneDex
             public float DefaultMaxValue { get; set; }
             public float TicksFrequencyValue { get; set; }
             public bool DependencyObject { get { return Parent.BoneReductionTargetMaxDeviationEnabled; } set { Parent.BoneReductionTargetMaxDeviationEnabled = value; OnPropertyChanged("DependencyObject"); } }
+            public override bool Visible
+            {
+                get { return Parent.BoneReductionTargetMaxDeviationEnabledUI != null ? Parent.BoneReductionTargetMaxDeviationEnabledUI.DependencyVisible : visible; }
+                set { OnPropertyChanged("Visible"); }
+            }
 
             public PelretorBoneReductionTargetMaxDeviationEx() : this(null)
             {

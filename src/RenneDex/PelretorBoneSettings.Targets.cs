@@ -1,7 +1,8 @@
 /*
  * The three bone-reduction toggles that the settings group creates, saves and draws but no other
  * file declares: the bone-count and max-deviation reduction targets and the per-vertex bone limit.
- * Each one reads and writes its flag on the parent group, like the bone-ratio toggle beside it.
+ * Each one reads and writes its flag on the parent group, like the bone-ratio toggle beside it; the
+ * two target toggles also stay hidden as that one does, their flag being drawn by the value row.
  */
 using Newtonsoft.Json.Linq;
 using UnityEditor;
@@ -32,6 +33,12 @@ namespace RenneDex
                 }
             }
             public bool DefaultValue { get; set; }
+
+            // As the bone-ratio toggle: the row itself stays hidden and locked; its flag is drawn
+            // by the value row, which is shown while the bone reducer is on.
+            public override bool Visible { get { return false; } set { OnPropertyChanged("Visible"); } }
+            public override bool IsEditEnabled { get { return false; } set { OnPropertyChanged("IsEditEnabled"); } }
+            public bool DependencyVisible { get { return Parent.UseBoneReducerUI != null ? Parent.UseBoneReducer : visible; } set { OnPropertyChanged("DependencyVisible"); } }
 
             public PelretorBoneReductionTargetBoneCountEnabledEx() : base("BoneReductionTargetBoneCountEnabled")
             {
@@ -104,6 +111,12 @@ namespace RenneDex
                 }
             }
             public bool DefaultValue { get; set; }
+
+            // As the bone-ratio toggle: the row itself stays hidden and locked; its flag is drawn
+            // by the value row, which is shown while the bone reducer is on.
+            public override bool Visible { get { return false; } set { OnPropertyChanged("Visible"); } }
+            public override bool IsEditEnabled { get { return false; } set { OnPropertyChanged("IsEditEnabled"); } }
+            public bool DependencyVisible { get { return Parent.UseBoneReducerUI != null ? Parent.UseBoneReducer : visible; } set { OnPropertyChanged("DependencyVisible"); } }
 
             public PelretorBoneReductionTargetMaxDeviationEnabledEx() : base("BoneReductionTargetMaxDeviationEnabled")
             {

@@ -11,8 +11,167 @@ namespace RenneDex
 {
     public partial class PelretorReductionSettings : PelretorSettings
     {
-        public PelretorReductionSettings(dynamic jsonData) : this()
+        public partial class PelretorReductionTargetTriangleRatioEx : PelretorSettingsProperty
         {
+            public PelretorReductionTargetTriangleRatioEx(dynamic jsonData) : this()
+            {
+                if (jsonData != null && jsonData.GetValue("Visible") != null)
+                {
+                    Visible = Convert.ToBoolean(jsonData.Visible);
+                }
+            }
+        }
+        public PelretorReductionSettings(dynamic jsonData) : base("ReductionSettings")
+        {
+            Visible = true;
+            ReductionTargetTriangleRatioEnabledUI = new PelretorReductionTargetTriangleRatioEnabledEx(jsonData != null && ((JObject)jsonData).GetValue("ReductionTargetTriangleRatioEnabledUI") != null ? jsonData.ReductionTargetTriangleRatioEnabledUI : null);
+            ReductionTargetTriangleRatioEnabledUI.Parent = this;
+            ReductionTargetTriangleRatioEnabled =ReductionTargetTriangleRatioEnabledUI.DefaultValue;
+            Items.Add(ReductionTargetTriangleRatioEnabledUI as PelretorTreeViewItem);
+            ReductionTargetTriangleRatioUI = new PelretorReductionTargetTriangleRatioEx(jsonData != null && ((JObject)jsonData).GetValue("ReductionTargetTriangleRatioUI") != null ? jsonData.ReductionTargetTriangleRatioUI : null);
+            ReductionTargetTriangleRatioUI.Parent = this;
+            ReductionTargetTriangleRatio =ReductionTargetTriangleRatioUI.DefaultValue;
+            Items.Add(ReductionTargetTriangleRatioUI as PelretorTreeViewItem);
+            ReductionTargetTriangleCountEnabledUI = new PelretorReductionTargetTriangleCountEnabledEx(jsonData != null && ((JObject)jsonData).GetValue("ReductionTargetTriangleCountEnabledUI") != null ? jsonData.ReductionTargetTriangleCountEnabledUI : null);
+            ReductionTargetTriangleCountEnabledUI.Parent = this;
+            ReductionTargetTriangleCountEnabled =ReductionTargetTriangleCountEnabledUI.DefaultValue;
+            Items.Add(ReductionTargetTriangleCountEnabledUI as PelretorTreeViewItem);
+            ReductionTargetTriangleCountUI = new PelretorReductionTargetTriangleCountEx(jsonData != null && ((JObject)jsonData).GetValue("ReductionTargetTriangleCountUI") != null ? jsonData.ReductionTargetTriangleCountUI : null);
+            ReductionTargetTriangleCountUI.Parent = this;
+            ReductionTargetTriangleCount =ReductionTargetTriangleCountUI.DefaultValue;
+            Items.Add(ReductionTargetTriangleCountUI as PelretorTreeViewItem);
+            ReductionTargetMaxDeviationEnabledUI = new PelretorReductionTargetMaxDeviationEnabledEx(jsonData != null && ((JObject)jsonData).GetValue("ReductionTargetMaxDeviationEnabledUI") != null ? jsonData.ReductionTargetMaxDeviationEnabledUI : null);
+            ReductionTargetMaxDeviationEnabledUI.Parent = this;
+            ReductionTargetMaxDeviationEnabled =ReductionTargetMaxDeviationEnabledUI.DefaultValue;
+            Items.Add(ReductionTargetMaxDeviationEnabledUI as PelretorTreeViewItem);
+            ReductionTargetMaxDeviationUI = new PelretorReductionTargetMaxDeviationEx(jsonData != null && ((JObject)jsonData).GetValue("ReductionTargetMaxDeviationUI") != null ? jsonData.ReductionTargetMaxDeviationUI : null);
+            ReductionTargetMaxDeviationUI.Parent = this;
+            ReductionTargetMaxDeviation =ReductionTargetMaxDeviationUI.DefaultValue;
+            Items.Add(ReductionTargetMaxDeviationUI as PelretorTreeViewItem);
+            ReductionTargetOnScreenSizeEnabledUI = new PelretorReductionTargetOnScreenSizeEnabledEx(jsonData != null && ((JObject)jsonData).GetValue("ReductionTargetOnScreenSizeEnabledUI") != null ? jsonData.ReductionTargetOnScreenSizeEnabledUI : null);
+            ReductionTargetOnScreenSizeEnabledUI.Parent = this;
+            ReductionTargetOnScreenSizeEnabled =ReductionTargetOnScreenSizeEnabledUI.DefaultValue;
+            Items.Add(ReductionTargetOnScreenSizeEnabledUI as PelretorTreeViewItem);
+            ReductionTargetOnScreenSizeUI = new PelretorReductionTargetOnScreenSizeEx(jsonData != null && ((JObject)jsonData).GetValue("ReductionTargetOnScreenSizeUI") != null ? jsonData.ReductionTargetOnScreenSizeUI : null);
+            ReductionTargetOnScreenSizeUI.Parent = this;
+            ReductionTargetOnScreenSize =ReductionTargetOnScreenSizeUI.DefaultValue;
+            Items.Add(ReductionTargetOnScreenSizeUI as PelretorTreeViewItem);
+            ReductionPerformanceModeUI = new PelretorReductionPerformanceModeEx(jsonData != null && ((JObject)jsonData).GetValue("ReductionPerformanceModeUI") != null ? jsonData.ReductionPerformanceModeUI : null);
+            ReductionPerformanceModeUI.Parent = this;
+            ReductionPerformanceMode =ReductionPerformanceModeUI.DefaultValue;
+            Items.Add(ReductionPerformanceModeUI as PelretorTreeViewItem);
+            ReductionTargetStopConditionUI = new PelretorReductionTargetStopConditionEx(jsonData != null && ((JObject)jsonData).GetValue("ReductionTargetStopConditionUI") != null ? jsonData.ReductionTargetStopConditionUI : null);
+            ReductionTargetStopConditionUI.Parent = this;
+            ReductionTargetStopCondition = ReductionTargetStopConditionUI.DefaultValue;
+            Items.Add(ReductionTargetStopConditionUI as PelretorTreeViewItem);
+            ReductionHeuristicsUI = new PelretorReductionHeuristicsEx(jsonData != null && ((JObject)jsonData).GetValue("ReductionHeuristicsUI") != null ? jsonData.ReductionHeuristicsUI : null);
+            ReductionHeuristicsUI.Parent = this;
+            ReductionHeuristics =ReductionHeuristicsUI.DefaultValue;
+            Items.Add(ReductionHeuristicsUI as PelretorTreeViewItem);
+            GeometryImportanceUI = new PelretorGeometryImportanceEx(jsonData != null && ((JObject)jsonData).GetValue("GeometryImportanceUI") != null ? jsonData.GeometryImportanceUI : null);
+            GeometryImportanceUI.Parent = this;
+            GeometryImportance =GeometryImportanceUI.DefaultValue;
+            Items.Add(GeometryImportanceUI as PelretorTreeViewItem);
+            MaterialImportanceUI = new PelretorMaterialImportanceEx(jsonData != null && ((JObject)jsonData).GetValue("MaterialImportanceUI") != null ? jsonData.MaterialImportanceUI : null);
+            MaterialImportanceUI.Parent = this;
+            MaterialImportance =MaterialImportanceUI.DefaultValue;
+            Items.Add(MaterialImportanceUI as PelretorTreeViewItem);
+            TextureImportanceUI = new PelretorTextureImportanceEx(jsonData != null && ((JObject)jsonData).GetValue("TextureImportanceUI") != null ? jsonData.TextureImportanceUI : null);
+            TextureImportanceUI.Parent = this;
+            TextureImportance =TextureImportanceUI.DefaultValue;
+            Items.Add(TextureImportanceUI as PelretorTreeViewItem);
+            ShadingImportanceUI = new PelretorShadingImportanceEx(jsonData != null && ((JObject)jsonData).GetValue("ShadingImportanceUI") != null ? jsonData.ShadingImportanceUI : null);
+            ShadingImportanceUI.Parent = this;
+            ShadingImportance =ShadingImportanceUI.DefaultValue;
+            Items.Add(ShadingImportanceUI as PelretorTreeViewItem);
+            GroupImportanceUI = new PelretorGroupImportanceEx(jsonData != null && ((JObject)jsonData).GetValue("GroupImportanceUI") != null ? jsonData.GroupImportanceUI : null);
+            GroupImportanceUI.Parent = this;
+            GroupImportance =GroupImportanceUI.DefaultValue;
+            Items.Add(GroupImportanceUI as PelretorTreeViewItem);
+            VertexColorImportanceUI = new PelretorVertexColorImportanceEx(jsonData != null && ((JObject)jsonData).GetValue("VertexColorImportanceUI") != null ? jsonData.VertexColorImportanceUI : null);
+            VertexColorImportanceUI.Parent = this;
+            VertexColorImportance =VertexColorImportanceUI.DefaultValue;
+            Items.Add(VertexColorImportanceUI as PelretorTreeViewItem);
+            EdgeSetImportanceUI = new PelretorEdgeSetImportanceEx(jsonData != null && ((JObject)jsonData).GetValue("EdgeSetImportanceUI") != null ? jsonData.EdgeSetImportanceUI : null);
+            EdgeSetImportanceUI.Parent = this;
+            EdgeSetImportance =EdgeSetImportanceUI.DefaultValue;
+            Items.Add(EdgeSetImportanceUI as PelretorTreeViewItem);
+            SkinningImportanceUI = new PelretorSkinningImportanceEx(jsonData != null && ((JObject)jsonData).GetValue("SkinningImportanceUI") != null ? jsonData.SkinningImportanceUI : null);
+            SkinningImportanceUI.Parent = this;
+            SkinningImportance =SkinningImportanceUI.DefaultValue;
+            Items.Add(SkinningImportanceUI as PelretorTreeViewItem);
+            OutwardMoveMultiplierUI = new PelretorOutwardMoveMultiplierEx(jsonData != null && ((JObject)jsonData).GetValue("OutwardMoveMultiplierUI") != null ? jsonData.OutwardMoveMultiplierUI : null);
+            OutwardMoveMultiplierUI.Parent = this;
+            OutwardMoveMultiplier =OutwardMoveMultiplierUI.DefaultValue;
+            Items.Add(OutwardMoveMultiplierUI as PelretorTreeViewItem);
+            InwardMoveMultiplierUI = new PelretorInwardMoveMultiplierEx(jsonData != null && ((JObject)jsonData).GetValue("InwardMoveMultiplierUI") != null ? jsonData.InwardMoveMultiplierUI : null);
+            InwardMoveMultiplierUI.Parent = this;
+            InwardMoveMultiplier =InwardMoveMultiplierUI.DefaultValue;
+            Items.Add(InwardMoveMultiplierUI as PelretorTreeViewItem);
+            LimitMaxEdgeLengthUI = new PelretorLimitMaxEdgeLengthEx(jsonData != null && ((JObject)jsonData).GetValue("LimitMaxEdgeLengthUI") != null ? jsonData.LimitMaxEdgeLengthUI : null);
+            LimitMaxEdgeLengthUI.Parent = this;
+            LimitMaxEdgeLength =LimitMaxEdgeLengthUI.DefaultValue;
+            Items.Add(LimitMaxEdgeLengthUI as PelretorTreeViewItem);
+            MaxEdgeLengthUI = new PelretorMaxEdgeLengthEx(jsonData != null && ((JObject)jsonData).GetValue("MaxEdgeLengthUI") != null ? jsonData.MaxEdgeLengthUI : null);
+            MaxEdgeLengthUI.Parent = this;
+            MaxEdgeLength =MaxEdgeLengthUI.DefaultValue;
+            Items.Add(MaxEdgeLengthUI as PelretorTreeViewItem);
+            KeepSymmetryUI = new PelretorKeepSymmetryEx(jsonData != null && ((JObject)jsonData).GetValue("KeepSymmetryUI") != null ? jsonData.KeepSymmetryUI : null);
+            KeepSymmetryUI.Parent = this;
+            KeepSymmetry =KeepSymmetryUI.DefaultValue;
+            Items.Add(KeepSymmetryUI as PelretorTreeViewItem);
+            UseSymmetryQuadRetriangulatorUI = new PelretorUseSymmetryQuadRetriangulatorEx(jsonData != null && ((JObject)jsonData).GetValue("UseSymmetryQuadRetriangulatorUI") != null ? jsonData.UseSymmetryQuadRetriangulatorUI : null);
+            UseSymmetryQuadRetriangulatorUI.Parent = this;
+            UseSymmetryQuadRetriangulator =UseSymmetryQuadRetriangulatorUI.DefaultValue;
+            Items.Add(UseSymmetryQuadRetriangulatorUI as PelretorTreeViewItem);
+            UseAutomaticSymmetryDetectionUI = new PelretorUseAutomaticSymmetryDetectionEx(jsonData != null && ((JObject)jsonData).GetValue("UseAutomaticSymmetryDetectionUI") != null ? jsonData.UseAutomaticSymmetryDetectionUI : null);
+            UseAutomaticSymmetryDetectionUI.Parent = this;
+            UseAutomaticSymmetryDetection =UseAutomaticSymmetryDetectionUI.DefaultValue;
+            Items.Add(UseAutomaticSymmetryDetectionUI as PelretorTreeViewItem);
+            SymmetryDetectionToleranceUI = new PelretorSymmetryDetectionToleranceEx(jsonData != null && ((JObject)jsonData).GetValue("SymmetryDetectionToleranceUI") != null ? jsonData.SymmetryDetectionToleranceUI : null);
+            SymmetryDetectionToleranceUI.Parent = this;
+            SymmetryDetectionTolerance =SymmetryDetectionToleranceUI.DefaultValue;
+            Items.Add(SymmetryDetectionToleranceUI as PelretorTreeViewItem);
+            SymmetryAxisUI = new PelretorSymmetryAxisEx(jsonData != null && ((JObject)jsonData).GetValue("SymmetryAxisUI") != null ? jsonData.SymmetryAxisUI : null);
+            SymmetryAxisUI.Parent = this;
+            SymmetryAxis = SymmetryAxisUI.DefaultValue;
+            Items.Add(SymmetryAxisUI as PelretorTreeViewItem);
+            SymmetryOffsetUI = new PelretorSymmetryOffsetEx(jsonData != null && ((JObject)jsonData).GetValue("SymmetryOffsetUI") != null ? jsonData.SymmetryOffsetUI : null);
+            SymmetryOffsetUI.Parent = this;
+            SymmetryOffset =SymmetryOffsetUI.DefaultValue;
+            Items.Add(SymmetryOffsetUI as PelretorTreeViewItem);
+            CreateGeomorphGeometryUI = new PelretorCreateGeomorphGeometryEx(jsonData != null && ((JObject)jsonData).GetValue("CreateGeomorphGeometryUI") != null ? jsonData.CreateGeomorphGeometryUI : null);
+            CreateGeomorphGeometryUI.Parent = this;
+            CreateGeomorphGeometry =CreateGeomorphGeometryUI.DefaultValue;
+            Items.Add(CreateGeomorphGeometryUI as PelretorTreeViewItem);
+            DataCreationPreferencesUI = new PelretorDataCreationPreferencesEx(jsonData != null && ((JObject)jsonData).GetValue("DataCreationPreferencesUI") != null ? jsonData.DataCreationPreferencesUI : null);
+            DataCreationPreferencesUI.Parent = this;
+            DataCreationPreferences = DataCreationPreferencesUI.DefaultValue;
+            Items.Add(DataCreationPreferencesUI as PelretorTreeViewItem);
+            UseHighQualityNormalCalculationUI = new PelretorUseHighQualityNormalCalculationEx(jsonData != null && ((JObject)jsonData).GetValue("UseHighQualityNormalCalculationUI") != null ? jsonData.UseHighQualityNormalCalculationUI : null);
+            UseHighQualityNormalCalculationUI.Parent = this;
+            UseHighQualityNormalCalculation =UseHighQualityNormalCalculationUI.DefaultValue;
+            Items.Add(UseHighQualityNormalCalculationUI as PelretorTreeViewItem);
+            LockGeometricBorderUI = new PelretorLockGeometricBorderEx(jsonData != null && ((JObject)jsonData).GetValue("LockGeometricBorderUI") != null ? jsonData.LockGeometricBorderUI : null);
+            LockGeometricBorderUI.Parent = this;
+            LockGeometricBorder =LockGeometricBorderUI.DefaultValue;
+            Items.Add(LockGeometricBorderUI as PelretorTreeViewItem);
+            MergeGeometriesUI = new PelretorMergeGeometriesEx(jsonData != null && ((JObject)jsonData).GetValue("MergeGeometriesUI") != null ? jsonData.MergeGeometriesUI : null);
+            MergeGeometriesUI.Parent = this;
+            MergeGeometries =MergeGeometriesUI.DefaultValue;
+            Items.Add(MergeGeometriesUI as PelretorTreeViewItem);
+            AllowDegenerateTexCoordsUI = new PelretorAllowDegenerateTexCoordsEx(jsonData != null && ((JObject)jsonData).GetValue("AllowDegenerateTexCoordsUI") != null ? jsonData.AllowDegenerateTexCoordsUI : null);
+            AllowDegenerateTexCoordsUI.Parent = this;
+            AllowDegenerateTexCoords =AllowDegenerateTexCoordsUI.DefaultValue;
+            Items.Add(AllowDegenerateTexCoordsUI as PelretorTreeViewItem);
+            KeepUnprocessedSceneMeshesUI = new PelretorKeepUnprocessedSceneMeshesEx(jsonData != null && ((JObject)jsonData).GetValue("KeepUnprocessedSceneMeshesUI") != null ? jsonData.KeepUnprocessedSceneMeshesUI : null);
+            KeepUnprocessedSceneMeshesUI.Parent = this;
+            KeepUnprocessedSceneMeshes =KeepUnprocessedSceneMeshesUI.DefaultValue;
+            Items.Add(KeepUnprocessedSceneMeshesUI as PelretorTreeViewItem);
+            PreserveQuadFlagsUI = new PelretorPreserveQuadFlagsEx(jsonData != null && ((JObject)jsonData).GetValue("PreserveQuadFlagsUI") != null ? jsonData.PreserveQuadFlagsUI : null);
+            PreserveQuadFlagsUI.Parent = this;
+            PreserveQuadFlags =PreserveQuadFlagsUI.DefaultValue;
+            Items.Add(PreserveQuadFlagsUI as PelretorTreeViewItem);
             LoadJson(jsonData);
         }
         public partial class PelretorCreateGeomorphGeometryEx : PelretorSettingsProperty
@@ -71,6 +230,13 @@ namespace RenneDex
         }
         public partial class PelretorInwardMoveMultiplierEx : PelretorSettingsProperty
         {
+            public PelretorInwardMoveMultiplierEx(dynamic jsonData) : this()
+            {
+                if (jsonData != null && jsonData.GetValue("Visible") != null)
+                {
+                    Visible = Convert.ToBoolean(jsonData.Visible);
+                }
+            }
             public JObject SaveJson()
             {
                 dynamic jsonObject = new JObject();
@@ -95,6 +261,13 @@ namespace RenneDex
         }
         public partial class PelretorKeepUnprocessedSceneMeshesEx : PelretorSettingsProperty
         {
+            public PelretorKeepUnprocessedSceneMeshesEx(dynamic jsonData) : this()
+            {
+                if (jsonData != null && jsonData.GetValue("Visible") != null)
+                {
+                    Visible = Convert.ToBoolean(jsonData.Visible);
+                }
+            }
             public JObject SaveJson()
             {
                 dynamic jsonObject = new JObject();
@@ -119,6 +292,13 @@ namespace RenneDex
         }
         public partial class PelretorLimitMaxEdgeLengthEx : PelretorSettingsProperty
         {
+            public PelretorLimitMaxEdgeLengthEx(dynamic jsonData) : this()
+            {
+                if (jsonData != null && jsonData.GetValue("Visible") != null)
+                {
+                    Visible = Convert.ToBoolean(jsonData.Visible);
+                }
+            }
             public PelretorLimitMaxEdgeLengthEx() : base("LimitMaxEdgeLength")
             {
                 Type = "bool";
@@ -141,6 +321,13 @@ namespace RenneDex
         }
         public partial class PelretorLockGeometricBorderEx : PelretorSettingsProperty
         {
+            public PelretorLockGeometricBorderEx(dynamic jsonData) : this()
+            {
+                if (jsonData != null && jsonData.GetValue("Visible") != null)
+                {
+                    Visible = Convert.ToBoolean(jsonData.Visible);
+                }
+            }
             public JObject SaveJson()
             {
                 dynamic jsonObject = new JObject();
@@ -165,6 +352,13 @@ namespace RenneDex
         }
         public partial class PelretorMaxEdgeLengthEx : PelretorSettingsProperty
         {
+            public PelretorMaxEdgeLengthEx(dynamic jsonData) : this()
+            {
+                if (jsonData != null && jsonData.GetValue("Visible") != null)
+                {
+                    Visible = Convert.ToBoolean(jsonData.Visible);
+                }
+            }
             public JObject SaveJson()
             {
                 dynamic jsonObject = new JObject();
@@ -274,6 +468,13 @@ namespace RenneDex
         }
         public partial class PelretorReductionTargetTriangleCountEx : PelretorSettingsProperty
         {
+            public PelretorReductionTargetTriangleCountEx(dynamic jsonData) : this()
+            {
+                if (jsonData != null && jsonData.GetValue("Visible") != null)
+                {
+                    Visible = Convert.ToBoolean(jsonData.Visible);
+                }
+            }
             public JObject SaveJson()
             {
                 dynamic jsonObject = new JObject();
@@ -298,6 +499,13 @@ namespace RenneDex
         }
         public partial class PelretorShadingImportanceEx : PelretorSettingsProperty
         {
+            public PelretorShadingImportanceEx(dynamic jsonData) : this()
+            {
+                if (jsonData != null && jsonData.GetValue("Visible") != null)
+                {
+                    Visible = Convert.ToBoolean(jsonData.Visible);
+                }
+            }
             public JObject SaveJson()
             {
                 dynamic jsonObject = new JObject();
@@ -402,6 +610,13 @@ namespace RenneDex
         }
         public partial class PelretorVertexColorImportanceEx : PelretorSettingsProperty
         {
+            public PelretorVertexColorImportanceEx(dynamic jsonData) : this()
+            {
+                if (jsonData != null && jsonData.GetValue("Visible") != null)
+                {
+                    Visible = Convert.ToBoolean(jsonData.Visible);
+                }
+            }
             public JObject SaveJson()
             {
                 dynamic jsonObject = new JObject();

@@ -265,6 +265,14 @@ static int class_is_a(const char *cls, const char *type) {
   return 0;
 }
 static int is_a(void *h, const char *type) { return h && type && class_is_a(((Obj*)h)->type, type); }
+/* Scene files pass through unchanged: an imported scene remembers its file, an export copies it. */
+static int copy_file(const char *from, const char *to) {
+  char b[65536]; size_t n; FILE *in = fopen(from, "rb"), *out;
+  if (!in) return -1;
+  if (!(out = fopen(to, "wb"))) { fclose(in); return -1; }
+  while ((n = fread(b, 1, sizeof b, in)) > 0) fwrite(b, 1, n, out);
+  fclose(in); fclose(out); return 0;
+}
 
 EXPORT void DeinitializePelretor(void* a0) {  }
 EXPORT void DeinitializePelretorThread(void) {  }
@@ -446,6 +454,7 @@ EXPORT void* IPelretor_CreateWavefrontImporter(void* a0) { return obj_new("spWav
 EXPORT void* IPelretor_CreateWelder(void* a0) { return obj_new("spWelder"); }
 EXPORT void IPelretor_EnableLogToFile__SWIG_0(void* a0, int a1, unsigned int a2) { put_i(a0, idx("EnableLogToFile__SWIG_0", a1), a2); }
 EXPORT void IPelretor_EnableLogToFile__SWIG_1(void* a0, int a1, unsigned int a2, const char* a3) { put_s(a0, idx("EnableLogToFile__SWIG_1", a1), a3); }
+EXPORT void IPelretor_EnableLogToFile__SWIG_2(void* a0, int a1) { put_i(a0, "EnableLogToFile__SWIG_2", a1); }
 EXPORT int IPelretor_ErrorOccurred(void* a0) { return (int)get_i(a0, "ErrorOccurred"); }
 EXPORT void IPelretor_GetErrorMessages(void* a0, void* a1) {  }
 EXPORT int IPelretor_GetGlobalAllowDirectXSetting(void* a0) { return (int)get_i(a0, "GlobalAllowDirectXSetting"); }
@@ -855,12 +864,12 @@ EXPORT void* new_spUnsignedShortData__SWIG_0(void) { return obj_new("spUnsignedS
 EXPORT void* new_spUnsignedShortData__SWIG_1(void* a0) { return obj_new("spUnsignedShortData"); }
 EXPORT void spAggregationPipeline_AddCascadedPipeline(void* a0, void* a1) { int i = add(a0, "CascadedPipeline"); put_p(a0, idx("CascadedPipeline", i), a1); }
 EXPORT void spAggregationPipeline_AddMaterialCaster(void* a0, void* a1, unsigned int a2) { int i = add(a0, "MaterialCaster"); put_p(a0, idx("MaterialCaster", i), a1); }
-EXPORT void* spAggregationPipeline_AddMaterialCasterByType(void* a0, const char* a1, unsigned int a2) { int i = add(a0, "MaterialCasterByType"); put_s(a0, idx("MaterialCasterByType", i), a1); return i; }
+EXPORT void* spAggregationPipeline_AddMaterialCasterByType(void* a0, const char* a1, unsigned int a2) { char c[128]; void *o; int i; snprintf(c, 128, "sp%s", a1); o = obj_new(c); i = add(a0, "MaterialCaster"); put_p(a0, idx("MaterialCaster", i), o); return o; }
 EXPORT void spAggregationPipeline_GetActiveSelectionSets(void* a0, void* a1) {  }
 EXPORT void* spAggregationPipeline_GetAggregationSettings(void* a0) { return get_p(a0, "AggregationSettings", "spAggregationSettings"); }
 EXPORT void* spAggregationPipeline_GetAttributeTessellationSettings(void* a0) { return get_p(a0, "AttributeTessellationSettings", "spAttributeTessellationSettings"); }
 EXPORT int spAggregationPipeline_GetBoolParameter(void* a0, const char* a1) { return (int)get_i(a0, idxs("BoolParameter", a1)); }
-EXPORT void* spAggregationPipeline_GetCascadedPipelineByIndex(void* a0, unsigned int a1) { return get_p(a0, idx("CascadedPipelineByIndex", a1), "spPipeline"); }
+EXPORT void* spAggregationPipeline_GetCascadedPipelineByIndex(void* a0, unsigned int a1) { return get_p(a0, idx("CascadedPipeline", a1), "spPipeline"); }
 EXPORT unsigned int spAggregationPipeline_GetCascadedPipelineCount(void* a0) { return (unsigned int)get_i(a0, "#" "CascadedPipeline"); }
 EXPORT double spAggregationPipeline_GetDoubleParameter(void* a0, const char* a1) { return (double)get_d(a0, idxs("DoubleParameter", a1)); }
 EXPORT int spAggregationPipeline_GetEnumParameter(void* a0, const char* a1) { return (int)get_i(a0, idxs("EnumParameter", a1)); }
@@ -869,7 +878,7 @@ EXPORT void* spAggregationPipeline_GetGeometryCullingSettings(void* a0) { return
 EXPORT int spAggregationPipeline_GetIntParameter(void* a0, const char* a1) { return (int)get_i(a0, idxs("IntParameter", a1)); }
 EXPORT void* spAggregationPipeline_GetMappingImage(void* a0, unsigned int a1) { return get_p(a0, idx("MappingImage", a1), "spMappingImage"); }
 EXPORT void* spAggregationPipeline_GetMappingImageSettings(void* a0) { return get_p(a0, "MappingImageSettings", "spMappingImageSettings"); }
-EXPORT void* spAggregationPipeline_GetMaterialCasterByIndex(void* a0, unsigned int a1) { return get_p(a0, idx("MaterialCasterByIndex", a1), "spMaterialCaster"); }
+EXPORT void* spAggregationPipeline_GetMaterialCasterByIndex(void* a0, unsigned int a1) { return get_p(a0, idx("MaterialCaster", a1), "spMaterialCaster"); }
 EXPORT unsigned int spAggregationPipeline_GetMaterialCasterCount(void* a0) { return (unsigned int)get_i(a0, "#" "MaterialCaster"); }
 EXPORT void* spAggregationPipeline_GetMaterialCasters(void* a0) { return get_p(a0, "MaterialCasters", "spObjectCollection"); }
 EXPORT int spAggregationPipeline_GetParameterType(void* a0, const char* a1) { return (int)get_i(a0, idxs("ParameterType", a1)); }
@@ -1138,19 +1147,19 @@ EXPORT int spAttributeTessellation_SetupAttributeTessellationOnGeometry(void* a0
 EXPORT int spAttributeTessellation_SetupAttributeTessellationOnScene(void* a0, void* a1, void* a2) { put_p(a0, "upAttributeTessellationOnScene", a2); return 0; }
 EXPORT void spBillboardCloudPipeline_AddCascadedPipeline(void* a0, void* a1) { int i = add(a0, "CascadedPipeline"); put_p(a0, idx("CascadedPipeline", i), a1); }
 EXPORT void spBillboardCloudPipeline_AddMaterialCaster(void* a0, void* a1, unsigned int a2) { int i = add(a0, "MaterialCaster"); put_p(a0, idx("MaterialCaster", i), a1); }
-EXPORT void* spBillboardCloudPipeline_AddMaterialCasterByType(void* a0, const char* a1, unsigned int a2) { int i = add(a0, "MaterialCasterByType"); put_s(a0, idx("MaterialCasterByType", i), a1); return i; }
+EXPORT void* spBillboardCloudPipeline_AddMaterialCasterByType(void* a0, const char* a1, unsigned int a2) { char c[128]; void *o; int i; snprintf(c, 128, "sp%s", a1); o = obj_new(c); i = add(a0, "MaterialCaster"); put_p(a0, idx("MaterialCaster", i), o); return o; }
 EXPORT void spBillboardCloudPipeline_GetActiveSelectionSets(void* a0, void* a1) {  }
 EXPORT void* spBillboardCloudPipeline_GetAttributeTessellationSettings(void* a0) { return get_p(a0, "AttributeTessellationSettings", "spAttributeTessellationSettings"); }
 EXPORT void* spBillboardCloudPipeline_GetBillboardCloudSettings(void* a0) { return get_p(a0, "BillboardCloudSettings", "spBillboardCloudSettings"); }
 EXPORT int spBillboardCloudPipeline_GetBoolParameter(void* a0, const char* a1) { return (int)get_i(a0, idxs("BoolParameter", a1)); }
-EXPORT void* spBillboardCloudPipeline_GetCascadedPipelineByIndex(void* a0, unsigned int a1) { return get_p(a0, idx("CascadedPipelineByIndex", a1), "spPipeline"); }
+EXPORT void* spBillboardCloudPipeline_GetCascadedPipelineByIndex(void* a0, unsigned int a1) { return get_p(a0, idx("CascadedPipeline", a1), "spPipeline"); }
 EXPORT unsigned int spBillboardCloudPipeline_GetCascadedPipelineCount(void* a0) { return (unsigned int)get_i(a0, "#" "CascadedPipeline"); }
 EXPORT double spBillboardCloudPipeline_GetDoubleParameter(void* a0, const char* a1) { return (double)get_d(a0, idxs("DoubleParameter", a1)); }
 EXPORT int spBillboardCloudPipeline_GetEnumParameter(void* a0, const char* a1) { return (int)get_i(a0, idxs("EnumParameter", a1)); }
 EXPORT int spBillboardCloudPipeline_GetIntParameter(void* a0, const char* a1) { return (int)get_i(a0, idxs("IntParameter", a1)); }
 EXPORT void* spBillboardCloudPipeline_GetMappingImage(void* a0, unsigned int a1) { return get_p(a0, idx("MappingImage", a1), "spMappingImage"); }
 EXPORT void* spBillboardCloudPipeline_GetMappingImageSettings(void* a0) { return get_p(a0, "MappingImageSettings", "spMappingImageSettings"); }
-EXPORT void* spBillboardCloudPipeline_GetMaterialCasterByIndex(void* a0, unsigned int a1) { return get_p(a0, idx("MaterialCasterByIndex", a1), "spMaterialCaster"); }
+EXPORT void* spBillboardCloudPipeline_GetMaterialCasterByIndex(void* a0, unsigned int a1) { return get_p(a0, idx("MaterialCaster", a1), "spMaterialCaster"); }
 EXPORT unsigned int spBillboardCloudPipeline_GetMaterialCasterCount(void* a0) { return (unsigned int)get_i(a0, "#" "MaterialCaster"); }
 EXPORT void* spBillboardCloudPipeline_GetMaterialCasters(void* a0) { return get_p(a0, "MaterialCasters", "spObjectCollection"); }
 EXPORT int spBillboardCloudPipeline_GetParameterType(void* a0, const char* a1) { return (int)get_i(a0, idxs("ParameterType", a1)); }
@@ -1221,19 +1230,19 @@ EXPORT char* spBillboardCloudSettings_ToJSON(void* a0) { return dup(get_s(a0, "T
 EXPORT int spBillboardCloudSettings_ValidateSettings(void* a0) { return (int)get_i(a0, "ValidateSettings"); }
 EXPORT void spBillboardCloudVegetationPipeline_AddCascadedPipeline(void* a0, void* a1) { int i = add(a0, "CascadedPipeline"); put_p(a0, idx("CascadedPipeline", i), a1); }
 EXPORT void spBillboardCloudVegetationPipeline_AddMaterialCaster(void* a0, void* a1, unsigned int a2) { int i = add(a0, "MaterialCaster"); put_p(a0, idx("MaterialCaster", i), a1); }
-EXPORT void* spBillboardCloudVegetationPipeline_AddMaterialCasterByType(void* a0, const char* a1, unsigned int a2) { int i = add(a0, "MaterialCasterByType"); put_s(a0, idx("MaterialCasterByType", i), a1); return i; }
+EXPORT void* spBillboardCloudVegetationPipeline_AddMaterialCasterByType(void* a0, const char* a1, unsigned int a2) { char c[128]; void *o; int i; snprintf(c, 128, "sp%s", a1); o = obj_new(c); i = add(a0, "MaterialCaster"); put_p(a0, idx("MaterialCaster", i), o); return o; }
 EXPORT void spBillboardCloudVegetationPipeline_GetActiveSelectionSets(void* a0, void* a1) {  }
 EXPORT void* spBillboardCloudVegetationPipeline_GetAttributeTessellationSettings(void* a0) { return get_p(a0, "AttributeTessellationSettings", "spAttributeTessellationSettings"); }
 EXPORT void* spBillboardCloudVegetationPipeline_GetBillboardCloudSettings(void* a0) { return get_p(a0, "BillboardCloudSettings", "spBillboardCloudSettings"); }
 EXPORT int spBillboardCloudVegetationPipeline_GetBoolParameter(void* a0, const char* a1) { return (int)get_i(a0, idxs("BoolParameter", a1)); }
-EXPORT void* spBillboardCloudVegetationPipeline_GetCascadedPipelineByIndex(void* a0, unsigned int a1) { return get_p(a0, idx("CascadedPipelineByIndex", a1), "spPipeline"); }
+EXPORT void* spBillboardCloudVegetationPipeline_GetCascadedPipelineByIndex(void* a0, unsigned int a1) { return get_p(a0, idx("CascadedPipeline", a1), "spPipeline"); }
 EXPORT unsigned int spBillboardCloudVegetationPipeline_GetCascadedPipelineCount(void* a0) { return (unsigned int)get_i(a0, "#" "CascadedPipeline"); }
 EXPORT double spBillboardCloudVegetationPipeline_GetDoubleParameter(void* a0, const char* a1) { return (double)get_d(a0, idxs("DoubleParameter", a1)); }
 EXPORT int spBillboardCloudVegetationPipeline_GetEnumParameter(void* a0, const char* a1) { return (int)get_i(a0, idxs("EnumParameter", a1)); }
 EXPORT int spBillboardCloudVegetationPipeline_GetIntParameter(void* a0, const char* a1) { return (int)get_i(a0, idxs("IntParameter", a1)); }
 EXPORT void* spBillboardCloudVegetationPipeline_GetMappingImage(void* a0, unsigned int a1) { return get_p(a0, idx("MappingImage", a1), "spMappingImage"); }
 EXPORT void* spBillboardCloudVegetationPipeline_GetMappingImageSettings(void* a0) { return get_p(a0, "MappingImageSettings", "spMappingImageSettings"); }
-EXPORT void* spBillboardCloudVegetationPipeline_GetMaterialCasterByIndex(void* a0, unsigned int a1) { return get_p(a0, idx("MaterialCasterByIndex", a1), "spMaterialCaster"); }
+EXPORT void* spBillboardCloudVegetationPipeline_GetMaterialCasterByIndex(void* a0, unsigned int a1) { return get_p(a0, idx("MaterialCaster", a1), "spMaterialCaster"); }
 EXPORT unsigned int spBillboardCloudVegetationPipeline_GetMaterialCasterCount(void* a0) { return (unsigned int)get_i(a0, "#" "MaterialCaster"); }
 EXPORT void* spBillboardCloudVegetationPipeline_GetMaterialCasters(void* a0) { return get_p(a0, "MaterialCasters", "spObjectCollection"); }
 EXPORT int spBillboardCloudVegetationPipeline_GetParameterType(void* a0, const char* a1) { return (int)get_i(a0, idxs("ParameterType", a1)); }
@@ -1845,7 +1854,7 @@ EXPORT void* spFBXImporter_SafeCast(void* a0) { return is_a(a0, "spFBXImporter")
 EXPORT void spFBXImporter_SetImportFilePath(void* a0, const char* a1) { put_s(a0, "ImportFilePath", a1); }
 EXPORT void spFBXImporter_SetVertexColorAlphaOverride(void* a0, int a1) { put_i(a0, "VertexColorAlphaOverride", a1); }
 EXPORT void spFBXImporter_SetVertexColorAlphaValueOverride(void* a0, float a1) { put_d(a0, "VertexColorAlphaValueOverride", a1); }
-EXPORT void* spFieldData_AddBaseTypeField(void* a0, int a1, unsigned int a2, const char* a3) { int i = add(a0, "BaseTypeField"); put_i(a0, idx("BaseTypeField", i), a1); return i; }
+EXPORT void* spFieldData_AddBaseTypeField(void* a0, int a1, unsigned int a2, const char* a3) { void *o = obj_new("spValueArray"); int i = add(a0, "BaseTypeField"); put_p(a0, idx("BaseTypeField", i), o); return o; }
 EXPORT void spFieldData_AddField(void* a0, void* a1) { int i = add(a0, "Field"); put_p(a0, idx("Field", i), a1); }
 EXPORT void spFieldData_AddTupleCount(void* a0, unsigned int a1) { int i = add(a0, "TupleCount"); put_i(a0, idx("TupleCount", i), a1); }
 EXPORT void spFieldData_AppendTuples(void* a0, void* a1, int a2) {  }
@@ -1881,11 +1890,11 @@ EXPORT void spFieldData_SafeRemoveField(void* a0, const char* a1) {  }
 EXPORT void spFieldData_SetTupleCount(void* a0, unsigned int a1) { put_i(a0, "#" "Tuple", a1); }
 EXPORT void spFlipbookPipeline_AddCascadedPipeline(void* a0, void* a1) { int i = add(a0, "CascadedPipeline"); put_p(a0, idx("CascadedPipeline", i), a1); }
 EXPORT void spFlipbookPipeline_AddMaterialCaster(void* a0, void* a1, unsigned int a2) { int i = add(a0, "MaterialCaster"); put_p(a0, idx("MaterialCaster", i), a1); }
-EXPORT void* spFlipbookPipeline_AddMaterialCasterByType(void* a0, const char* a1, unsigned int a2) { int i = add(a0, "MaterialCasterByType"); put_s(a0, idx("MaterialCasterByType", i), a1); return i; }
+EXPORT void* spFlipbookPipeline_AddMaterialCasterByType(void* a0, const char* a1, unsigned int a2) { char c[128]; void *o; int i; snprintf(c, 128, "sp%s", a1); o = obj_new(c); i = add(a0, "MaterialCaster"); put_p(a0, idx("MaterialCaster", i), o); return o; }
 EXPORT void spFlipbookPipeline_GetActiveSelectionSets(void* a0, void* a1) {  }
 EXPORT void* spFlipbookPipeline_GetAttributeTessellationSettings(void* a0) { return get_p(a0, "AttributeTessellationSettings", "spAttributeTessellationSettings"); }
 EXPORT int spFlipbookPipeline_GetBoolParameter(void* a0, const char* a1) { return (int)get_i(a0, idxs("BoolParameter", a1)); }
-EXPORT void* spFlipbookPipeline_GetCascadedPipelineByIndex(void* a0, unsigned int a1) { return get_p(a0, idx("CascadedPipelineByIndex", a1), "spPipeline"); }
+EXPORT void* spFlipbookPipeline_GetCascadedPipelineByIndex(void* a0, unsigned int a1) { return get_p(a0, idx("CascadedPipeline", a1), "spPipeline"); }
 EXPORT unsigned int spFlipbookPipeline_GetCascadedPipelineCount(void* a0) { return (unsigned int)get_i(a0, "#" "CascadedPipeline"); }
 EXPORT double spFlipbookPipeline_GetDoubleParameter(void* a0, const char* a1) { return (double)get_d(a0, idxs("DoubleParameter", a1)); }
 EXPORT int spFlipbookPipeline_GetEnumParameter(void* a0, const char* a1) { return (int)get_i(a0, idxs("EnumParameter", a1)); }
@@ -1893,7 +1902,7 @@ EXPORT void* spFlipbookPipeline_GetFlipbookSettings(void* a0) { return get_p(a0,
 EXPORT int spFlipbookPipeline_GetIntParameter(void* a0, const char* a1) { return (int)get_i(a0, idxs("IntParameter", a1)); }
 EXPORT void* spFlipbookPipeline_GetMappingImage(void* a0, unsigned int a1) { return get_p(a0, idx("MappingImage", a1), "spMappingImage"); }
 EXPORT void* spFlipbookPipeline_GetMappingImageSettings(void* a0) { return get_p(a0, "MappingImageSettings", "spMappingImageSettings"); }
-EXPORT void* spFlipbookPipeline_GetMaterialCasterByIndex(void* a0, unsigned int a1) { return get_p(a0, idx("MaterialCasterByIndex", a1), "spMaterialCaster"); }
+EXPORT void* spFlipbookPipeline_GetMaterialCasterByIndex(void* a0, unsigned int a1) { return get_p(a0, idx("MaterialCaster", a1), "spMaterialCaster"); }
 EXPORT unsigned int spFlipbookPipeline_GetMaterialCasterCount(void* a0) { return (unsigned int)get_i(a0, "#" "MaterialCaster"); }
 EXPORT void* spFlipbookPipeline_GetMaterialCasters(void* a0) { return get_p(a0, "MaterialCasters", "spObjectCollection"); }
 EXPORT int spFlipbookPipeline_GetParameterType(void* a0, const char* a1) { return (int)get_i(a0, idxs("ParameterType", a1)); }
@@ -2221,9 +2230,9 @@ EXPORT void spGeometryDataCaster_SetScene(void* a0, void* a1) { put_p(a0, "Scene
 EXPORT void spGeometryDataCaster_SetSourceMaterials(void* a0, void* a1) { put_p(a0, "SourceMaterials", a1); }
 EXPORT void spGeometryDataCaster_SetSourceTextures(void* a0, void* a1) { put_p(a0, "SourceTextures", a1); }
 EXPORT char* spGeometryDataCaster_ToJSON(void* a0) { return dup(get_s(a0, "ToJSON")); }
-EXPORT void* spGeometryDataCollection_AddGeometryData(void* a0, void* a1) { int i = add(a0, "GeometryData"); put_p(a0, idx("GeometryData", i), a1); return i; }
-EXPORT void* spGeometryDataCollection_AddObject(void* a0, void* a1) { int i = add(a0, "Object"); put_p(a0, idx("Object", i), a1); return i; }
-EXPORT void* spGeometryDataCollection_AddObjectSorted(void* a0, void* a1, int a2) { int i = add(a0, "ObjectSorted"); put_p(a0, idx("ObjectSorted", i), a1); return i; }
+EXPORT void* spGeometryDataCollection_AddGeometryData(void* a0, void* a1) { int i = add(a0, "GeometryData"); put_p(a0, idx("GeometryData", i), a1); return a1; }
+EXPORT void* spGeometryDataCollection_AddObject(void* a0, void* a1) { int i = add(a0, "Object"); put_p(a0, idx("Object", i), a1); return a1; }
+EXPORT void* spGeometryDataCollection_AddObjectSorted(void* a0, void* a1, int a2) { int i = add(a0, "ObjectSorted"); put_p(a0, idx("ObjectSorted", i), a1); return a1; }
 EXPORT void* spGeometryDataCollection_FindGeometryData(void* a0, const char* a1) { return get_p(a0, idxs("FindGeometryData", a1), "spGeometryData"); }
 EXPORT void* spGeometryDataCollection_FindObject(void* a0, const char* a1) { return get_p(a0, idxs("FindObject", a1), "spObject"); }
 EXPORT void* spGeometryDataCollection_GetFirstItem(void* a0) { return get_p(a0, "FirstItem", "spObject"); }
@@ -2244,10 +2253,10 @@ EXPORT void* spGeometryDataCollection_RemoveItem(void* a0, void* a1) { return ge
 EXPORT void spGeometryDataCollection_RemoveObject(void* a0, void* a1) { put_p(a0, "RemoveObject", a1); }
 EXPORT void* spGeometryDataCollection_SWIGUpcast(void* a0) { return a0; }
 EXPORT void* spGeometryDataCollection_SafeCast(void* a0) { return is_a(a0, "spGeometryDataCollection") ? a0 : 0; }
-EXPORT void* spGeometryData_AddBaseTypeCustomField(void* a0, int a1, const char* a2, unsigned int a3) { int i = add(a0, "BaseTypeCustomField"); put_i(a0, idx("BaseTypeCustomField", i), a1); return i; }
-EXPORT void* spGeometryData_AddBaseTypeUserCornerField(void* a0, int a1, const char* a2, unsigned int a3) { int i = add(a0, "BaseTypeUserCornerField"); put_i(a0, idx("BaseTypeUserCornerField", i), a1); return i; }
-EXPORT void* spGeometryData_AddBaseTypeUserTriangleField(void* a0, int a1, const char* a2, unsigned int a3) { int i = add(a0, "BaseTypeUserTriangleField"); put_i(a0, idx("BaseTypeUserTriangleField", i), a1); return i; }
-EXPORT void* spGeometryData_AddBaseTypeUserVertexField(void* a0, int a1, const char* a2, unsigned int a3) { int i = add(a0, "BaseTypeUserVertexField"); put_i(a0, idx("BaseTypeUserVertexField", i), a1); return i; }
+EXPORT void* spGeometryData_AddBaseTypeCustomField(void* a0, int a1, const char* a2, unsigned int a3) { void *o = obj_new("spValueArray"); int i = add(a0, "BaseTypeCustomField"); put_p(a0, idx("BaseTypeCustomField", i), o); return o; }
+EXPORT void* spGeometryData_AddBaseTypeUserCornerField(void* a0, int a1, const char* a2, unsigned int a3) { void *o = obj_new("spValueArray"); int i = add(a0, "BaseTypeUserCornerField"); put_p(a0, idx("BaseTypeUserCornerField", i), o); return o; }
+EXPORT void* spGeometryData_AddBaseTypeUserTriangleField(void* a0, int a1, const char* a2, unsigned int a3) { void *o = obj_new("spValueArray"); int i = add(a0, "BaseTypeUserTriangleField"); put_p(a0, idx("BaseTypeUserTriangleField", i), o); return o; }
+EXPORT void* spGeometryData_AddBaseTypeUserVertexField(void* a0, int a1, const char* a2, unsigned int a3) { void *o = obj_new("spValueArray"); int i = add(a0, "BaseTypeUserVertexField"); put_p(a0, idx("BaseTypeUserVertexField", i), o); return o; }
 EXPORT void spGeometryData_AddBoneWeights(void* a0, unsigned int a1) { int i = add(a0, "BoneWeights"); put_i(a0, idx("BoneWeights", i), a1); }
 EXPORT void spGeometryData_AddColors(void* a0, int a1) { int i = add(a0, "Colors"); put_i(a0, idx("Colors", i), a1); }
 EXPORT void spGeometryData_AddCustomField(void* a0, void* a1) { int i = add(a0, "CustomField"); put_p(a0, idx("CustomField", i), a1); }
@@ -2394,10 +2403,10 @@ EXPORT void* spGraphicsImporter_SafeCast(void* a0) { return is_a(a0, "spGraphics
 EXPORT void spGraphicsImporter_SetImportFilePath(void* a0, const char* a1) { put_s(a0, "ImportFilePath", a1); }
 EXPORT void spHighDensityMeshReductionPipeline_AddCascadedPipeline(void* a0, void* a1) { int i = add(a0, "CascadedPipeline"); put_p(a0, idx("CascadedPipeline", i), a1); }
 EXPORT void spHighDensityMeshReductionPipeline_AddMaterialCaster(void* a0, void* a1, unsigned int a2) { int i = add(a0, "MaterialCaster"); put_p(a0, idx("MaterialCaster", i), a1); }
-EXPORT void* spHighDensityMeshReductionPipeline_AddMaterialCasterByType(void* a0, const char* a1, unsigned int a2) { int i = add(a0, "MaterialCasterByType"); put_s(a0, idx("MaterialCasterByType", i), a1); return i; }
+EXPORT void* spHighDensityMeshReductionPipeline_AddMaterialCasterByType(void* a0, const char* a1, unsigned int a2) { char c[128]; void *o; int i; snprintf(c, 128, "sp%s", a1); o = obj_new(c); i = add(a0, "MaterialCaster"); put_p(a0, idx("MaterialCaster", i), o); return o; }
 EXPORT void spHighDensityMeshReductionPipeline_GetActiveSelectionSets(void* a0, void* a1) {  }
 EXPORT int spHighDensityMeshReductionPipeline_GetBoolParameter(void* a0, const char* a1) { return (int)get_i(a0, idxs("BoolParameter", a1)); }
-EXPORT void* spHighDensityMeshReductionPipeline_GetCascadedPipelineByIndex(void* a0, unsigned int a1) { return get_p(a0, idx("CascadedPipelineByIndex", a1), "spPipeline"); }
+EXPORT void* spHighDensityMeshReductionPipeline_GetCascadedPipelineByIndex(void* a0, unsigned int a1) { return get_p(a0, idx("CascadedPipeline", a1), "spPipeline"); }
 EXPORT unsigned int spHighDensityMeshReductionPipeline_GetCascadedPipelineCount(void* a0) { return (unsigned int)get_i(a0, "#" "CascadedPipeline"); }
 EXPORT double spHighDensityMeshReductionPipeline_GetDoubleParameter(void* a0, const char* a1) { return (double)get_d(a0, idxs("DoubleParameter", a1)); }
 EXPORT int spHighDensityMeshReductionPipeline_GetEnumParameter(void* a0, const char* a1) { return (int)get_i(a0, idxs("EnumParameter", a1)); }
@@ -2405,7 +2414,7 @@ EXPORT void* spHighDensityMeshReductionPipeline_GetHighDensityMeshReductionSetti
 EXPORT int spHighDensityMeshReductionPipeline_GetIntParameter(void* a0, const char* a1) { return (int)get_i(a0, idxs("IntParameter", a1)); }
 EXPORT void* spHighDensityMeshReductionPipeline_GetMappingImage(void* a0, unsigned int a1) { return get_p(a0, idx("MappingImage", a1), "spMappingImage"); }
 EXPORT void* spHighDensityMeshReductionPipeline_GetMappingImageSettings(void* a0) { return get_p(a0, "MappingImageSettings", "spMappingImageSettings"); }
-EXPORT void* spHighDensityMeshReductionPipeline_GetMaterialCasterByIndex(void* a0, unsigned int a1) { return get_p(a0, idx("MaterialCasterByIndex", a1), "spMaterialCaster"); }
+EXPORT void* spHighDensityMeshReductionPipeline_GetMaterialCasterByIndex(void* a0, unsigned int a1) { return get_p(a0, idx("MaterialCaster", a1), "spMaterialCaster"); }
 EXPORT unsigned int spHighDensityMeshReductionPipeline_GetMaterialCasterCount(void* a0) { return (unsigned int)get_i(a0, "#" "MaterialCaster"); }
 EXPORT void* spHighDensityMeshReductionPipeline_GetMaterialCasters(void* a0) { return get_p(a0, "MaterialCasters", "spObjectCollection"); }
 EXPORT int spHighDensityMeshReductionPipeline_GetParameterType(void* a0, const char* a1) { return (int)get_i(a0, idxs("ParameterType", a1)); }
@@ -2520,11 +2529,11 @@ EXPORT void spImageDataImporter_SetMaxWidth(void* a0, unsigned int a1) { put_i(a
 EXPORT void* spImageData_SWIGUpcast(void* a0) { return a0; }
 EXPORT void spImpostorFromSingleViewPipeline_AddCascadedPipeline(void* a0, void* a1) { int i = add(a0, "CascadedPipeline"); put_p(a0, idx("CascadedPipeline", i), a1); }
 EXPORT void spImpostorFromSingleViewPipeline_AddMaterialCaster(void* a0, void* a1, unsigned int a2) { int i = add(a0, "MaterialCaster"); put_p(a0, idx("MaterialCaster", i), a1); }
-EXPORT void* spImpostorFromSingleViewPipeline_AddMaterialCasterByType(void* a0, const char* a1, unsigned int a2) { int i = add(a0, "MaterialCasterByType"); put_s(a0, idx("MaterialCasterByType", i), a1); return i; }
+EXPORT void* spImpostorFromSingleViewPipeline_AddMaterialCasterByType(void* a0, const char* a1, unsigned int a2) { char c[128]; void *o; int i; snprintf(c, 128, "sp%s", a1); o = obj_new(c); i = add(a0, "MaterialCaster"); put_p(a0, idx("MaterialCaster", i), o); return o; }
 EXPORT void spImpostorFromSingleViewPipeline_GetActiveSelectionSets(void* a0, void* a1) {  }
 EXPORT void* spImpostorFromSingleViewPipeline_GetAttributeTessellationSettings(void* a0) { return get_p(a0, "AttributeTessellationSettings", "spAttributeTessellationSettings"); }
 EXPORT int spImpostorFromSingleViewPipeline_GetBoolParameter(void* a0, const char* a1) { return (int)get_i(a0, idxs("BoolParameter", a1)); }
-EXPORT void* spImpostorFromSingleViewPipeline_GetCascadedPipelineByIndex(void* a0, unsigned int a1) { return get_p(a0, idx("CascadedPipelineByIndex", a1), "spPipeline"); }
+EXPORT void* spImpostorFromSingleViewPipeline_GetCascadedPipelineByIndex(void* a0, unsigned int a1) { return get_p(a0, idx("CascadedPipeline", a1), "spPipeline"); }
 EXPORT unsigned int spImpostorFromSingleViewPipeline_GetCascadedPipelineCount(void* a0) { return (unsigned int)get_i(a0, "#" "CascadedPipeline"); }
 EXPORT double spImpostorFromSingleViewPipeline_GetDoubleParameter(void* a0, const char* a1) { return (double)get_d(a0, idxs("DoubleParameter", a1)); }
 EXPORT int spImpostorFromSingleViewPipeline_GetEnumParameter(void* a0, const char* a1) { return (int)get_i(a0, idxs("EnumParameter", a1)); }
@@ -2532,7 +2541,7 @@ EXPORT void* spImpostorFromSingleViewPipeline_GetImpostorFromSingleViewSettings(
 EXPORT int spImpostorFromSingleViewPipeline_GetIntParameter(void* a0, const char* a1) { return (int)get_i(a0, idxs("IntParameter", a1)); }
 EXPORT void* spImpostorFromSingleViewPipeline_GetMappingImage(void* a0, unsigned int a1) { return get_p(a0, idx("MappingImage", a1), "spMappingImage"); }
 EXPORT void* spImpostorFromSingleViewPipeline_GetMappingImageSettings(void* a0) { return get_p(a0, "MappingImageSettings", "spMappingImageSettings"); }
-EXPORT void* spImpostorFromSingleViewPipeline_GetMaterialCasterByIndex(void* a0, unsigned int a1) { return get_p(a0, idx("MaterialCasterByIndex", a1), "spMaterialCaster"); }
+EXPORT void* spImpostorFromSingleViewPipeline_GetMaterialCasterByIndex(void* a0, unsigned int a1) { return get_p(a0, idx("MaterialCaster", a1), "spMaterialCaster"); }
 EXPORT unsigned int spImpostorFromSingleViewPipeline_GetMaterialCasterCount(void* a0) { return (unsigned int)get_i(a0, "#" "MaterialCaster"); }
 EXPORT void* spImpostorFromSingleViewPipeline_GetMaterialCasters(void* a0) { return get_p(a0, "MaterialCasters", "spObjectCollection"); }
 EXPORT int spImpostorFromSingleViewPipeline_GetParameterType(void* a0, const char* a1) { return (int)get_i(a0, idxs("ParameterType", a1)); }
@@ -3252,8 +3261,8 @@ EXPORT void spNormalRepairer_SetScaleByArea(void* a0, int a1) { put_i(a0, "Scale
 EXPORT void spNormalRepairer_SetScene(void* a0, void* a1) { put_p(a0, "Scene", a1); }
 EXPORT void spNormalRepairer_SetSnapNormalsToFlatSurfaces(void* a0, int a1) { put_i(a0, "SnapNormalsToFlatSurfaces", a1); }
 EXPORT char* spNormalRepairer_ToJSON(void* a0) { return dup(get_s(a0, "ToJSON")); }
-EXPORT void* spObjectCollection_AddObject(void* a0, void* a1) { int i = add(a0, "Object"); put_p(a0, idx("Object", i), a1); return i; }
-EXPORT void* spObjectCollection_AddObjectSorted(void* a0, void* a1, int a2) { int i = add(a0, "ObjectSorted"); put_p(a0, idx("ObjectSorted", i), a1); return i; }
+EXPORT void* spObjectCollection_AddObject(void* a0, void* a1) { int i = add(a0, "Object"); put_p(a0, idx("Object", i), a1); return a1; }
+EXPORT void* spObjectCollection_AddObjectSorted(void* a0, void* a1, int a2) { int i = add(a0, "ObjectSorted"); put_p(a0, idx("ObjectSorted", i), a1); return a1; }
 EXPORT void* spObjectCollection_FindObject(void* a0, const char* a1) { return get_p(a0, idxs("FindObject", a1), "spObject"); }
 EXPORT void* spObjectCollection_GetFirstItem(void* a0) { return get_p(a0, "FirstItem", "spObject"); }
 EXPORT void* spObjectCollection_GetItem(void* a0, unsigned int a1) { return get_p(a0, idx("Item", a1), "spObject"); }
@@ -3286,17 +3295,17 @@ EXPORT void* spObject__GetAPI(void* a0) { return get_p(a0, "_GetAPI", "spObject"
 EXPORT void* spObject__GetHandle(void* a0) { return get_p(a0, "_GetHandle", "spObject"); }
 EXPORT void spOcclusionMeshPipeline_AddCascadedPipeline(void* a0, void* a1) { int i = add(a0, "CascadedPipeline"); put_p(a0, idx("CascadedPipeline", i), a1); }
 EXPORT void spOcclusionMeshPipeline_AddMaterialCaster(void* a0, void* a1, unsigned int a2) { int i = add(a0, "MaterialCaster"); put_p(a0, idx("MaterialCaster", i), a1); }
-EXPORT void* spOcclusionMeshPipeline_AddMaterialCasterByType(void* a0, const char* a1, unsigned int a2) { int i = add(a0, "MaterialCasterByType"); put_s(a0, idx("MaterialCasterByType", i), a1); return i; }
+EXPORT void* spOcclusionMeshPipeline_AddMaterialCasterByType(void* a0, const char* a1, unsigned int a2) { char c[128]; void *o; int i; snprintf(c, 128, "sp%s", a1); o = obj_new(c); i = add(a0, "MaterialCaster"); put_p(a0, idx("MaterialCaster", i), o); return o; }
 EXPORT void spOcclusionMeshPipeline_GetActiveSelectionSets(void* a0, void* a1) {  }
 EXPORT int spOcclusionMeshPipeline_GetBoolParameter(void* a0, const char* a1) { return (int)get_i(a0, idxs("BoolParameter", a1)); }
-EXPORT void* spOcclusionMeshPipeline_GetCascadedPipelineByIndex(void* a0, unsigned int a1) { return get_p(a0, idx("CascadedPipelineByIndex", a1), "spPipeline"); }
+EXPORT void* spOcclusionMeshPipeline_GetCascadedPipelineByIndex(void* a0, unsigned int a1) { return get_p(a0, idx("CascadedPipeline", a1), "spPipeline"); }
 EXPORT unsigned int spOcclusionMeshPipeline_GetCascadedPipelineCount(void* a0) { return (unsigned int)get_i(a0, "#" "CascadedPipeline"); }
 EXPORT double spOcclusionMeshPipeline_GetDoubleParameter(void* a0, const char* a1) { return (double)get_d(a0, idxs("DoubleParameter", a1)); }
 EXPORT int spOcclusionMeshPipeline_GetEnumParameter(void* a0, const char* a1) { return (int)get_i(a0, idxs("EnumParameter", a1)); }
 EXPORT int spOcclusionMeshPipeline_GetIntParameter(void* a0, const char* a1) { return (int)get_i(a0, idxs("IntParameter", a1)); }
 EXPORT void* spOcclusionMeshPipeline_GetMappingImage(void* a0, unsigned int a1) { return get_p(a0, idx("MappingImage", a1), "spMappingImage"); }
 EXPORT void* spOcclusionMeshPipeline_GetMappingImageSettings(void* a0) { return get_p(a0, "MappingImageSettings", "spMappingImageSettings"); }
-EXPORT void* spOcclusionMeshPipeline_GetMaterialCasterByIndex(void* a0, unsigned int a1) { return get_p(a0, idx("MaterialCasterByIndex", a1), "spMaterialCaster"); }
+EXPORT void* spOcclusionMeshPipeline_GetMaterialCasterByIndex(void* a0, unsigned int a1) { return get_p(a0, idx("MaterialCaster", a1), "spMaterialCaster"); }
 EXPORT unsigned int spOcclusionMeshPipeline_GetMaterialCasterCount(void* a0) { return (unsigned int)get_i(a0, "#" "MaterialCaster"); }
 EXPORT void* spOcclusionMeshPipeline_GetMaterialCasters(void* a0) { return get_p(a0, "MaterialCasters", "spObjectCollection"); }
 EXPORT void* spOcclusionMeshPipeline_GetOcclusionMeshSettings(void* a0) { return get_p(a0, "OcclusionMeshSettings", "spOcclusionMeshSettings"); }
@@ -3433,8 +3442,8 @@ EXPORT void spOpacityCaster_SetScene(void* a0, void* a1) { put_p(a0, "Scene", a1
 EXPORT void spOpacityCaster_SetSourceMaterials(void* a0, void* a1) { put_p(a0, "SourceMaterials", a1); }
 EXPORT void spOpacityCaster_SetSourceTextures(void* a0, void* a1) { put_p(a0, "SourceTextures", a1); }
 EXPORT char* spOpacityCaster_ToJSON(void* a0) { return dup(get_s(a0, "ToJSON")); }
-EXPORT void* spPackedGeometryData_AddBaseTypeUserTriangleField(void* a0, int a1, const char* a2, unsigned int a3) { int i = add(a0, "BaseTypeUserTriangleField"); put_i(a0, idx("BaseTypeUserTriangleField", i), a1); return i; }
-EXPORT void* spPackedGeometryData_AddBaseTypeUserVertexField(void* a0, int a1, const char* a2, unsigned int a3) { int i = add(a0, "BaseTypeUserVertexField"); put_i(a0, idx("BaseTypeUserVertexField", i), a1); return i; }
+EXPORT void* spPackedGeometryData_AddBaseTypeUserTriangleField(void* a0, int a1, const char* a2, unsigned int a3) { void *o = obj_new("spValueArray"); int i = add(a0, "BaseTypeUserTriangleField"); put_p(a0, idx("BaseTypeUserTriangleField", i), o); return o; }
+EXPORT void* spPackedGeometryData_AddBaseTypeUserVertexField(void* a0, int a1, const char* a2, unsigned int a3) { void *o = obj_new("spValueArray"); int i = add(a0, "BaseTypeUserVertexField"); put_p(a0, idx("BaseTypeUserVertexField", i), o); return o; }
 EXPORT void spPackedGeometryData_AddBoneWeights(void* a0, unsigned int a1) { int i = add(a0, "BoneWeights"); put_i(a0, idx("BoneWeights", i), a1); }
 EXPORT void spPackedGeometryData_AddColors(void* a0, int a1) { int i = add(a0, "Colors"); put_i(a0, idx("Colors", i), a1); }
 EXPORT void spPackedGeometryData_AddGroupIds(void* a0) {  }
@@ -3575,17 +3584,17 @@ EXPORT void spPartRemover_SetSizeThreshold(void* a0, float a1) { put_d(a0, "Size
 EXPORT void spPartRemover_SetUsePerMaterialSizeThresholds(void* a0, int a1) { put_i(a0, "UsePerMaterialSizeThresholds", a1); }
 EXPORT void spPassthroughPipeline_AddCascadedPipeline(void* a0, void* a1) { int i = add(a0, "CascadedPipeline"); put_p(a0, idx("CascadedPipeline", i), a1); }
 EXPORT void spPassthroughPipeline_AddMaterialCaster(void* a0, void* a1, unsigned int a2) { int i = add(a0, "MaterialCaster"); put_p(a0, idx("MaterialCaster", i), a1); }
-EXPORT void* spPassthroughPipeline_AddMaterialCasterByType(void* a0, const char* a1, unsigned int a2) { int i = add(a0, "MaterialCasterByType"); put_s(a0, idx("MaterialCasterByType", i), a1); return i; }
+EXPORT void* spPassthroughPipeline_AddMaterialCasterByType(void* a0, const char* a1, unsigned int a2) { char c[128]; void *o; int i; snprintf(c, 128, "sp%s", a1); o = obj_new(c); i = add(a0, "MaterialCaster"); put_p(a0, idx("MaterialCaster", i), o); return o; }
 EXPORT void spPassthroughPipeline_GetActiveSelectionSets(void* a0, void* a1) {  }
 EXPORT int spPassthroughPipeline_GetBoolParameter(void* a0, const char* a1) { return (int)get_i(a0, idxs("BoolParameter", a1)); }
-EXPORT void* spPassthroughPipeline_GetCascadedPipelineByIndex(void* a0, unsigned int a1) { return get_p(a0, idx("CascadedPipelineByIndex", a1), "spPipeline"); }
+EXPORT void* spPassthroughPipeline_GetCascadedPipelineByIndex(void* a0, unsigned int a1) { return get_p(a0, idx("CascadedPipeline", a1), "spPipeline"); }
 EXPORT unsigned int spPassthroughPipeline_GetCascadedPipelineCount(void* a0) { return (unsigned int)get_i(a0, "#" "CascadedPipeline"); }
 EXPORT double spPassthroughPipeline_GetDoubleParameter(void* a0, const char* a1) { return (double)get_d(a0, idxs("DoubleParameter", a1)); }
 EXPORT int spPassthroughPipeline_GetEnumParameter(void* a0, const char* a1) { return (int)get_i(a0, idxs("EnumParameter", a1)); }
 EXPORT int spPassthroughPipeline_GetIntParameter(void* a0, const char* a1) { return (int)get_i(a0, idxs("IntParameter", a1)); }
 EXPORT void* spPassthroughPipeline_GetMappingImage(void* a0, unsigned int a1) { return get_p(a0, idx("MappingImage", a1), "spMappingImage"); }
 EXPORT void* spPassthroughPipeline_GetMappingImageSettings(void* a0) { return get_p(a0, "MappingImageSettings", "spMappingImageSettings"); }
-EXPORT void* spPassthroughPipeline_GetMaterialCasterByIndex(void* a0, unsigned int a1) { return get_p(a0, idx("MaterialCasterByIndex", a1), "spMaterialCaster"); }
+EXPORT void* spPassthroughPipeline_GetMaterialCasterByIndex(void* a0, unsigned int a1) { return get_p(a0, idx("MaterialCaster", a1), "spMaterialCaster"); }
 EXPORT unsigned int spPassthroughPipeline_GetMaterialCasterCount(void* a0) { return (unsigned int)get_i(a0, "#" "MaterialCaster"); }
 EXPORT void* spPassthroughPipeline_GetMaterialCasters(void* a0) { return get_p(a0, "MaterialCasters", "spObjectCollection"); }
 EXPORT int spPassthroughPipeline_GetParameterType(void* a0, const char* a1) { return (int)get_i(a0, idxs("ParameterType", a1)); }
@@ -3674,17 +3683,17 @@ EXPORT char* spPipelineSettings_ToJSON(void* a0) { return dup(get_s(a0, "ToJSON"
 EXPORT int spPipelineSettings_ValidateSettings(void* a0) { return (int)get_i(a0, "ValidateSettings"); }
 EXPORT void spPipeline_AddCascadedPipeline(void* a0, void* a1) { int i = add(a0, "CascadedPipeline"); put_p(a0, idx("CascadedPipeline", i), a1); }
 EXPORT void spPipeline_AddMaterialCaster(void* a0, void* a1, unsigned int a2) { int i = add(a0, "MaterialCaster"); put_p(a0, idx("MaterialCaster", i), a1); }
-EXPORT void* spPipeline_AddMaterialCasterByType(void* a0, const char* a1, unsigned int a2) { int i = add(a0, "MaterialCasterByType"); put_s(a0, idx("MaterialCasterByType", i), a1); return i; }
+EXPORT void* spPipeline_AddMaterialCasterByType(void* a0, const char* a1, unsigned int a2) { char c[128]; void *o; int i; snprintf(c, 128, "sp%s", a1); o = obj_new(c); i = add(a0, "MaterialCaster"); put_p(a0, idx("MaterialCaster", i), o); return o; }
 EXPORT void spPipeline_GetActiveSelectionSets(void* a0, void* a1) {  }
 EXPORT int spPipeline_GetBoolParameter(void* a0, const char* a1) { return (int)get_i(a0, idxs("BoolParameter", a1)); }
-EXPORT void* spPipeline_GetCascadedPipelineByIndex(void* a0, unsigned int a1) { return get_p(a0, idx("CascadedPipelineByIndex", a1), "spPipeline"); }
+EXPORT void* spPipeline_GetCascadedPipelineByIndex(void* a0, unsigned int a1) { return get_p(a0, idx("CascadedPipeline", a1), "spPipeline"); }
 EXPORT unsigned int spPipeline_GetCascadedPipelineCount(void* a0) { return (unsigned int)get_i(a0, "#" "CascadedPipeline"); }
 EXPORT double spPipeline_GetDoubleParameter(void* a0, const char* a1) { return (double)get_d(a0, idxs("DoubleParameter", a1)); }
 EXPORT int spPipeline_GetEnumParameter(void* a0, const char* a1) { return (int)get_i(a0, idxs("EnumParameter", a1)); }
 EXPORT int spPipeline_GetIntParameter(void* a0, const char* a1) { return (int)get_i(a0, idxs("IntParameter", a1)); }
 EXPORT void* spPipeline_GetMappingImage(void* a0, unsigned int a1) { return get_p(a0, idx("MappingImage", a1), "spMappingImage"); }
 EXPORT void* spPipeline_GetMappingImageSettings(void* a0) { return get_p(a0, "MappingImageSettings", "spMappingImageSettings"); }
-EXPORT void* spPipeline_GetMaterialCasterByIndex(void* a0, unsigned int a1) { return get_p(a0, idx("MaterialCasterByIndex", a1), "spMaterialCaster"); }
+EXPORT void* spPipeline_GetMaterialCasterByIndex(void* a0, unsigned int a1) { return get_p(a0, idx("MaterialCaster", a1), "spMaterialCaster"); }
 EXPORT unsigned int spPipeline_GetMaterialCasterCount(void* a0) { return (unsigned int)get_i(a0, "#" "MaterialCaster"); }
 EXPORT void* spPipeline_GetMaterialCasters(void* a0) { return get_p(a0, "MaterialCasters", "spObjectCollection"); }
 EXPORT int spPipeline_GetParameterType(void* a0, const char* a1) { return (int)get_i(a0, idxs("ParameterType", a1)); }
@@ -3696,7 +3705,7 @@ EXPORT unsigned int spPipeline_GetUIntParameter(void* a0, const char* a1) { retu
 EXPORT int spPipeline_IsClassA(const char* a0) { return class_is_a("spPipeline", a0); }
 EXPORT void* spPipeline_NewCopy(void* a0) { return get_p(a0, "NewCopy", "spPipeline"); }
 EXPORT void spPipeline_RemoveCascadedPipeline(void* a0, void* a1) { put_p(a0, "RemoveCascadedPipeline", a1); }
-EXPORT int spPipeline_RunScene(void* a0, void* a1, int a2) { return 0; }
+EXPORT int spPipeline_RunScene(void* a0, void* a1, int a2) { int i, n = (int)get_i(a0, "#CascadedPipeline"); put_p(a0, "ProcessedScene", a1); for (i = 0; i < n; i++) spPipeline_RunScene(get_p(a0, idx("CascadedPipeline", i), "spPipeline"), a1, a2); return 0; }
 EXPORT int spPipeline_RunSceneFromFile(void* a0, const char* a1, const char* a2, int a3) { return 0; }
 EXPORT void* spPipeline_SWIGUpcast(void* a0) { return a0; }
 EXPORT void* spPipeline_SafeCast(void* a0) { return is_a(a0, "spPipeline") ? a0 : 0; }
@@ -3716,17 +3725,17 @@ EXPORT void* spProcessingObject_SafeCast(void* a0) { return is_a(a0, "spProcessi
 EXPORT char* spProcessingObject_ToJSON(void* a0) { return dup(get_s(a0, "ToJSON")); }
 EXPORT void spQuadReductionPipeline_AddCascadedPipeline(void* a0, void* a1) { int i = add(a0, "CascadedPipeline"); put_p(a0, idx("CascadedPipeline", i), a1); }
 EXPORT void spQuadReductionPipeline_AddMaterialCaster(void* a0, void* a1, unsigned int a2) { int i = add(a0, "MaterialCaster"); put_p(a0, idx("MaterialCaster", i), a1); }
-EXPORT void* spQuadReductionPipeline_AddMaterialCasterByType(void* a0, const char* a1, unsigned int a2) { int i = add(a0, "MaterialCasterByType"); put_s(a0, idx("MaterialCasterByType", i), a1); return i; }
+EXPORT void* spQuadReductionPipeline_AddMaterialCasterByType(void* a0, const char* a1, unsigned int a2) { char c[128]; void *o; int i; snprintf(c, 128, "sp%s", a1); o = obj_new(c); i = add(a0, "MaterialCaster"); put_p(a0, idx("MaterialCaster", i), o); return o; }
 EXPORT void spQuadReductionPipeline_GetActiveSelectionSets(void* a0, void* a1) {  }
 EXPORT int spQuadReductionPipeline_GetBoolParameter(void* a0, const char* a1) { return (int)get_i(a0, idxs("BoolParameter", a1)); }
-EXPORT void* spQuadReductionPipeline_GetCascadedPipelineByIndex(void* a0, unsigned int a1) { return get_p(a0, idx("CascadedPipelineByIndex", a1), "spPipeline"); }
+EXPORT void* spQuadReductionPipeline_GetCascadedPipelineByIndex(void* a0, unsigned int a1) { return get_p(a0, idx("CascadedPipeline", a1), "spPipeline"); }
 EXPORT unsigned int spQuadReductionPipeline_GetCascadedPipelineCount(void* a0) { return (unsigned int)get_i(a0, "#" "CascadedPipeline"); }
 EXPORT double spQuadReductionPipeline_GetDoubleParameter(void* a0, const char* a1) { return (double)get_d(a0, idxs("DoubleParameter", a1)); }
 EXPORT int spQuadReductionPipeline_GetEnumParameter(void* a0, const char* a1) { return (int)get_i(a0, idxs("EnumParameter", a1)); }
 EXPORT int spQuadReductionPipeline_GetIntParameter(void* a0, const char* a1) { return (int)get_i(a0, idxs("IntParameter", a1)); }
 EXPORT void* spQuadReductionPipeline_GetMappingImage(void* a0, unsigned int a1) { return get_p(a0, idx("MappingImage", a1), "spMappingImage"); }
 EXPORT void* spQuadReductionPipeline_GetMappingImageSettings(void* a0) { return get_p(a0, "MappingImageSettings", "spMappingImageSettings"); }
-EXPORT void* spQuadReductionPipeline_GetMaterialCasterByIndex(void* a0, unsigned int a1) { return get_p(a0, idx("MaterialCasterByIndex", a1), "spMaterialCaster"); }
+EXPORT void* spQuadReductionPipeline_GetMaterialCasterByIndex(void* a0, unsigned int a1) { return get_p(a0, idx("MaterialCaster", a1), "spMaterialCaster"); }
 EXPORT unsigned int spQuadReductionPipeline_GetMaterialCasterCount(void* a0) { return (unsigned int)get_i(a0, "#" "MaterialCaster"); }
 EXPORT void* spQuadReductionPipeline_GetMaterialCasters(void* a0) { return get_p(a0, "MaterialCasters", "spObjectCollection"); }
 EXPORT int spQuadReductionPipeline_GetParameterType(void* a0, const char* a1) { return (int)get_i(a0, idxs("ParameterType", a1)); }
@@ -3864,19 +3873,19 @@ EXPORT void spRecommendedTextureSizeCalculator_SetForcePower2Texture(void* a0, i
 EXPORT void spRecommendedTextureSizeCalculator_SetRecommendedTextureSizeMultiplier(void* a0, float a1) { put_d(a0, "RecommendedTextureSizeMultiplier", a1); }
 EXPORT void spReductionPipeline_AddCascadedPipeline(void* a0, void* a1) { int i = add(a0, "CascadedPipeline"); put_p(a0, idx("CascadedPipeline", i), a1); }
 EXPORT void spReductionPipeline_AddMaterialCaster(void* a0, void* a1, unsigned int a2) { int i = add(a0, "MaterialCaster"); put_p(a0, idx("MaterialCaster", i), a1); }
-EXPORT void* spReductionPipeline_AddMaterialCasterByType(void* a0, const char* a1, unsigned int a2) { int i = add(a0, "MaterialCasterByType"); put_s(a0, idx("MaterialCasterByType", i), a1); return i; }
+EXPORT void* spReductionPipeline_AddMaterialCasterByType(void* a0, const char* a1, unsigned int a2) { char c[128]; void *o; int i; snprintf(c, 128, "sp%s", a1); o = obj_new(c); i = add(a0, "MaterialCaster"); put_p(a0, idx("MaterialCaster", i), o); return o; }
 EXPORT void spReductionPipeline_GetActiveSelectionSets(void* a0, void* a1) {  }
 EXPORT void* spReductionPipeline_GetAttributeTessellationSettings(void* a0) { return get_p(a0, "AttributeTessellationSettings", "spAttributeTessellationSettings"); }
 EXPORT void* spReductionPipeline_GetBoneSettings(void* a0) { return get_p(a0, "BoneSettings", "spBoneSettings"); }
 EXPORT int spReductionPipeline_GetBoolParameter(void* a0, const char* a1) { return (int)get_i(a0, idxs("BoolParameter", a1)); }
-EXPORT void* spReductionPipeline_GetCascadedPipelineByIndex(void* a0, unsigned int a1) { return get_p(a0, idx("CascadedPipelineByIndex", a1), "spPipeline"); }
+EXPORT void* spReductionPipeline_GetCascadedPipelineByIndex(void* a0, unsigned int a1) { return get_p(a0, idx("CascadedPipeline", a1), "spPipeline"); }
 EXPORT unsigned int spReductionPipeline_GetCascadedPipelineCount(void* a0) { return (unsigned int)get_i(a0, "#" "CascadedPipeline"); }
 EXPORT double spReductionPipeline_GetDoubleParameter(void* a0, const char* a1) { return (double)get_d(a0, idxs("DoubleParameter", a1)); }
 EXPORT int spReductionPipeline_GetEnumParameter(void* a0, const char* a1) { return (int)get_i(a0, idxs("EnumParameter", a1)); }
 EXPORT int spReductionPipeline_GetIntParameter(void* a0, const char* a1) { return (int)get_i(a0, idxs("IntParameter", a1)); }
 EXPORT void* spReductionPipeline_GetMappingImage(void* a0, unsigned int a1) { return get_p(a0, idx("MappingImage", a1), "spMappingImage"); }
 EXPORT void* spReductionPipeline_GetMappingImageSettings(void* a0) { return get_p(a0, "MappingImageSettings", "spMappingImageSettings"); }
-EXPORT void* spReductionPipeline_GetMaterialCasterByIndex(void* a0, unsigned int a1) { return get_p(a0, idx("MaterialCasterByIndex", a1), "spMaterialCaster"); }
+EXPORT void* spReductionPipeline_GetMaterialCasterByIndex(void* a0, unsigned int a1) { return get_p(a0, idx("MaterialCaster", a1), "spMaterialCaster"); }
 EXPORT unsigned int spReductionPipeline_GetMaterialCasterCount(void* a0) { return (unsigned int)get_i(a0, "#" "MaterialCaster"); }
 EXPORT void* spReductionPipeline_GetMaterialCasters(void* a0) { return get_p(a0, "MaterialCasters", "spObjectCollection"); }
 EXPORT void* spReductionPipeline_GetNormalCalculationSettings(void* a0) { return get_p(a0, "NormalCalculationSettings", "spNormalCalculationSettings"); }
@@ -4027,18 +4036,18 @@ EXPORT char* spReductionSettings_ToJSON(void* a0) { return dup(get_s(a0, "ToJSON
 EXPORT int spReductionSettings_ValidateSettings(void* a0) { return (int)get_i(a0, "ValidateSettings"); }
 EXPORT void spRemeshingLegacyPipeline_AddCascadedPipeline(void* a0, void* a1) { int i = add(a0, "CascadedPipeline"); put_p(a0, idx("CascadedPipeline", i), a1); }
 EXPORT void spRemeshingLegacyPipeline_AddMaterialCaster(void* a0, void* a1, unsigned int a2) { int i = add(a0, "MaterialCaster"); put_p(a0, idx("MaterialCaster", i), a1); }
-EXPORT void* spRemeshingLegacyPipeline_AddMaterialCasterByType(void* a0, const char* a1, unsigned int a2) { int i = add(a0, "MaterialCasterByType"); put_s(a0, idx("MaterialCasterByType", i), a1); return i; }
+EXPORT void* spRemeshingLegacyPipeline_AddMaterialCasterByType(void* a0, const char* a1, unsigned int a2) { char c[128]; void *o; int i; snprintf(c, 128, "sp%s", a1); o = obj_new(c); i = add(a0, "MaterialCaster"); put_p(a0, idx("MaterialCaster", i), o); return o; }
 EXPORT void spRemeshingLegacyPipeline_GetActiveSelectionSets(void* a0, void* a1) {  }
 EXPORT void* spRemeshingLegacyPipeline_GetBoneSettings(void* a0) { return get_p(a0, "BoneSettings", "spBoneSettings"); }
 EXPORT int spRemeshingLegacyPipeline_GetBoolParameter(void* a0, const char* a1) { return (int)get_i(a0, idxs("BoolParameter", a1)); }
-EXPORT void* spRemeshingLegacyPipeline_GetCascadedPipelineByIndex(void* a0, unsigned int a1) { return get_p(a0, idx("CascadedPipelineByIndex", a1), "spPipeline"); }
+EXPORT void* spRemeshingLegacyPipeline_GetCascadedPipelineByIndex(void* a0, unsigned int a1) { return get_p(a0, idx("CascadedPipeline", a1), "spPipeline"); }
 EXPORT unsigned int spRemeshingLegacyPipeline_GetCascadedPipelineCount(void* a0) { return (unsigned int)get_i(a0, "#" "CascadedPipeline"); }
 EXPORT double spRemeshingLegacyPipeline_GetDoubleParameter(void* a0, const char* a1) { return (double)get_d(a0, idxs("DoubleParameter", a1)); }
 EXPORT int spRemeshingLegacyPipeline_GetEnumParameter(void* a0, const char* a1) { return (int)get_i(a0, idxs("EnumParameter", a1)); }
 EXPORT int spRemeshingLegacyPipeline_GetIntParameter(void* a0, const char* a1) { return (int)get_i(a0, idxs("IntParameter", a1)); }
 EXPORT void* spRemeshingLegacyPipeline_GetMappingImage(void* a0, unsigned int a1) { return get_p(a0, idx("MappingImage", a1), "spMappingImage"); }
 EXPORT void* spRemeshingLegacyPipeline_GetMappingImageSettings(void* a0) { return get_p(a0, "MappingImageSettings", "spMappingImageSettings"); }
-EXPORT void* spRemeshingLegacyPipeline_GetMaterialCasterByIndex(void* a0, unsigned int a1) { return get_p(a0, idx("MaterialCasterByIndex", a1), "spMaterialCaster"); }
+EXPORT void* spRemeshingLegacyPipeline_GetMaterialCasterByIndex(void* a0, unsigned int a1) { return get_p(a0, idx("MaterialCaster", a1), "spMaterialCaster"); }
 EXPORT unsigned int spRemeshingLegacyPipeline_GetMaterialCasterCount(void* a0) { return (unsigned int)get_i(a0, "#" "MaterialCaster"); }
 EXPORT void* spRemeshingLegacyPipeline_GetMaterialCasters(void* a0) { return get_p(a0, "MaterialCasters", "spObjectCollection"); }
 EXPORT int spRemeshingLegacyPipeline_GetParameterType(void* a0, const char* a1) { return (int)get_i(a0, idxs("ParameterType", a1)); }
@@ -4144,12 +4153,12 @@ EXPORT char* spRemeshingLegacySettings_ToJSON(void* a0) { return dup(get_s(a0, "
 EXPORT int spRemeshingLegacySettings_ValidateSettings(void* a0) { return (int)get_i(a0, "ValidateSettings"); }
 EXPORT void spRemeshingPipeline_AddCascadedPipeline(void* a0, void* a1) { int i = add(a0, "CascadedPipeline"); put_p(a0, idx("CascadedPipeline", i), a1); }
 EXPORT void spRemeshingPipeline_AddMaterialCaster(void* a0, void* a1, unsigned int a2) { int i = add(a0, "MaterialCaster"); put_p(a0, idx("MaterialCaster", i), a1); }
-EXPORT void* spRemeshingPipeline_AddMaterialCasterByType(void* a0, const char* a1, unsigned int a2) { int i = add(a0, "MaterialCasterByType"); put_s(a0, idx("MaterialCasterByType", i), a1); return i; }
+EXPORT void* spRemeshingPipeline_AddMaterialCasterByType(void* a0, const char* a1, unsigned int a2) { char c[128]; void *o; int i; snprintf(c, 128, "sp%s", a1); o = obj_new(c); i = add(a0, "MaterialCaster"); put_p(a0, idx("MaterialCaster", i), o); return o; }
 EXPORT void spRemeshingPipeline_GetActiveSelectionSets(void* a0, void* a1) {  }
 EXPORT void* spRemeshingPipeline_GetAttributeTessellationSettings(void* a0) { return get_p(a0, "AttributeTessellationSettings", "spAttributeTessellationSettings"); }
 EXPORT void* spRemeshingPipeline_GetBoneSettings(void* a0) { return get_p(a0, "BoneSettings", "spBoneSettings"); }
 EXPORT int spRemeshingPipeline_GetBoolParameter(void* a0, const char* a1) { return (int)get_i(a0, idxs("BoolParameter", a1)); }
-EXPORT void* spRemeshingPipeline_GetCascadedPipelineByIndex(void* a0, unsigned int a1) { return get_p(a0, idx("CascadedPipelineByIndex", a1), "spPipeline"); }
+EXPORT void* spRemeshingPipeline_GetCascadedPipelineByIndex(void* a0, unsigned int a1) { return get_p(a0, idx("CascadedPipeline", a1), "spPipeline"); }
 EXPORT unsigned int spRemeshingPipeline_GetCascadedPipelineCount(void* a0) { return (unsigned int)get_i(a0, "#" "CascadedPipeline"); }
 EXPORT double spRemeshingPipeline_GetDoubleParameter(void* a0, const char* a1) { return (double)get_d(a0, idxs("DoubleParameter", a1)); }
 EXPORT int spRemeshingPipeline_GetEnumParameter(void* a0, const char* a1) { return (int)get_i(a0, idxs("EnumParameter", a1)); }
@@ -4157,7 +4166,7 @@ EXPORT void* spRemeshingPipeline_GetGeometryCullingSettings(void* a0) { return g
 EXPORT int spRemeshingPipeline_GetIntParameter(void* a0, const char* a1) { return (int)get_i(a0, idxs("IntParameter", a1)); }
 EXPORT void* spRemeshingPipeline_GetMappingImage(void* a0, unsigned int a1) { return get_p(a0, idx("MappingImage", a1), "spMappingImage"); }
 EXPORT void* spRemeshingPipeline_GetMappingImageSettings(void* a0) { return get_p(a0, "MappingImageSettings", "spMappingImageSettings"); }
-EXPORT void* spRemeshingPipeline_GetMaterialCasterByIndex(void* a0, unsigned int a1) { return get_p(a0, idx("MaterialCasterByIndex", a1), "spMaterialCaster"); }
+EXPORT void* spRemeshingPipeline_GetMaterialCasterByIndex(void* a0, unsigned int a1) { return get_p(a0, idx("MaterialCaster", a1), "spMaterialCaster"); }
 EXPORT unsigned int spRemeshingPipeline_GetMaterialCasterCount(void* a0) { return (unsigned int)get_i(a0, "#" "MaterialCaster"); }
 EXPORT void* spRemeshingPipeline_GetMaterialCasters(void* a0) { return get_p(a0, "MaterialCasters", "spObjectCollection"); }
 EXPORT int spRemeshingPipeline_GetParameterType(void* a0, const char* a1) { return (int)get_i(a0, idxs("ParameterType", a1)); }
@@ -4445,7 +4454,7 @@ EXPORT char* spSceneExporter_GetImportFilePath(void* a0) { return dup(get_s(a0, 
 EXPORT char* spSceneExporter_GetPrimaryTexCoordName(void* a0) { return dup(get_s(a0, "PrimaryTexCoordName")); }
 EXPORT int spSceneExporter_GetReferenceExportMode(void* a0) { return (int)get_i(a0, "ReferenceExportMode"); }
 EXPORT int spSceneExporter_IsClassA(const char* a0) { return class_is_a("spSceneExporter", a0); }
-EXPORT int spSceneExporter_Run(void* a0) { return 0; }
+EXPORT int spSceneExporter_Run(void* a0) { return copy_file(get_s(get_p(a0, "Scene", "spScene"), "File"), get_s(a0, "ExportFilePath")); }
 EXPORT void* spSceneExporter_SWIGUpcast(void* a0) { return a0; }
 EXPORT void* spSceneExporter_SafeCast(void* a0) { return is_a(a0, "spSceneExporter") ? a0 : 0; }
 EXPORT void spSceneExporter_SetExportCascadedScenes(void* a0, int a1) { put_i(a0, "ExportCascadedScenes", a1); }
@@ -4461,7 +4470,7 @@ EXPORT int spSceneImporter_GetDeduplicateVertices(void* a0) { return (int)get_i(
 EXPORT char* spSceneImporter_GetImportFilePath(void* a0) { return dup(get_s(a0, "ImportFilePath")); }
 EXPORT void* spSceneImporter_GetScene(void* a0) { return get_p(a0, "Scene", "spScene"); }
 EXPORT int spSceneImporter_IsClassA(const char* a0) { return class_is_a("spSceneImporter", a0); }
-EXPORT int spSceneImporter_Run(void* a0) { return 0; }
+EXPORT int spSceneImporter_Run(void* a0) { FILE *f = fopen(get_s(a0, "ImportFilePath"), "rb"); if (!f) return -1; fclose(f); put_s(get_p(a0, "Scene", "spScene"), "File", get_s(a0, "ImportFilePath")); return 0; }
 EXPORT void* spSceneImporter_SWIGUpcast(void* a0) { return a0; }
 EXPORT void* spSceneImporter_SafeCast(void* a0) { return is_a(a0, "spSceneImporter") ? a0 : 0; }
 EXPORT void spSceneImporter_SetDeduplicateVertices(void* a0, int a1) { put_i(a0, "DeduplicateVertices", a1); }
@@ -4530,9 +4539,9 @@ EXPORT void spSceneMesh_SetIsModified(void* a0, int a1) { put_i(a0, "IsModified"
 EXPORT void spSceneMesh_SetIsVisible(void* a0, int a1) { put_i(a0, "IsVisible", a1); }
 EXPORT void spSceneMesh_SetNodeGUID(void* a0, const char* a1) { put_s(a0, "NodeGUID", a1); }
 EXPORT void spSceneMesh_SetOriginalName(void* a0, const char* a1) { put_s(a0, "OriginalName", a1); }
-EXPORT void* spSceneNodeCollection_AddObject(void* a0, void* a1) { int i = add(a0, "Object"); put_p(a0, idx("Object", i), a1); return i; }
-EXPORT void* spSceneNodeCollection_AddObjectSorted(void* a0, void* a1, int a2) { int i = add(a0, "ObjectSorted"); put_p(a0, idx("ObjectSorted", i), a1); return i; }
-EXPORT void* spSceneNodeCollection_AddSceneNode(void* a0, void* a1) { int i = add(a0, "SceneNode"); put_p(a0, idx("SceneNode", i), a1); return i; }
+EXPORT void* spSceneNodeCollection_AddObject(void* a0, void* a1) { int i = add(a0, "Object"); put_p(a0, idx("Object", i), a1); return a1; }
+EXPORT void* spSceneNodeCollection_AddObjectSorted(void* a0, void* a1, int a2) { int i = add(a0, "ObjectSorted"); put_p(a0, idx("ObjectSorted", i), a1); return a1; }
+EXPORT void* spSceneNodeCollection_AddSceneNode(void* a0, void* a1) { int i = add(a0, "SceneNode"); put_p(a0, idx("SceneNode", i), a1); return a1; }
 EXPORT void* spSceneNodeCollection_FindObject(void* a0, const char* a1) { return get_p(a0, idxs("FindObject", a1), "spObject"); }
 EXPORT void* spSceneNodeCollection_FindSceneNode(void* a0, const char* a1) { return get_p(a0, idxs("FindSceneNode", a1), "spSceneNode"); }
 EXPORT void* spSceneNodeCollection_GetFirstItem(void* a0) { return get_p(a0, "FirstItem", "spObject"); }
@@ -4645,7 +4654,7 @@ EXPORT void spSceneValidator_SetIgnoreNonFatalErrors(void* a0, int a1) { put_i(a
 EXPORT void spSceneValidator_SetMaximumErrorStringsToReport(void* a0, unsigned int a1) { put_i(a0, "MaximumErrorStringsToReport", a1); }
 EXPORT void spSceneValidator_SetTextureNodesMustHaveCoordinateName(void* a0, unsigned int a1) { put_i(a0, "TextureNodesMustHaveCoordinateName", a1); }
 EXPORT int spSceneValidator_ValidateScene(void* a0, void* a1) { return (int)get_i(a0, "ValidateScene"); }
-EXPORT void* spScene_AddCustomField(void* a0, int a1, const char* a2, unsigned int a3) { int i = add(a0, "CustomField"); put_i(a0, idx("CustomField", i), a1); return i; }
+EXPORT void* spScene_AddCustomField(void* a0, int a1, const char* a2, unsigned int a3) { void *o = obj_new("spValueArray"); int i = add(a0, "CustomField"); put_p(a0, idx("CustomField", i), o); return o; }
 EXPORT void spScene_Append(void* a0, void* a1) {  }
 EXPORT int spScene_CalculateExtents(void* a0) { return (int)get_i(a0, "CalculateExtents"); }
 EXPORT int spScene_CalculateExtentsOfSelectionSet(void* a0, void* a1, void* a2) { return (int)get_i(a0, "CalculateExtentsOfSelectionSet"); }

@@ -288,7 +288,7 @@ namespace Pelretor.Unity.EditorPlugin
                     {
                         // Colour maps follow the texture's own sRGB flag. An sRGB base map, for
                         // example, is marked SRGB.
-                        calesdktexture.Image.ImageColorSpace = unityMaterial.GetTexture(textureProperty).isDataSRGB ? EImageColorSpace.SRGB : EImageColorSpace.Linear;
+                        calesdktexture.Image.ImageColorSpace = unityMaterial.GetTexture(textureProperty).isDataSRGB ? EImageColorSpace.sRGB : EImageColorSpace.Linear;
                     }
                     
                     // Registers the sampler under the channel name, such as "BaseMap", with the

@@ -102,7 +102,7 @@ namespace Pelretor.Unity.EditorPlugin
 			Pipeline = sgPipeline;
 
 			// Create temp directories
-			if (string.IsNullOrEmpty(TempDirectory)) TempDirectory = EditorUtils.GetNewTempDirectory();
+			if (string.IsNullOrEmpty(TempDirectory)) TempDirectory = PelretorUtils.GetNewTempDirectory();
 			// A TempDirectory set by the caller is kept; a fresh one is fetched only when it is
 			// empty, and both subfolders sit beneath it.
 			ExportTempDirectory = Path.Combine(TempDirectory, "Export");

@@ -311,7 +311,7 @@ float3 LerpWhiteTo(float3 b, float t)
                 codeSnippet.Code = shader;
 
                 sg2PicoMatterMaterialEvaluationShader.ShaderCodeSnippetId = codeSnippet.Id;
-                sg2PicoMatterMaterialEvaluationShader.ShaderLanguage = EShaderLanguage.HLSL_6_0;
+                sg2PicoMatterMaterialEvaluationShader.ShaderLanguage = global::Pelretor.JALNORO.EShaderLanguage.HLSL_6_0;
                 sg2PicoMatterMaterialEvaluationShader.Name = uMaterial.name + "_EvaluationShader";
 
                 // Increment dictionary loop

@@ -151,10 +151,10 @@ namespace Pelretor.Unity.EditorPlugin
             MutableEvaluationShaderEx sg2PicoMatterMaterialEvaluationShader,
             string textureId,
             string materialChannel,
-            ESamplerAddressMode addressModeU,
-            ESamplerAddressMode addressModeV,
-            ESamplerAddressMode addressModeW,
-            ESamplerFilter filterMode)
+            global::Pelretor.JALNORO.material.picomatter.ESamplerAddressMode addressModeU,
+            global::Pelretor.JALNORO.material.picomatter.ESamplerAddressMode addressModeV,
+            global::Pelretor.JALNORO.material.picomatter.ESamplerAddressMode addressModeW,
+            global::Pelretor.JALNORO.material.picomatter.ESamplerFilter filterMode)
         {
             // All three objects are named from materialChannel, so "Albedo" gives "AlbedoTexture",
             // "AlbedoSamplerState" and "AlbedoSampler". Calling twice with the same channel adds a

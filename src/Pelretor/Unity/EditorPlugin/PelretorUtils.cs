@@ -81,6 +81,17 @@ namespace Pelretor.Unity.EditorPlugin
                 .Select(i => i.SelectionSetName).ToArray();
         }
 
+        /// <summary>
+        /// Unity's Z axis points the other way from the engine's, so an up vector along Z changes
+        /// sign and the others stay; converting twice gives the original back.
+        /// </summary>
+        public static EUpVector ConvertUpVector(EUpVector upVector)
+        {
+            if (upVector == EUpVector.PositiveZ) return EUpVector.NegativeZ;
+            if (upVector == EUpVector.NegativeZ) return EUpVector.PositiveZ;
+            return upVector;
+        }
+
         private static int LODColorIndex = 0;
         public static Color GetLODColor()
         {
