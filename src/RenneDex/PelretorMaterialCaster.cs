@@ -27,6 +27,10 @@ namespace RenneDex
         /// </summary>
         public EPelretorPipeline PipelineType { get; set; }
         /// <summary>
+        /// The pipeline this caster was added to, set by the pipeline when it adds the caster.
+        /// </summary>
+        public PelretorPipeline Pipeline { get; set; }
+        /// <summary>
         /// Selects which of the eight typed option properties below is in use, and every
         /// dispatching method compares against it. A value matching none of the eight makes
         /// MaterialChannelName return an empty string and SaveJson return an empty object.

@@ -13,6 +13,13 @@ namespace RenneDex
     {
         public partial class PelretorDitherTypeEx : PelretorSettingsProperty
         {
+            /// <summary>
+            /// Restores only visibility; a null jsonData or a missing "Visible" entry leaves the item shown.
+            /// </summary>
+            public PelretorDitherTypeEx(dynamic jsonData) : this()
+            {
+                Visible = jsonData == null || jsonData.GetValue("Visible") == null || Convert.ToBoolean(jsonData.Visible);
+            }
             public PelretorDitherTypeEx DeepCopy() { return (PelretorDitherTypeEx)MemberwiseClone(); }
             public JObject SaveJson()
             {
@@ -38,6 +45,9 @@ namespace RenneDex
         }
         public partial class PelretorFillModeEx : PelretorSettingsProperty
         {
+            public PelretorFillModeEx() : this(null)
+            {
+            }
             public PelretorNormalCasterSettings Parent { get; set; }
             public EAtlasFillMode Value
             {
@@ -52,6 +62,13 @@ namespace RenneDex
         }
         public partial class PelretorFlipBackfacingModeEx : PelretorSettingsProperty
         {
+            /// <summary>
+            /// Restores only visibility; a null jsonData or a missing "Visible" entry leaves the item shown.
+            /// </summary>
+            public PelretorFlipBackfacingModeEx(dynamic jsonData) : this()
+            {
+                Visible = jsonData == null || jsonData.GetValue("Visible") == null || Convert.ToBoolean(jsonData.Visible);
+            }
             public PelretorFlipBackfacingModeEx DeepCopy() { return (PelretorFlipBackfacingModeEx)MemberwiseClone(); }
             public JObject SaveJson()
             {
@@ -77,6 +94,13 @@ namespace RenneDex
         }
         public partial class PelretorFlipGreenEx : PelretorSettingsProperty
         {
+            /// <summary>
+            /// Restores only visibility; a null jsonData or a missing "Visible" entry leaves the item shown.
+            /// </summary>
+            public PelretorFlipGreenEx(dynamic jsonData) : this()
+            {
+                Visible = jsonData == null || jsonData.GetValue("Visible") == null || Convert.ToBoolean(jsonData.Visible);
+            }
             public PelretorFlipGreenEx DeepCopy() { return (PelretorFlipGreenEx)MemberwiseClone(); }
             public JObject SaveJson()
             {
@@ -102,6 +126,9 @@ namespace RenneDex
         }
         public partial class PelretorGenerateTangentSpaceNormalsEx : PelretorSettingsProperty
         {
+            public PelretorGenerateTangentSpaceNormalsEx() : this(null)
+            {
+            }
             public PelretorNormalCasterSettings Parent { get; set; }
             public bool Value
             {
@@ -116,6 +143,9 @@ namespace RenneDex
         }
         public partial class PelretorNormalizeInterpolatedTangentSpaceEx : PelretorSettingsProperty
         {
+            public PelretorNormalizeInterpolatedTangentSpaceEx() : this(null)
+            {
+            }
             public PelretorNormalCasterSettings Parent { get; set; }
             public bool Value
             {
@@ -130,6 +160,9 @@ namespace RenneDex
         }
         public partial class PelretorOpacityChannelComponentEx : PelretorSettingsProperty
         {
+            public PelretorOpacityChannelComponentEx() : this(null)
+            {
+            }
             public PelretorNormalCasterSettings Parent { get; set; }
             public EColorComponent Value
             {
