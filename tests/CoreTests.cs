@@ -1,12 +1,13 @@
 using Pelretor;
 using Xunit;
 
+[Collection("Engine")]
 public class CoreTests
 {
 	[Fact]
 	public void ReductionPipelineKeepsItsSettingAndRunsOnAScene()
 	{
-		IPelretor sdk = Pelretor.Pelretor.InitializePelretor();
+		using IPelretor sdk = Pelretor.Pelretor.InitializePelretor();
 		Assert.NotNull(sdk);
 		spReductionPipeline pipeline = sdk.CreateReductionPipeline();
 		pipeline.GetReductionSettings().SetReductionTargetTriangleRatio(0.25f);

@@ -46,6 +46,15 @@ namespace Pelretor.Unity.EditorPlugin
             loggerSingleLineView = new PelretorLoggerSingleLineView(this, PelretorLogger.Instance);
         }
 
+        /// <summary>
+        /// The engine allows one interface at a time, so closing the window releases it for the next.
+        /// </summary>
+        private void OnDestroy()
+        {
+            sg?.Dispose();
+            sg = null;
+        }
+
         private void OnGUI()
         {
             float width = position.width, y = 0;

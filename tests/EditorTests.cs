@@ -1,0 +1,111 @@
+using System;
+using System.IO;
+using System.Linq;
+using Pelretor.Unity.EditorPlugin;
+using UnityEditor;
+using UnityEditor.IMGUI.Controls;
+using UnityEngine;
+using Xunit;
+
+// The window's jobs as the editor runs them: menu item, selection, buttons pressed on a draw.
+[Collection("Engine")]
+public class EditorTests : IDisposable
+{
+	readonly string project = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "editor-" + Guid.NewGuid())).FullName;
+	readonly PelretorWindow window;
+
+	public EditorTests()
+	{
+		Directory.SetCurrentDirectory(project);
+		PelretorLogger.Instance.Clear();
+		PelretorWindow.ShowWindow();
+		window = EditorWindow.Open.OfType<PelretorWindow>().Single();
+	}
+
+	public void Dispose()
+	{
+		window.Close();
+		Selection.objects = new UnityEngine.Object[0];
+		Directory.SetCurrentDirectory(Path.GetTempPath());
+		Directory.Delete(project, true);
+	}
+
+	static GameObject Box(string name, string shader = "Standard")
+	{
+		var mesh = new Mesh { name = name, vertices = new[] { new Vector3(0, 0, 0), new Vector3(1, 0, 0), new Vector3(0, 1, 0), new Vector3(0, 0, 1) }, triangles = new[] { 0, 1, 2, 0, 2, 3 } };
+		var go = new GameObject(name);
+		go.AddComponent<MeshFilter>().sharedMesh = mesh;
+		go.AddComponent<MeshRenderer>().sharedMaterial = new Material(Shader.Find(shader)) { name = name + "_material" };
+		return go;
+	}
+
+	void Press(string button)
+	{
+		GUI.Press.Add(button);
+		window.DrawForHost();
+		Assert.False(GUI.Press.Contains(button), "no button " + button);
+		GUI.Drawn.Clear();
+	}
+
+	void PickReduction(params GameObject[] selected)
+	{
+		Selection.objects = selected;
+		AdvancedDropdown.Pick = "Template/Basic/Reduction";
+		Press("Add LOD Component");
+	}
+
+	[Fact]
+	public void ProcessWritesOneLodPrefabWithAMeshForEachSelectedObject()
+	{
+		PickReduction(Box("rock"), Box("tree"));
+		Press("Process");
+
+		string prefab = Path.Combine("Assets", "LOD", "rock_tree", "rock_tree_LOD1.prefab");
+		Assert.True(File.Exists(prefab));
+		string[] lines = File.ReadAllLines(prefab);
+		Assert.Contains(lines, l => l.StartsWith("Mesh rock_tree_LOD1_rock: 6 vertices, 2 triangles"));
+		Assert.Contains(lines, l => l.StartsWith("Mesh rock_tree_LOD1_tree: 6 vertices, 2 triangles"));
+		Assert.Equal(Category.Information, PelretorLogger.Instance.LatestLogEntry.Category);
+	}
+
+	[Fact]
+	public void SavedPipelineLoadsBackAndTheLogTabListsTheMessages()
+	{
+		PickReduction(Box("rock"));
+		string file = EditorUtility.NextSavePath = Path.Combine(project, "pipeline.json");
+		Press("Save pipeline");
+		EditorUtility.NextOpenPath = file;
+		Press("Load pipeline");
+
+		Assert.Contains("\"Pipeline\": \"Reduction\"", File.ReadAllText(file));
+		Assert.Equal("Loaded ReductionPipeline pipeline " + file, PelretorLogger.Instance.LatestLogEntry.Message);
+		GUI.Press.Add("Log");
+		window.DrawForHost();
+		Assert.Contains("Label: Saved pipeline " + file, GUI.Drawn);
+		Assert.Contains("Label: Loaded ReductionPipeline pipeline " + file, GUI.Drawn);
+		GUI.Drawn.Clear();
+	}
+
+	[Fact]
+	public void AnUnsupportedShaderFailsTheRunAndIsLoggedWithoutAThrow()
+	{
+		PickReduction(Box("crate", "Custom/Toon"));
+		Press("Process");
+
+		Assert.False(Directory.Exists(Path.Combine("Assets", "LOD", "crate")) && Directory.GetFiles(Path.Combine("Assets", "LOD", "crate")).Any());
+		Assert.Contains(PelretorLogger.Instance.LogEntries, e => e.Category == Category.Error && e.Message.Contains("Custom/Toon"));
+		Assert.Equal("Processing crate failed.", PelretorLogger.Instance.LatestLogEntry.Message);
+	}
+
+	[Fact]
+	public void LoadingAPipelineFileThatCannotBeImportedIsLogged()
+	{
+		string file = Path.Combine(project, "broken.json");
+		File.WriteAllText(file, "{ not json");
+		EditorUtility.NextOpenPath = file;
+		Press("Load pipeline");
+
+		Assert.Equal(Category.Error, PelretorLogger.Instance.LatestLogEntry.Category);
+		Assert.StartsWith("Could not load " + file, PelretorLogger.Instance.LatestLogEntry.Message);
+	}
+}
