@@ -24,7 +24,7 @@ public class Settings1bTests
 	[Fact]
 	public void FoliageRowsShowOnlyWhileTrunkAndFoliageAreSeparated()
 	{
-		var foliage = new PelretorFoliageSettings(new PelretorBillboardCloudSettings());
+		var foliage = new PelretorPipeline(EPelretorPipeline.BillboardCloudVegetationPipeline).BillboardCloudSettings.FoliageSettings;
 
 		foliage.SeparateTrunkAndFoliageUI.Value = false;
 		Assert.False(foliage.SeparateFoliageAreaThresholdUI.Visible);
