@@ -47,6 +47,13 @@ ProcessingType=ProxyLOD
 	}
 
 	[Fact]
+	public void MalformedIniFileRaisesTheParserError()
+	{
+		string path = Write("bad.ini", "[Root/AutoLODSection\nLODSwitchQuality=Normal\n");
+		Assert.Throws<IniParser.Exceptions.ParsingException>(() => RenneDex.INI.Importer.Import(path));
+	}
+
+	[Fact]
 	public void SplFileBecomesAPipelineWithItsValuesAndCasters()
 	{
 		string path = Write("r.spl", @"{ ""Header"": { ""SPLVersion"": ""8.0"" }, ""ProcessGraph"": { ""Type"": ""ProcessNode"",
