@@ -87,6 +87,23 @@ public class EditorTests : IDisposable
 	}
 
 	[Fact]
+	public void AnEditedRowReachesTheSavedPipelineAndProcessWaitsForAPipeline()
+	{
+		Selection.objects = new[] { Box("rock") };
+		Press("Process");
+		Assert.Empty(PelretorLogger.Instance.LogEntries);
+
+		AdvancedDropdown.Pick = "Template/Basic/Reduction";
+		Press("Add LOD Component");
+		GUI.Enter["Reduction Target Triangle Ratio"] = false;
+		window.DrawForHost();
+		string file = EditorUtility.NextSavePath = Path.Combine(project, "edited.json");
+		Press("Save pipeline");
+
+		Assert.Contains("\"ReductionTargetTriangleRatioEnabled\": false", File.ReadAllText(file));
+	}
+
+	[Fact]
 	public void AnUnsupportedShaderFailsTheRunAndIsLoggedWithoutAThrow()
 	{
 		PickReduction(Box("crate", "Custom/Toon"));

@@ -4,7 +4,7 @@ namespace UnityEditor
 {
 	public static partial class EditorGUI
 	{
-		public static float Slider(Rect position, float value, float leftValue, float rightValue) { GUI.Draw("Slider", "", value); return value; }
-		public static int IntSlider(Rect position, int value, int leftValue, int rightValue) { GUI.Draw("IntSlider", "", value); return value; }
+		public static float Slider(Rect position, float value, float leftValue, float rightValue) => Slider(position, GUIContent.none, value, leftValue, rightValue);
+		public static int IntSlider(Rect position, int value, int leftValue, int rightValue) => IntSlider(position, GUIContent.none, value, leftValue, rightValue);
 	}
 }

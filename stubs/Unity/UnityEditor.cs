@@ -170,12 +170,12 @@ namespace UnityEditor
 		public static int indentLevel { get; set; }
 		public static void DrawRect(Rect rect, Color color) { }
 		public static void LabelField(Rect position, string label) => GUI.Draw("Label", label);
-		public static bool Toggle(Rect position, GUIContent label, bool value) { GUI.Draw("Toggle", label, value); return value; }
-		public static string TextField(Rect position, GUIContent label, string text) { GUI.Draw("TextField", label, text); return text; }
-		public static float Slider(Rect position, GUIContent label, float value, float leftValue, float rightValue) { GUI.Draw("Slider", label, value); return value; }
-		public static int IntSlider(Rect position, GUIContent label, int value, int leftValue, int rightValue) { GUI.Draw("IntSlider", label, value); return value; }
-		public static Enum EnumPopup(Rect position, GUIContent label, Enum selected) { GUI.Draw("EnumPopup", label, selected); return selected; }
-		public static int Popup(Rect position, GUIContent label, int selectedIndex, string[] displayedOptions) { GUI.Draw("Popup", label, selectedIndex >= 0 && selectedIndex < displayedOptions.Length ? displayedOptions[selectedIndex] : selectedIndex); return selectedIndex; }
+		public static bool Toggle(Rect position, GUIContent label, bool value) { value = GUI.Entered(label, value); GUI.Draw("Toggle", label, value); return value; }
+		public static string TextField(Rect position, GUIContent label, string text) { text = GUI.Entered(label, text); GUI.Draw("TextField", label, text); return text; }
+		public static float Slider(Rect position, GUIContent label, float value, float leftValue, float rightValue) { value = GUI.Entered(label, value); GUI.Draw("Slider", label, value); return value; }
+		public static int IntSlider(Rect position, GUIContent label, int value, int leftValue, int rightValue) { value = GUI.Entered(label, value); GUI.Draw("IntSlider", label, value); return value; }
+		public static Enum EnumPopup(Rect position, GUIContent label, Enum selected) { selected = GUI.Entered(label, selected, v => (Enum)Enum.Parse(selected.GetType(), v.ToString())); GUI.Draw("EnumPopup", label, selected); return selected; }
+		public static int Popup(Rect position, GUIContent label, int selectedIndex, string[] displayedOptions) { selectedIndex = GUI.Entered(label, selectedIndex, v => Array.IndexOf(displayedOptions, v.ToString())); GUI.Draw("Popup", label, selectedIndex >= 0 && selectedIndex < displayedOptions.Length ? displayedOptions[selectedIndex] : selectedIndex); return selectedIndex; }
 		public static int Popup(Rect position, GUIContent label, int selectedIndex, GUIContent[] displayedOptions) => Popup(position, label, selectedIndex, displayedOptions.Select(o => o.text).ToArray());
 	}
 
@@ -183,8 +183,8 @@ namespace UnityEditor
 
 	public static partial class EditorGUILayout
 	{
-		public static bool Toggle(GUIContent label, bool value, params GUILayoutOption[] options) { GUI.Draw("Toggle", label, value); return value; }
-		public static string TextField(GUIContent label, string text, params GUILayoutOption[] options) { GUI.Draw("TextField", label, text); return text; }
+		public static bool Toggle(GUIContent label, bool value, params GUILayoutOption[] options) => EditorGUI.Toggle(default, label, value);
+		public static string TextField(GUIContent label, string text, params GUILayoutOption[] options) => EditorGUI.TextField(default, label, text);
 	}
 
 	public partial class GenericMenu

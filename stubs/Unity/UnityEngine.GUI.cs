@@ -1,7 +1,9 @@
 // Stands in for the Unity editor: immediate-mode GUI (GUI, GUIContent, GUIStyle, Event). Each control returns
-// the value it was given and records what it drew in GUI.Drawn, which the example prints.
+// the value it was given, or the one the host entered for its label (GUI.Enter), and records what it drew in
+// GUI.Drawn, which the example prints. A control drawn while GUI.enabled is false can't be pressed or changed.
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 
 namespace UnityEngine
 {
@@ -44,10 +46,15 @@ namespace UnityEngine
 		public static readonly List<string> Drawn = new List<string>();
 		/// <summary>Labels of the buttons the host wants pressed on the next draw.</summary>
 		public static readonly HashSet<string> Press = new HashSet<string>();
+		/// <summary>Values the host enters, by control label: the next enabled control drawn with that label returns it, once.</summary>
+		public static readonly Dictionary<string, object> Enter = new Dictionary<string, object>();
 		public static bool enabled { get; set; } = true;
 		public static Color color { get; set; } = Color.white;
-		internal static void Draw(string kind, object label, object value = null) => Drawn.Add(value == null ? $"{kind}: {label}" : $"{kind}: {label} = {value}");
-		internal static bool Pressed(string label) { bool p = Press.Remove(label ?? ""); Draw("Button", label, p ? "pressed" : null); return p; }
+		internal static void Draw(string kind, object label, object value = null) => Drawn.Add((value == null ? $"{kind}: {label}" : $"{kind}: {label} = {value}") + (enabled ? "" : " (disabled)"));
+		internal static bool Pressed(string label) { bool p = Press.Remove(label ?? "") && enabled; Draw("Button", label, p ? "pressed" : null); return p; }
+		/// <summary>The value entered for the label, as the control's type (through convert where given), or the value given.</summary>
+		internal static T Entered<T>(object label, T value, Func<object, T> convert = null) =>
+			enabled && Enter.Remove(label?.ToString() ?? "", out object v) ? v is T t ? t : convert != null ? convert(v) : (T)Convert.ChangeType(v, typeof(T), CultureInfo.InvariantCulture) : value;
 		public static void Label(Rect position, string text) => Draw("Label", text);
 		public static void Label(Rect position, GUIContent content) => Draw("Label", content);
 		public static void Label(Rect position, GUIContent content, GUIStyle style) => Draw("Label", content);
