@@ -17,6 +17,8 @@ public static class Program
 	// The main window's labels, and the pipeline template a user picks.
 	const string PipelineButton = "Add LOD Component", ProcessButton = "Process", SaveButton = "Save pipeline", LoadButton = "Load pipeline", LogTab = "Log";
 	const string ReductionTemplate = "Template/Basic/Reduction";
+	// A settings row a user edits before saving, and the pipeline file's key for it.
+	const string EditedRow = "Reduction Target Triangle Ratio", EditedKey = "\"ReductionTargetTriangleRatioEnabled\"";
 
 	public static int Main(string[] args)
 	{
@@ -49,9 +51,12 @@ public static class Program
 		Frame(window, "process", ProcessButton);
 		foreach (var asset in Directory.Exists("Assets") ? Directory.GetFiles("Assets", "*", SearchOption.AllDirectories) : new string[0])
 			Console.WriteLine("[asset] " + asset + ": " + string.Join(" | ", File.ReadAllLines(asset)));
+		GUI.Enter[EditedRow] = false;
+		Frame(window, "enter False for " + EditedRow);
 		string pipelineFile = EditorUtility.NextSavePath = Path.GetFullPath("pipeline.json");
 		Frame(window, "save pipeline", SaveButton);
-		Console.WriteLine(File.Exists(pipelineFile) ? "[file] " + pipelineFile + ": " + new FileInfo(pipelineFile).Length + " bytes" : "[file] no " + pipelineFile);
+		Console.WriteLine(File.Exists(pipelineFile) ? "[file] " + pipelineFile + ": " + new FileInfo(pipelineFile).Length + " bytes, "
+			+ File.ReadLines(pipelineFile).FirstOrDefault(l => l.Contains(EditedKey))?.Trim() : "[file] no " + pipelineFile);
 		EditorUtility.NextOpenPath = pipelineFile;
 		Frame(window, "load pipeline", LoadButton);
 		Frame(window, "show log", LogTab);
