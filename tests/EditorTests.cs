@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using Newtonsoft.Json.Linq;
 using Pelretor.Unity.EditorPlugin;
 using UnityEditor;
 using UnityEditor.IMGUI.Controls;
@@ -84,6 +85,29 @@ public class EditorTests : IDisposable
 		Assert.Contains("Label: Saved pipeline " + file, GUI.Drawn);
 		Assert.Contains("Label: Loaded ReductionPipeline pipeline " + file, GUI.Drawn);
 		GUI.Drawn.Clear();
+	}
+
+	[Fact]
+	public void AutomaticAddsACasterForEachTexturedChannelOfTheSelectedMaterials()
+	{
+		JToken SavedCasters()
+		{
+			string file = EditorUtility.NextSavePath = Path.Combine(project, "pipeline.json");
+			Press("Save pipeline");
+			return JObject.Parse(File.ReadAllText(file))["Settings"]["MaterialCaster"];
+		}
+		GameObject rock = Box("rock");
+		rock.GetComponent<MeshRenderer>().sharedMaterial.SetTexture("_MainTex", new Texture2D(1, 1));
+
+		PickReduction(Box("tree"));
+		GenericMenu.Pick = "Automatic";
+		Press("Add material caster");
+		Assert.Empty(SavedCasters());
+
+		Selection.objects = new[] { rock };
+		GenericMenu.Pick = "Automatic";
+		Press("Add material caster");
+		Assert.Equal("AlbedoMap", (string)Assert.Single(SavedCasters())["ColorCasterSettings"]["MaterialChannel"]);
 	}
 
 	[Fact]

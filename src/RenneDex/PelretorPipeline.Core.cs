@@ -8,6 +8,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using Newtonsoft.Json.Linq;
+using Pelretor.Unity.EditorPlugin;
 using UnityEditor;
 using UnityEditor.IMGUI.Controls;
 
@@ -197,13 +198,28 @@ namespace RenneDex
         }
 
         /// <summary>
-        /// A caster template picked in the material caster menu is copied into this pipeline.
+        /// A caster template picked in the material caster menu is copied into this pipeline; null,
+        /// the Automatic entry, adds each template whose channel's texture is set in a material of
+        /// the selected objects, one caster per channel.
         /// </summary>
         public void NewMaterialCasterSelected(PelretorMaterialCaster materialCaster)
         {
             if (materialCaster != null)
             {
                 AddMaterialCaster(materialCaster.DeepCopy(PipelineType));
+                return;
+            }
+
+            foreach (var material in Selection.gameObjects.SelectMany(g => PrefabUtils.GetMaterialsFromGameObject(g).Values))
+            {
+                foreach (var template in PelretorPipelineDatabase.MaterialCasterTemplates)
+                {
+                    string textureProperty = PelretorStandard.GetTexturePropertyByMaterialChannel(template.MaterialChannelName);
+                    if (material.HasProperty(textureProperty) && material.GetTexture(textureProperty) != null)
+                    {
+                        AddMaterialCaster(template.MaterialCasterType, template.MaterialChannelName);
+                    }
+                }
             }
         }
 
