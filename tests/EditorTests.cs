@@ -27,6 +27,7 @@ public class EditorTests : IDisposable
 	{
 		window.Close();
 		Selection.objects = new UnityEngine.Object[0];
+		UnityEngine.Rendering.GraphicsSettings.renderPipelineAsset = null;
 		Directory.SetCurrentDirectory(Path.GetTempPath());
 		Directory.Delete(project, true);
 	}
@@ -108,6 +109,18 @@ public class EditorTests : IDisposable
 		GenericMenu.Pick = "Automatic";
 		Press("Add material caster");
 		Assert.Equal("AlbedoMap", (string)Assert.Single(SavedCasters())["ColorCasterSettings"]["MaterialChannel"]);
+	}
+
+	class UniversalRenderPipelineAsset : UnityEngine.Rendering.RenderPipelineAsset { }
+
+	[Fact]
+	public void InAUrpProjectTheLodMaterialsAreOnItsLitShader()
+	{
+		UnityEngine.Rendering.GraphicsSettings.renderPipelineAsset = new UniversalRenderPipelineAsset();
+		PickReduction(Box("rock", "Universal Render Pipeline/Lit"));
+		Press("Process");
+
+		Assert.Contains(File.ReadAllLines(Path.Combine("Assets", "LOD", "rock", "rock_LOD1.prefab")), l => l.StartsWith("Material ") && l.EndsWith(": shader Universal Render Pipeline/Lit"));
 	}
 
 	[Fact]

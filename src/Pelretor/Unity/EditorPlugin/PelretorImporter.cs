@@ -70,6 +70,16 @@ namespace Pelretor.Unity.EditorPlugin
             }
         }
 
+        /// <summary>
+        /// The lit shader of the project's render pipeline, which the LOD materials are made on.
+        /// </summary>
+        private static string LitShaderName()
+        {
+            if (UnityRenderPipelineIdentifier.IsUnityUsingURP()) return "Universal Render Pipeline/Lit";
+            if (UnityRenderPipelineIdentifier.IsUnityUsingHDRP()) return "HDRP/Lit";
+            return "Standard";
+        }
+
         private GameObject ImportNode(ImmutableScene sg2Scene, ImmutableNode node, Dictionary<string, Material> materials, ref int materialCounter)
         {
             var gameObject = new GameObject(node.Name);
@@ -91,7 +101,7 @@ namespace Pelretor.Unity.EditorPlugin
                     string name = sg2Scene.GetMaterialById(pair.Value)?.Name ?? pair.Value;
                     if (!materials.TryGetValue(name, out Material material))
                     {
-                        materials[name] = material = new Material(Shader.Find("Standard")) { name = name };
+                        materials[name] = material = new Material(Shader.Find(LitShaderName())) { name = name };
                         materialCounter++;
                     }
                     uMaterials.Add(material);
