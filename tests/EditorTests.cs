@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using Newtonsoft.Json.Linq;
 using Pelretor.Unity.EditorPlugin;
 using UnityEditor;
 using UnityEditor.IMGUI.Controls;
@@ -26,6 +27,7 @@ public class EditorTests : IDisposable
 	{
 		window.Close();
 		Selection.objects = new UnityEngine.Object[0];
+		UnityEngine.Rendering.GraphicsSettings.renderPipelineAsset = null;
 		Directory.SetCurrentDirectory(Path.GetTempPath());
 		Directory.Delete(project, true);
 	}
@@ -101,6 +103,41 @@ public class EditorTests : IDisposable
 		Press("Save pipeline");
 
 		Assert.Contains("\"ReductionTargetTriangleRatioEnabled\": false", File.ReadAllText(file));
+	}
+
+	[Fact]
+	public void AutomaticAddsACasterForEachTexturedChannelOfTheSelectedMaterials()
+	{
+		JToken SavedCasters()
+		{
+			string file = EditorUtility.NextSavePath = Path.Combine(project, "pipeline.json");
+			Press("Save pipeline");
+			return JObject.Parse(File.ReadAllText(file))["Settings"]["MaterialCaster"];
+		}
+		GameObject rock = Box("rock");
+		rock.GetComponent<MeshRenderer>().sharedMaterial.SetTexture("_MainTex", new Texture2D(1, 1));
+
+		PickReduction(Box("tree"));
+		GenericMenu.Pick = "Automatic";
+		Press("Add material caster");
+		Assert.Empty(SavedCasters());
+
+		Selection.objects = new[] { rock };
+		GenericMenu.Pick = "Automatic";
+		Press("Add material caster");
+		Assert.Equal("AlbedoMap", (string)Assert.Single(SavedCasters())["ColorCasterSettings"]["MaterialChannel"]);
+	}
+
+	class UniversalRenderPipelineAsset : UnityEngine.Rendering.RenderPipelineAsset { }
+
+	[Fact]
+	public void InAUrpProjectTheLodMaterialsAreOnItsLitShader()
+	{
+		UnityEngine.Rendering.GraphicsSettings.renderPipelineAsset = new UniversalRenderPipelineAsset();
+		PickReduction(Box("rock", "Universal Render Pipeline/Lit"));
+		Press("Process");
+
+		Assert.Contains(File.ReadAllLines(Path.Combine("Assets", "LOD", "rock", "rock_LOD1.prefab")), l => l.StartsWith("Material ") && l.EndsWith(": shader Universal Render Pipeline/Lit"));
 	}
 
 	[Fact]
