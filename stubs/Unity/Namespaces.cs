@@ -1,6 +1,5 @@
 // Stands in for the Unity editor: namespaces that plug-in files name in using directives but take nothing from.
 // A namespace exists for the compiler only when it holds a type, so each gets one empty internal marker.
-namespace UnityEngine.Rendering { internal static class NamespaceMarker { } }
 namespace UnityEngine.SceneManagement { internal static class NamespaceMarker { } }
 namespace UnityEngine.UIElements { internal static class NamespaceMarker { } }
 namespace UnityEngine.Events { internal static class NamespaceMarker { } }
@@ -9,6 +8,7 @@ namespace UnityEngine.TextCore { internal static class NamespaceMarker { } }
 namespace UnityEngine.Scripting { internal static class NamespaceMarker { } }
 namespace UnityEngine.Networking { internal static class NamespaceMarker { } }
 namespace UnityEngine.Analytics { internal static class NamespaceMarker { } }
+namespace UnityEngine.U2D { internal static class NamespaceMarker { } }
 namespace UnityEditorInternal { internal static class NamespaceMarker { } }
 namespace UnityEditorInterop { internal static class NamespaceMarker { } }
 namespace UnityEditorInterop.ServiceFramework { internal static class NamespaceMarker { } }

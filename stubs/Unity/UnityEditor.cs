@@ -1,6 +1,7 @@
 // Stands in for the Unity editor: the UnityEditor types the plug-in calls (windows, inspectors, editor GUI,
 // asset database, prefabs, selection, menus). Assets are kept as files under the folder "Assets" in the current
-// directory; GUI controls return the value they were given and record what they drew in GUI.Drawn.
+// directory; GUI controls return the value they were given (or the one entered in GUI.Enter) and record what they
+// drew in GUI.Drawn.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -157,6 +158,7 @@ namespace UnityEditor
 	{
 		public static float labelWidth { get; set; } = 150f;
 		public static float singleLineHeight => 18f;
+		public static string systemCopyBuffer { get; set; } = "";
 	}
 
 	public static partial class EditorStyles
@@ -174,6 +176,8 @@ namespace UnityEditor
 		public static string TextField(Rect position, GUIContent label, string text) { text = GUI.Entered(label, text); GUI.Draw("TextField", label, text); return text; }
 		public static float Slider(Rect position, GUIContent label, float value, float leftValue, float rightValue) { value = GUI.Entered(label, value); GUI.Draw("Slider", label, value); return value; }
 		public static int IntSlider(Rect position, GUIContent label, int value, int leftValue, int rightValue) { value = GUI.Entered(label, value); GUI.Draw("IntSlider", label, value); return value; }
+		public static float Slider(Rect position, float value, float leftValue, float rightValue) => Slider(position, GUIContent.none, value, leftValue, rightValue);
+		public static int IntSlider(Rect position, int value, int leftValue, int rightValue) => IntSlider(position, GUIContent.none, value, leftValue, rightValue);
 		public static Enum EnumPopup(Rect position, GUIContent label, Enum selected) { selected = GUI.Entered(label, selected, v => (Enum)Enum.Parse(selected.GetType(), v.ToString())); GUI.Draw("EnumPopup", label, selected); return selected; }
 		public static int Popup(Rect position, GUIContent label, int selectedIndex, string[] displayedOptions) { selectedIndex = GUI.Entered(label, selectedIndex, v => Array.IndexOf(displayedOptions, v.ToString())); GUI.Draw("Popup", label, selectedIndex >= 0 && selectedIndex < displayedOptions.Length ? displayedOptions[selectedIndex] : selectedIndex); return selectedIndex; }
 		public static int Popup(Rect position, GUIContent label, int selectedIndex, GUIContent[] displayedOptions) => Popup(position, label, selectedIndex, displayedOptions.Select(o => o.text).ToArray());

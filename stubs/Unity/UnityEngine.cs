@@ -1,4 +1,5 @@
-// Stands in for the Unity editor: the UnityEngine types and members the plug-in calls, plain and working.
+// Stands in for the Unity editor: the UnityEngine (and UnityEngine.Rendering) types and members the plug-in calls,
+// plain and working.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -98,6 +99,7 @@ namespace UnityEngine
 	public partial class MeshRenderer : Renderer { }
 	public partial class SkinnedMeshRenderer : Renderer { public Mesh sharedMesh { get; set; } public Transform[] bones { get; set; } = new Transform[0]; public Transform rootBone { get; set; } }
 	public partial class MeshFilter : Component { public Mesh sharedMesh { get; set; } }
+	public partial class Rigidbody : Component { }
 	public partial class Camera : Behaviour { }
 	public partial class Avatar : Object { }
 	public partial class Animator : Behaviour { public Avatar avatar { get; set; } }
@@ -110,6 +112,7 @@ namespace UnityEngine
 		public Vector3[] vertices { get; set; } = new Vector3[0];
 		public Vector3[] normals { get; set; } = new Vector3[0];
 		public Vector4[] tangents { get; set; } = new Vector4[0];
+		public int blendShapeCount { get; set; }
 		public Vector2[] uv { get; set; } = new Vector2[0];
 		public Vector2[] uv2 { get; set; } = new Vector2[0];
 		public Vector2[] uv3 { get; set; } = new Vector2[0];
@@ -194,6 +197,7 @@ namespace UnityEngine
 		public TextureWrapMode wrapModeW { get; set; }
 		public TextureWrapMode wrapMode { get => wrapModeU; set => wrapModeU = wrapModeV = wrapModeW = value; }
 		public FilterMode filterMode { get; set; } = FilterMode.Bilinear;
+		public bool isDataSRGB { get; set; } = true;
 	}
 
 	public partial class Texture2D : Texture
@@ -252,4 +256,10 @@ namespace UnityEngine
 	[AttributeUsage(AttributeTargets.Field)] public partial class HideInInspector : Attribute { }
 	[AttributeUsage(AttributeTargets.Class)] public partial class AddComponentMenu : Attribute { public AddComponentMenu(string menuName) { componentMenu = menuName; } public string componentMenu { get; } }
 	[AttributeUsage(AttributeTargets.Field)] public partial class TooltipAttribute : Attribute { public TooltipAttribute(string tooltip) { this.tooltip = tooltip; } public string tooltip { get; } }
+}
+
+namespace UnityEngine.Rendering
+{
+	public partial class RenderPipelineAsset : ScriptableObject { }
+	public static partial class GraphicsSettings { public static RenderPipelineAsset renderPipelineAsset { get; set; } }
 }
