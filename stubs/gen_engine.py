@@ -1,8 +1,9 @@
 #!/usr/bin/env python3
-"""Writes stubs/native/engine.c, the stand-in for the native engine, from the externs of
+"""Writes the C stand-in for the native engine to the file given, from the externs of
 src/Pelretor/PelretorPINVOKE.cs: one C function an entry point, each a call into the small object
-store at the top of the file. Run from any folder: python3 stubs/gen_engine.py"""
-import os, re, glob
+store at the top of the file. The build runs it (stubs/Native.targets):
+python3 stubs/gen_engine.py engine.c"""
+import os, re, glob, sys
 HERE = os.path.dirname(os.path.abspath(__file__))
 PELRETOR = os.path.join(HERE, '..', 'src', 'Pelretor')
 C = {'void': 'void', 'bool': 'int', 'byte': 'unsigned char', 'char': 'char', 'short': 'short', 'ushort': 'unsigned short',
@@ -152,5 +153,5 @@ for ret, name, params in re.findall(r'EntryPoint="\w+"\)\] public static extern 
     funcs.append('EXPORT %s %s(%s) { %s }' % (cret or 'void', name, cargs, body(name, cret, types)))
 classes = ',\n'.join('  {"%s", "%s"}' % kv for kv in sorted(parent.items()))
 head = STORE.replace('@PARENTS@', classes)
-open(os.path.join(HERE, 'native', 'engine.c'), 'w').write(head + '\n'.join(funcs) + '\n')
+open(sys.argv[1], 'w').write(head + '\n'.join(funcs) + '\n')
 print(len(funcs), 'entry points')

@@ -1,10 +1,11 @@
 #!/usr/bin/env python3
-"""Writes stubs/native/jalnoro.c, the stand-in for the native scene library Pelretor_JALNORO_c, from
+"""Writes the C stand-in for the native scene library Pelretor_JALNORO_c to the file given, from
 the [DllImport("Pelretor_JALNORO_c.dll")] declarations in src/Pelretor/JALNORO: one C function an
 entry point, each a call into the small object store at the top of the file. The class tag of each
 object, the wrapper class each entry point's result is wrapped in and the item size of each typed
-array are read from the C# files too. Run from any folder: python3 stubs/gen_jalnoro.py"""
-import os, re, glob
+array are read from the C# files too. The build runs it (stubs/Native.targets):
+python3 stubs/gen_jalnoro.py jalnoro.c"""
+import os, re, glob, sys
 HERE = os.path.dirname(os.path.abspath(__file__))
 JAL = os.path.join(HERE, '..', 'src', 'Pelretor', 'JALNORO')
 SRC = {f: open(f, encoding='utf-8-sig').read() for f in sorted(glob.glob(os.path.join(JAL, '**', '*.cs'), recursive=True))}
@@ -704,5 +705,5 @@ for ret, name, args, cret in externs:
 head = (STORE.replace('@TAGS@', '\n'.join('#define T_%s %d' % kv for kv in sorted(tags.items(), key=lambda kv: kv[1])))
         .replace('@SIZES@', ', '.join('[T_%s] = %d' % kv for kv in sorted(itemsize.items(), key=lambda kv: tags[kv[0]])))
         .replace('@VTYPES@', ', '.join('T_' + valuetype[i] for i in sorted(valuetype))))
-open(os.path.join(HERE, 'native', 'jalnoro.c'), 'w').write(head + '\n'.join(funcs) + '\n')
+open(sys.argv[1], 'w').write(head + '\n'.join(funcs) + '\n')
 print(len(funcs), 'entry points')
