@@ -68,6 +68,44 @@ public class EditorTests : IDisposable
 		Assert.Equal(Category.Information, PelretorLogger.Instance.LatestLogEntry.Category);
 	}
 
+	void DrawAndAssertShown(params string[] rows)
+	{
+		window.DrawForHost();
+		foreach (string row in rows) Assert.Contains(row, GUI.Drawn);
+		GUI.Drawn.Clear();
+	}
+
+	[Fact]
+	public void AnAddedMaterialCasterShowsItsRowsInTheSettingsTree()
+	{
+		PickReduction(Box("rock"));
+		GenericMenu.Pick = "Template/Advanced/ColorCaster";
+		Press("Add material caster");
+
+		DrawAndAssertShown("Label: Color Caster - AlbedoMap (_MainTex)", "Toggle: Bake Opacity In Alpha = False");
+	}
+
+	[Fact]
+	public void LoadingACascadedIniChainShowsTheSecondLodsRows()
+	{
+		string file = EditorUtility.NextOpenPath = Path.Combine(project, "lod.ini");
+		File.WriteAllText(file, "[Root/AutoLODSection]\nLODSwitchQuality=Normal\nCascadedLODChain=true\n[Root/LODCollectionSection]\nLODCount=2\n"
+			+ "[Root/LODCollectionSection/LOD0Section]\nProcessingType=MeshLOD\n[Root/LODCollectionSection/LOD1Section]\nProcessingType=ProxyLOD\n");
+		Press("Load pipeline");
+
+		DrawAndAssertShown("Label: RemeshingPipeline", "EnumPopup: Remeshing Mode = Outside");
+	}
+
+	[Fact]
+	public void ASecondLodComponentCascadesFromTheFirst()
+	{
+		PickReduction(Box("rock"));
+		AdvancedDropdown.Pick = "Template/Advanced/Remeshing";
+		Press("Add LOD Component");
+
+		DrawAndAssertShown("Toggle: Reduction Target Triangle Ratio = True", "Label: RemeshingPipeline", "EnumPopup: Remeshing Mode = Outside");
+	}
+
 	[Fact]
 	public void SavedPipelineLoadsBackAndTheLogTabListsTheMessages()
 	{

@@ -165,7 +165,12 @@ namespace Pelretor.Unity.EditorPlugin
 
         public void NewLODComponentSelected(AdvancedDropdownItem item)
         {
-            if (item is PelretorPipelineDropdownItem pipelineItem)
+            if (pipeline != null)
+            {
+                pipeline.NewLODComponentSelected(item);
+                settingsTreeView.Reload();
+            }
+            else if (item is PelretorPipelineDropdownItem pipelineItem)
             {
                 SetPipeline(new PelretorPipeline(pipelineItem.Target.PipelineType, pipelineItem.Target.MenuPath));
             }
@@ -189,7 +194,8 @@ namespace Pelretor.Unity.EditorPlugin
         }
 
         /// <summary>
-        /// The pipeline's settings as rows; each row draws its own control.
+        /// The pipeline's settings as rows, then its material casters and cascaded pipelines, each
+        /// a row with its name over its own rows; each settings row draws its own control.
         /// </summary>
         private class PelretorSettingsTreeView : TreeView
         {
@@ -203,13 +209,24 @@ namespace Pelretor.Unity.EditorPlugin
             protected override TreeViewItem BuildRoot()
             {
                 var root = new TreeViewItem { id = 0, depth = -1, displayName = "Root" };
-                pipeline.CreateUI(this, root, false);
+                AddRows(pipeline, root);
                 return root;
+            }
+
+            private void AddRows(PelretorPipeline rowsPipeline, TreeViewItem parent)
+            {
+                rowsPipeline.CreateUI(this, parent, false);
+                foreach (var materialCaster in rowsPipeline.MaterialCasters) materialCaster.CreateUI(this, parent, false);
+                foreach (var cascadedPipeline in rowsPipeline.CascadedPipelines)
+                {
+                    if (parent.children == null || !parent.children.Contains(cascadedPipeline)) parent.AddChild(cascadedPipeline);
+                    AddRows(cascadedPipeline, cascadedPipeline);
+                }
             }
 
             protected override void RowGUI(RowGUIArgs args)
             {
-                if (args.item is PelretorTreeViewItem item) item.ShowUI(args.rowRect);
+                if (args.item is PelretorTreeViewItem item && !(item is PelretorPipeline || item is PelretorMaterialCaster)) item.ShowUI(args.rowRect);
                 else base.RowGUI(args);
             }
         }
