@@ -127,6 +127,24 @@ public class EditorTests : IDisposable
 	}
 
 	[Fact]
+	public void TheLogTabFiltersByCategoryAndExportsTheEntries()
+	{
+		PelretorLogger.Instance.Log(Category.Information, "all good");
+		PelretorLogger.Instance.Log(Category.Error, "went wrong");
+		Press("Log");
+		GUI.Enter["Filter"] = LogFilter.Error;
+		window.DrawForHost();
+		Assert.Contains("Label: went wrong", GUI.Drawn);
+		Assert.DoesNotContain("Label: all good", GUI.Drawn);
+		GUI.Drawn.Clear();
+
+		string file = EditorUtility.NextSavePath = Path.Combine(project, "export.log");
+		Press("Export log");
+		Assert.Contains("all good", File.ReadAllText(file));
+		Assert.Contains("went wrong", File.ReadAllText(file));
+	}
+
+	[Fact]
 	public void AnEditedRowReachesTheSavedPipelineAndProcessWaitsForAPipeline()
 	{
 		Selection.objects = new[] { Box("rock") };

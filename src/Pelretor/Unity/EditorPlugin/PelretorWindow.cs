@@ -2,8 +2,8 @@
  * The plug-in's main window, opened from its menu item. Enabling it starts the engine through the
  * wrapper's InitializePelretor (the engine decides whether it may run) and the log views. Each draw
  * shows the selected objects, the LOD component dropdown and the material caster menu, the chosen
- * pipeline's settings tree or the log tab, the Process, Save pipeline and Load pipeline buttons,
- * and the latest log line at the bottom.
+ * pipeline's settings tree or the log tab with its filter, sort and export, the Process, Save
+ * pipeline and Load pipeline buttons, and the latest log line at the bottom.
  */
 using System;
 using System.IO;
@@ -81,6 +81,12 @@ namespace Pelretor.Unity.EditorPlugin
             if (GUI.Button(Line(), "Load pipeline")) LoadPipeline();
 
             if (GUI.Button(Line(), showLogTab ? "Settings" : "Log")) showLogTab = !showLogTab;
+            if (showLogTab)
+            {
+                loggerUI.FilterMode = (LogFilter)EditorGUI.EnumPopup(Line(), new GUIContent("Filter"), loggerUI.FilterMode);
+                loggerUI.SortMode = (LogSortMode)EditorGUI.EnumPopup(Line(), new GUIContent("Sort"), loggerUI.SortMode);
+                if (GUI.Button(Line(), "Export log")) loggerUI.ExportLogItemsToFile();
+            }
             var tab = new Rect(0, y, width, Math.Max(position.height - y - LineHeight, LineHeight));
             if (showLogTab) loggerUI.OnGUI(tab);
             else settingsTreeView?.OnGUI(tab);
