@@ -149,7 +149,7 @@ public class EditorTests : IDisposable
 	{
 		Selection.objects = new[] { Box("rock") };
 		Press("Process");
-		Assert.Empty(PelretorLogger.Instance.LogEntries);
+		Assert.False(Directory.Exists("Assets"));
 
 		AdvancedDropdown.Pick = "Template/Basic/Reduction";
 		Press("Add LOD Component");
