@@ -127,6 +127,21 @@ public class EditorTests : IDisposable
 	}
 
 	[Fact]
+	public void ASavedRemeshingPipelineLoadsBackWithoutBoundsWarnings()
+	{
+		Selection.objects = new[] { Box("rock") };
+		AdvancedDropdown.Pick = "Template/Advanced/Remeshing";
+		Press("Add LOD Component");
+		string file = EditorUtility.NextSavePath = Path.Combine(project, "remeshing.json");
+		Press("Save pipeline");
+		EditorUtility.NextOpenPath = file;
+		Press("Load pipeline");
+
+		Assert.Contains(PelretorLogger.Instance.LogEntries, e => e.Message == "Loaded RemeshingPipeline pipeline " + file);
+		Assert.DoesNotContain(PelretorLogger.Instance.LogEntries, e => e.Category == Category.Warning && (e.Message.Contains("Invalid MinValue") || e.Message.Contains("Invalid MaxValue")));
+	}
+
+	[Fact]
 	public void TheLogTabFiltersByCategoryAndExportsTheEntries()
 	{
 		PelretorLogger.Instance.Log(Category.Information, "all good");

@@ -32,10 +32,10 @@ namespace RenneDex
 
                 dynamic defaultValue = null;
 
-                // The limits start at roughly the full float range, so a supplied MinValue is
+                // The limits start at the full float range, so a supplied MinValue is
                 // accepted only if it is not below this bound.
-                MinValue = -3.402823e+38f;
-                DefaultMinValue = -3.402823e+38f;
+                MinValue = -float.MaxValue;
+                DefaultMinValue = -float.MaxValue;
                 if (jsonData != null && jsonData.GetValue("MinValue") != null)
                 {
                     defaultValue = jsonData.MinValue;
@@ -52,8 +52,8 @@ namespace RenneDex
                     }
                 }
 
-                MaxValue = 3.402823e+38f;
-                DefaultMaxValue = 3.402823e+38f;
+                MaxValue = float.MaxValue;
+                DefaultMaxValue = float.MaxValue;
                 if (jsonData != null && jsonData.GetValue("MaxValue") != null)
                 {
                     defaultValue = jsonData.MaxValue;

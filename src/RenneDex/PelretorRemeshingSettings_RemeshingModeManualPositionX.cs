@@ -24,11 +24,11 @@ namespace RenneDex
                 DefaultValue = 0f;
                 #region MinValue
                 {
-                    // Starts near the lowest finite float, so the check below accepts any finite
+                    // Starts at the lowest finite float, so the check below accepts any finite
                     // configured minimum, such as -500, and rejects only lower values, such as
                     // negative infinity.
-                    MinValue = -3.402823e+38f;
-                    DefaultMinValue = -3.402823e+38f;
+                    MinValue = -float.MaxValue;
+                    DefaultMinValue = -float.MaxValue;
 
                     float tmpMinValue;
                     if (jsonData != null && jsonData.GetValue("MinValue") != null)
@@ -50,8 +50,8 @@ namespace RenneDex
 
                 #region MaxValue
                 {
-                    MaxValue = 3.402823e+38f;
-                    DefaultMaxValue = 3.402823e+38f;
+                    MaxValue = float.MaxValue;
+                    DefaultMaxValue = float.MaxValue;
                     float tmpMaxValue;
                     if (jsonData != null && jsonData.GetValue("MaxValue") != null)
                     {
