@@ -60,6 +60,8 @@ namespace Pelretor.Unity.EditorPlugin
             MutableNode node = sg2Scene.CreateNode();
             node.Name = gameObject.name;
             node.ExternalId = gameObject.name;
+            Matrix4x4 trs = Matrix4x4.TRS(gameObject.transform.localPosition, gameObject.transform.localRotation, gameObject.transform.localScale);
+            node.LocalTransform.TRSMatrix = Enumerable.Range(0, 16).Select(i => trs[i]).ToArray();
 
             var meshFilter = gameObject.GetComponent<MeshFilter>();
             var skinnedMeshRenderer = gameObject.GetComponent<SkinnedMeshRenderer>();
@@ -93,12 +95,37 @@ namespace Pelretor.Unity.EditorPlugin
             geometry.SetCornerCount((ulong)triangles.Length);
             geometry.SetFaceCount((ulong)(triangles.Length / 3));
             var coordinates = geometry.CreateCornerCoordinates((ulong)triangles.Length).GetWritableDataView();
+            Vector3[] normals = mesh.normals;
+            var cornerNormals = normals.Length > 0 ? geometry.CreateCornerNormals((ulong)triangles.Length).GetWritableDataView() : default;
             for (int c = 0; c < triangles.Length; c++)
             {
                 Vector3 v = mesh.vertices[triangles[c]];
                 coordinates[c * 3] = v.x;
                 coordinates[c * 3 + 1] = v.y;
                 coordinates[c * 3 + 2] = v.z;
+                if (normals.Length == 0) continue;
+                Vector3 n = normals[triangles[c]];
+                cornerNormals[c * 3] = n.x;
+                cornerNormals[c * 3 + 1] = n.y;
+                cornerNormals[c * 3 + 2] = n.z;
+            }
+
+            Vector2[][] uvSets = { mesh.uv, mesh.uv2 };
+            for (uint set = 0; set < uvSets.Length; set++)
+            {
+                if (uvSets[set].Length == 0) continue;
+                var texCoords = geometry.CreateCornerTextureCoordinates(set, (ulong)triangles.Length).GetWritableDataView();
+                for (int c = 0; c < triangles.Length; c++)
+                {
+                    texCoords[c * 2] = uvSets[set][triangles[c]].x;
+                    texCoords[c * 2 + 1] = uvSets[set][triangles[c]].y;
+                }
+            }
+
+            var materialIndices = geometry.CreateFaceMaterialIndices().GetWritableDataView();
+            for (int s = 0, f = 0; s < mesh.subMeshCount; s++)
+            {
+                for (int t = 0; t < mesh.GetTriangles(s).Length / 3; t++) materialIndices[f++] = (uint)s;
             }
 
             MutableMesh sg2Mesh = sg2Scene.CreateMesh();
