@@ -19,6 +19,11 @@ namespace Pelretor.Unity.EditorPlugin
         private readonly bool useCurrentPoseAsBindPose;
         private readonly IPelretor sg;
 
+        /// <summary>
+        /// The processed game objects, whose materials the LOD materials copy by external id.
+        /// </summary>
+        public IEnumerable<GameObject> ProcessedGameObjects { get; set; } = new GameObject[0];
+
         public PelretorImporter(string importDirectory, bool createSceneInstance, bool useCurrentPoseAsBindPose, IPelretor pelretor)
         {
             this.importDirectory = importDirectory;
@@ -90,18 +95,29 @@ namespace Pelretor.Unity.EditorPlugin
                 var geometry = sg2Mesh.LoadGeometry();
                 float[] coordinates = geometry.GetCornerCoordinates()?.GetDataView().ToArray() ?? new float[0];
                 var mesh = new Mesh { name = sg2Mesh.Name };
-                mesh.vertices = Enumerable.Range(0, coordinates.Length / 3).Select(c => new Vector3(coordinates[c * 3], coordinates[c * 3 + 1], coordinates[c * 3 + 2])).ToArray();
-                mesh.triangles = Enumerable.Range(0, mesh.vertices.Length).ToArray();
+                mesh.vertices = ToVector3s(coordinates);
+                mesh.normals = ToVector3s(geometry.GetCornerNormals()?.GetDataView().ToArray() ?? new float[0]);
+                mesh.uv = ToVector2s(geometry.GetCornerTextureCoordinates(0)?.GetDataView().ToArray() ?? new float[0]);
+                mesh.uv2 = ToVector2s(geometry.GetCornerTextureCoordinates(1)?.GetDataView().ToArray() ?? new float[0]);
+                uint[] faceMaterialIndices = geometry.GetFaceMaterialIndices()?.GetDataView().ToArray() ?? new uint[coordinates.Length / 9];
+                mesh.subMeshCount = (int)faceMaterialIndices.DefaultIfEmpty().Max() + 1;
+                for (int s = 0; s < mesh.subMeshCount; s++)
+                {
+                    mesh.SetTriangles(Enumerable.Range(0, coordinates.Length / 3).Where(c => faceMaterialIndices[c / 3] == s).ToArray(), s);
+                }
                 mesh.RecalculateBounds();
                 gameObject.AddComponent<MeshFilter>().sharedMesh = mesh;
 
                 var uMaterials = new List<Material>();
                 foreach (var pair in instance.Materials.OrderBy(p => p.Key))
                 {
-                    string name = sg2Scene.GetMaterialById(pair.Value)?.Name ?? pair.Value;
+                    var sg2Material = sg2Scene.GetMaterialById(pair.Value);
+                    string name = sg2Material?.Name ?? pair.Value;
                     if (!materials.TryGetValue(name, out Material material))
                     {
-                        materials[name] = material = new Material(Shader.Find(LitShaderName())) { name = name };
+                        Material source = ProcessedGameObjects.SelectMany(g => g.GetComponentsInChildren<Renderer>()).SelectMany(r => r.sharedMaterials).FirstOrDefault(m => m != null && m.name == sg2Material?.ExternalId);
+                        materials[name] = material = source != null ? new Material(source) : new Material(Shader.Find(LitShaderName()));
+                        material.name = name;
                         materialCounter++;
                     }
                     uMaterials.Add(material);
@@ -113,7 +129,26 @@ namespace Pelretor.Unity.EditorPlugin
             {
                 ImportNode(sg2Scene, child, materials, ref materialCounter).transform.parent = gameObject.transform;
             }
+
+            // Placed after its children are parented, so that Unity's parent setter, which keeps
+            // world positions, leaves their local transforms as read.
+            float[] trs = node.LocalTransform.TRSMatrix.ToArray();
+            var matrix = new Matrix4x4();
+            for (int i = 0; i < 16; i++) matrix[i] = trs[i];
+            gameObject.transform.localPosition = matrix.GetPosition();
+            gameObject.transform.localRotation = matrix.rotation;
+            gameObject.transform.localScale = matrix.lossyScale;
             return gameObject;
+        }
+
+        private static Vector3[] ToVector3s(float[] data)
+        {
+            return Enumerable.Range(0, data.Length / 3).Select(i => new Vector3(data[i * 3], data[i * 3 + 1], data[i * 3 + 2])).ToArray();
+        }
+
+        private static Vector2[] ToVector2s(float[] data)
+        {
+            return Enumerable.Range(0, data.Length / 2).Select(i => new Vector2(data[i * 2], data[i * 2 + 1])).ToArray();
         }
     }
 }

@@ -313,6 +313,7 @@ namespace Pelretor.Unity.EditorPlugin
 			int materialCounter = 1;
 
 			var sgImporter = new PelretorImporter(ImportTempDirectory, createSceneInstanceOfLOD, useCurrentPoseAsBindPose, sg);
+			sgImporter.ProcessedGameObjects = OriginalGameObjects.Concat(AdditionalGameObjects);
 			sgImporter.Import(Pipeline, ref materialCounter, PrefabAssetFolder, AssetName, LODGameObjects);
 			// Deletes the AssetName.prefab asset in the asset folder, then refreshes so the asset
 			// database picks up the importer's new files.
