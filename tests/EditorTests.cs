@@ -70,6 +70,37 @@ public class EditorTests : IDisposable
 		Assert.Equal(Category.Information, PelretorLogger.Instance.LatestLogEntry.Category);
 	}
 
+	[Fact]
+	public void TheLodKeepsEachObjectsPlaceNormalsUvsSubmeshesAndTexturedMaterials()
+	{
+		var checker = new Texture2D(2, 2) { name = "checker" };
+		AssetDatabase.CreateAsset(checker, "Assets/checker.asset");
+		var texmat = new Material(Shader.Find("Standard")) { name = "texmat", color = new Color(1, 0, 0) };
+		texmat.SetTexture("_MainTex", checker);
+		GameObject boxA = Box("boxA"), boxB = Box("boxB");
+		Mesh quad = boxA.GetComponent<MeshFilter>().sharedMesh;
+		quad.normals = Enumerable.Repeat(new Vector3(0, 0, -1), 4).ToArray();
+		quad.uv = new[] { new Vector2(0, 0), new Vector2(1, 0), new Vector2(1, 1), new Vector2(0, 1) };
+		quad.SetTriangles(new[] { 0, 1, 2 }, 0);
+		quad.SetTriangles(new[] { 0, 2, 3 }, 1);
+		boxA.GetComponent<MeshRenderer>().sharedMaterials = new[] { texmat, new Material(Shader.Find("Standard")) { name = "second" } };
+		boxB.transform.localPosition = new Vector3(3, 0, 0);
+		PickReduction(boxA, boxB);
+		Press("Process");
+
+		var lod = AssetDatabase.LoadAssetAtPath<GameObject>("Assets/LOD/boxA_boxB/boxA_boxB_LOD1.prefab");
+		Transform lodA = lod.transform.GetChild(0), lodB = lod.transform.GetChild(1);
+		Assert.Equal((3f, 0f, 0f), (lodB.localPosition.x, lodB.localPosition.y, lodB.localPosition.z));
+		Mesh mesh = lodA.GetComponent<MeshFilter>().sharedMesh;
+		Assert.Equal(new[] { 0f, 1f, 1f, 0f, 1f, 0f }, mesh.uv.Select(uv => uv.x));
+		Assert.All(mesh.normals, n => Assert.Equal(-1f, n.z));
+		Assert.Equal(6, mesh.normals.Length);
+		Assert.Equal(new[] { new[] { 0, 1, 2 }, new[] { 3, 4, 5 } }, new[] { mesh.GetTriangles(0), mesh.GetTriangles(1) });
+		Material lodMaterial = lodA.GetComponent<MeshRenderer>().sharedMaterials[0];
+		Assert.Equal(("Standard", 1f), (lodMaterial.shader.name, lodMaterial.color.r));
+		Assert.Equal("boxA_boxB_LOD1_checker", lodMaterial.GetTexture("_MainTex").name);
+	}
+
 	void DrawAndAssertShown(params string[] rows)
 	{
 		window.DrawForHost();
