@@ -115,7 +115,7 @@ namespace Pelretor.Unity.EditorPlugin
                     string name = sg2Material?.Name ?? pair.Value;
                     if (!materials.TryGetValue(name, out Material material))
                     {
-                        Material source = ProcessedGameObjects.SelectMany(g => g.GetComponentsInChildren<Renderer>()).SelectMany(r => r.sharedMaterials).FirstOrDefault(m => m != null && m.name == sg2Material?.ExternalId);
+                        Material source = ProcessedGameObjects.SelectMany(g => PrefabUtils.GetMaterialsFromGameObject(g).Values).FirstOrDefault(m => m.name == sg2Material?.ExternalId);
                         materials[name] = material = source != null ? new Material(source) : new Material(Shader.Find(LitShaderName()));
                         material.name = name;
                         materialCounter++;
