@@ -37,6 +37,15 @@ public class ErrorHandler : IDisposable {
   }
 
   protected virtual void Dispose(bool disposing) {
+    lock(this) {
+      if (swigCPtr.Handle != IntPtr.Zero) {
+        if (swigCMemOwn) {
+          swigCMemOwn = false;
+          PelretorPINVOKE.delete_ErrorHandler(swigCPtr);
+        }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
+      }
+    }
   }
 
   public virtual void HandleError(spObject object_, string interfaceName, string methodName, int errorType, string errorText) {
