@@ -51,6 +51,15 @@ public class Observer : IDisposable {
   }
 
   protected virtual void Dispose(bool disposing) {
+    lock(this) {
+      if (swigCPtr.Handle != IntPtr.Zero) {
+        if (swigCMemOwn) {
+          swigCMemOwn = false;
+          PelretorPINVOKE.delete_Observer(swigCPtr);
+        }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
+      }
+    }
   }
 
   public virtual bool OnProgress(spObject subject, float progressPercent) {

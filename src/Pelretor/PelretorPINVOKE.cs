@@ -372,6 +372,7 @@ class PelretorPINVOKE {
   [DllImport("Pelretor", EntryPoint="SG_SUPPORTED_CUSTOM_NODE_SHADER_CODE_SIZE_get")] public static extern uint SG_SUPPORTED_CUSTOM_NODE_SHADER_CODE_SIZE_get();
   [DllImport("Pelretor", EntryPoint="Succeeded")] public static extern bool Succeeded(int a0);
   [DllImport("Pelretor", EntryPoint="delete_ErrorHandler")] public static extern void delete_ErrorHandler(HandleRef a0);
+  [DllImport("Pelretor", EntryPoint="delete_Observer")] public static extern void delete_Observer(HandleRef a0);
   [DllImport("Pelretor", EntryPoint="delete_ShadingColor")] public static extern void delete_ShadingColor(HandleRef a0);
   [DllImport("Pelretor", EntryPoint="delete_rdata")] public static extern void delete_rdata(HandleRef a0);
   [DllImport("Pelretor", EntryPoint="delete_spAggregationPipeline")] public static extern void delete_spAggregationPipeline(HandleRef a0);
