@@ -22,7 +22,7 @@ namespace Pelretor.SPL
         {
             loadedSPLFile = string.Empty;
             error = string.Empty;
-            string[] filesSPL = Directory.GetFiles(directory, "*.spl");
+            string[] filesSPL = Array.FindAll(Directory.GetFiles(directory, "*.spl"), f => string.Equals(Path.GetExtension(f), ".spl", StringComparison.OrdinalIgnoreCase));
             string[] filesSPLX = Directory.GetFiles(directory, "*.splx");
             List <string> files = new List<string>();
             files.AddRange(filesSPL);
