@@ -63,7 +63,7 @@ namespace WelsaVex.Logger
                 for (int i = 0; i < n; ++i)
                 {
                     Rect r = args.GetCellRect(i);
-                    item.ShowUI(r, i);
+                    item.ShowUI(r, args.GetColumn(i));
                 }
             }
             else

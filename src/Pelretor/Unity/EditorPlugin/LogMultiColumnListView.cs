@@ -53,7 +53,7 @@ namespace Pelretor.Unity.EditorPlugin
                 for (var column = 0; column < args.GetNumVisibleColumns(); ++column)
                 {
                     Rect cellRect = args.GetCellRect(column);
-                    logViewItem.ShowUI(cellRect, column);
+                    logViewItem.ShowUI(cellRect, args.GetColumn(column));
                 }
             }
             else
