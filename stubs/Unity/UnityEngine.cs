@@ -109,6 +109,7 @@ namespace UnityEngine
 	public partial class Mesh : Object
 	{
 		List<int[]> submeshes = new List<int[]> { new int[0] };
+		public Rendering.IndexFormat indexFormat { get; set; }
 		public Vector3[] vertices { get; set; } = new Vector3[0];
 		public Vector3[] normals { get; set; } = new Vector3[0];
 		public Vector4[] tangents { get; set; } = new Vector4[0];
@@ -260,6 +261,7 @@ namespace UnityEngine
 
 namespace UnityEngine.Rendering
 {
+	public enum IndexFormat { UInt16, UInt32 }
 	public partial class RenderPipelineAsset : ScriptableObject { }
 	public static partial class GraphicsSettings { public static RenderPipelineAsset renderPipelineAsset { get; set; } }
 }

@@ -18,6 +18,8 @@ namespace Pelretor.Unity.EditorPlugin
 {
     public static class PelretorPrefabUtils
     {
+        private static readonly List<string> texturesToDelete = new List<string>();
+
         /// <summary>
         /// Plain concatenation with no separator normalisation, e.g. root "Assets/LODs" and name
         /// "Rock" give "Assets/LODs/Rock.prefab".
@@ -48,6 +50,7 @@ namespace Pelretor.Unity.EditorPlugin
 
             //Cleanup old data
             AssetDatabase.DeleteAsset(prefabFullPath);
+            texturesToDelete.Clear();
             AssetDatabase.Refresh();
 
             // With embedNew, an empty placeholder prefab is saved first so the copies that
@@ -80,6 +83,17 @@ namespace Pelretor.Unity.EditorPlugin
             // SaveData must run before the prefab is saved, because it replaces the hierarchy's
             // mesh and material references with the saved copies the prefab should point at.
             SaveData(gameObject, prefabRootPath, prefabName, embedNew, deleteTextures);
+
+            foreach (string texturePath in texturesToDelete.Distinct())
+            {
+                AssetDatabase.DeleteAsset(texturePath);
+                string textureFolder = Path.GetDirectoryName(texturePath);
+                if (Directory.Exists(textureFolder) && Directory.GetFiles(textureFolder).Length == 0)
+                {
+                    AssetDatabase.DeleteAsset(textureFolder);
+                }
+            }
+            texturesToDelete.Clear();
 
             PrefabUtility.SaveAsPrefabAssetAndConnect(gameObject, GetPrefabPath(prefabRootPath, prefabName), InteractionMode.AutomatedAction);
             AssetDatabase.Refresh();
@@ -135,7 +149,7 @@ namespace Pelretor.Unity.EditorPlugin
                 AssetDatabase.AddObjectToAsset(newTexture, GetPrefabPath(prefabRootPath, prefabName));
                 if (deleteTextures)
                 {
-                    AssetDatabase.DeleteAsset(assetPath);
+                    texturesToDelete.Add(assetPath);
                 }
             }
             else
@@ -190,7 +204,7 @@ namespace Pelretor.Unity.EditorPlugin
                         foreach(string propertyName in texturePropertyNames)
                         {
                             Texture texture = newMaterial.GetTexture(propertyName);
-                            if(texture)
+                            if(texture && AssetDatabase.GetAssetPath(texture) != GetPrefabPath(prefabRootPath, prefabName))
                             {
                                 texture = MoveTexture(texture, prefabRootPath, prefabName, embed, deleteTextures);
                                 newMaterial.SetTexture(propertyName, texture);
@@ -327,6 +341,7 @@ namespace Pelretor.Unity.EditorPlugin
         public static void DeepCopy(Mesh srcMesh, Mesh dstMesh)
         {
             dstMesh.Clear();
+            dstMesh.indexFormat = srcMesh.indexFormat;
             if(srcMesh.vertices != null)
                 dstMesh.vertices = (Vector3[])srcMesh.vertices.Clone();
             if(srcMesh.normals != null)
