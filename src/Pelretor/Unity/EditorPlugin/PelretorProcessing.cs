@@ -158,10 +158,10 @@ namespace Pelretor.Unity.EditorPlugin
 				// Export and Import use.
 				PrefabAssetFolder = AssetDatabase.GUIDToAssetPath(newFolder);
 			}
-			else
+			else if (!AssetDatabase.IsValidFolder(PrefabAssetFolder))
 			{
-				// A caller-set PrefabAssetFolder is treated as a folder name under Assets and
-				// replaced by the created folder's path.
+				// A caller-set PrefabAssetFolder that is not yet a valid folder is treated as a
+				// folder name under Assets and replaced by the created folder's path.
 				string newFolder = AssetDatabase.CreateFolder("Assets", PrefabAssetFolder);
 				PrefabAssetFolder = AssetDatabase.GUIDToAssetPath(newFolder);
 			}
