@@ -233,7 +233,7 @@ namespace Pelretor.Unity.EditorPlugin
             // For c = (0.001, 0.002, 0.0005) the sum is 0.0035, which is above 0.0031308, so
             // sRGBHi is taken for all three channels.
             hlslShaderString = hlslShaderString.Replace("real3 sRGB   = (c <= 0.0031308) ? sRGBLo : sRGBHi;", "real3 sRGB   = (c.x + c.y + c.z <= 0.0031308) ? sRGBLo : sRGBHi;");
-            hlslShaderString = hlslShaderString.Replace("float3 rbminmax = (dir > 0.0) ? rbmax : rbmin;", "float3 rbminmax = ((dir.x + dir.y, dir.z) > 0.0) ? rbmax : rbmin;");
+            hlslShaderString = hlslShaderString.Replace("float3 rbminmax = (dir > 0.0) ? rbmax : rbmin;", "float3 rbminmax = ((dir.x + dir.y + dir.z) > 0.0) ? rbmax : rbmin;");
             // The statement is deleted outright, so edgesOutsideXYZ_triangleOutsideW keeps the
             // value it had before this line.
             hlslShaderString = hlslShaderString.Replace("edgesOutsideXYZ_triangleOutsideW = edgesOutsideXYZ_triangleOutsideW || bool4(edgesOutside.xyz, all(pointsOutside));", "");
@@ -580,7 +580,7 @@ namespace Pelretor.Unity.EditorPlugin
                 int start_index = current_start + "!".Length;
                 parameterEnd = GetIfParameter(current_start, start_index, endOfLine, out parameter);
 
-                foundDefine = FindDefine(parameter);
+                foundDefine = !FindDefine(parameter);
             }
             else
             {
