@@ -156,6 +156,7 @@ namespace Pelretor.Unity.EditorPlugin
             else
             {
                 Debug.LogError($"Failed to load {resourceName} resource");
+                UnityEngine.Object.DestroyImmediate(texture);
             }
 
             return null;
