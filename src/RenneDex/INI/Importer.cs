@@ -331,7 +331,7 @@ namespace RenneDex.INI
             // true. It is parsed with InvariantCulture like the other decimals.
             if (IsSectionEnabled(normalCalcSection))
             {
-                if (TryGetKeyValue(meshPostProcessingSection, "HardAngle", out value))
+                if (TryGetKeyValue(normalCalcSection, "HardAngle", out value))
                 {
                     pipeline.NormalCalculationSettings.HardEdgeAngle = (float)Convert.ToDouble(value, CultureInfo.InvariantCulture);
                 }
@@ -555,24 +555,28 @@ namespace RenneDex.INI
             if (IsSectionEnabled(diffuseSection))
             {
                 PelretorMaterialCaster materialCaster = new PelretorMaterialCaster(pipeline.PipelineType, EPelretorMaterialCaster.ColorCaster, "Diffuse", string.Empty, false);
+                ImportColorCaster(diffuseSection, materialCaster);
                 pipeline.MaterialCasters.Add(materialCaster);
             }
 
             if (IsSectionEnabled(specularSection))
             {
                 PelretorMaterialCaster materialCaster = new PelretorMaterialCaster(pipeline.PipelineType, EPelretorMaterialCaster.ColorCaster, "Specular", string.Empty, false);
+                ImportColorCaster(specularSection, materialCaster);
                 pipeline.MaterialCasters.Add(materialCaster);
             }
 
             if (IsSectionEnabled(opacitySection))
             {
                 PelretorMaterialCaster materialCaster = new PelretorMaterialCaster(pipeline.PipelineType, EPelretorMaterialCaster.OpacityCaster, "Opacity", string.Empty, false);
+                ImportOpacityCaster(opacitySection, materialCaster);
                 pipeline.MaterialCasters.Add(materialCaster);
             }
 
             if (IsSectionEnabled(normalsSection))
             {
                 PelretorMaterialCaster materialCaster = new PelretorMaterialCaster(pipeline.PipelineType, EPelretorMaterialCaster.NormalCaster, "Normals", string.Empty, false);
+                ImportNormalCaster(normalsSection, materialCaster);
                 pipeline.MaterialCasters.Add(materialCaster);
             }
 
