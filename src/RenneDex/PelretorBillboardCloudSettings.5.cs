@@ -162,7 +162,10 @@ namespace RenneDex
                     // the new value, onto both dependent entries.
                     Parent.TwoSidedUI.Visible = Visible;
 
-                    Parent.FoliageSettings.Visible = Visible;
+                    if (Parent.FoliageSettings != null)
+                    {
+                        Parent.FoliageSettings.Visible = Visible;
+                    }
 
                     OnPropertyChanged("Value");
 
