@@ -108,7 +108,7 @@ namespace RenneDex
                 Type = "string";
                 HelpText = @"The texture coordinate level name used for mapping image and texture generation. If new UVs are created, they will replace the old coordinates in the texture channel with the TexCoordName. If no texture level with this name exists. It will be created. If the TexCoordName is not set, the TexCoordLevel (index) will be used instead.";
                 TypeOverride = @"""";
-                DefaultValue = @"""";
+                DefaultValue = @"";
                 Visible = true;
             }
             /// <summary>
@@ -120,7 +120,7 @@ namespace RenneDex
                 Type = "string";
                 HelpText = @"The texture coordinate level name used for mapping image and texture generation. If new UVs are created, they will replace the old coordinates in the texture channel with the TexCoordName. If no texture level with this name exists. It will be created. If the TexCoordName is not set, the TexCoordLevel (index) will be used instead.";
                 TypeOverride = @"""";
-                DefaultValue = @"""";
+                DefaultValue = @"";
                 if (jsonData != null)
                 {
                     // A missing Visible key falls back to true, so data saved without that key
