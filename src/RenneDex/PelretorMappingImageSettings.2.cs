@@ -111,26 +111,26 @@ namespace RenneDex
 			// is constructed, the property keeps whatever value it had, and nothing is added to
 			// Items. The groups receive this node directly through their constructor rather than
 			// through a Parent assignment.
-			if(jsonData.GetValue("ChartAggregatorSettings") != null)
+			if(jsonData != null && jsonData.GetValue("ChartAggregatorSettings") != null)
             {
                 ChartAggregatorSettings = new PelretorChartAggregatorSettings(this, jsonData.ChartAggregatorSettings);
                 Items.Add(ChartAggregatorSettings);
             }
-			if(jsonData.GetValue("ParameterizerSettings") != null)
+			if(jsonData != null && jsonData.GetValue("ParameterizerSettings") != null)
             {
                 ParameterizerSettings = new PelretorParameterizerSettings(this, jsonData.ParameterizerSettings);
                 Items.Add(ParameterizerSettings);
             }
 			// Material settings arrive as a JSON array. The Count > 0 check keeps an empty array
 			// from reaching the [0] index below, which would fail on an empty array.
-			if(jsonData.GetValue("InputMaterialSettings") != null && jsonData.InputMaterialSettings.Count > 0 )
+			if(jsonData != null && jsonData.GetValue("InputMaterialSettings") != null && jsonData.InputMaterialSettings.Count > 0 )
             {
                 // Only the first array element is read. With an array of three entries, entries 1
                 // and 2 are ignored.
                 InputMaterialSettings = new PelretorMappingImageInputMaterialSettings(this, jsonData.InputMaterialSettings[0]);
                 Items.Add(InputMaterialSettings);
             }
-			if(jsonData.GetValue("OutputMaterialSettings") != null && jsonData.OutputMaterialSettings.Count > 0 )
+			if(jsonData != null && jsonData.GetValue("OutputMaterialSettings") != null && jsonData.OutputMaterialSettings.Count > 0 )
             {
                 OutputMaterialSettings = new PelretorMappingImageOutputMaterialSettings(this, jsonData.OutputMaterialSettings[0]);
                 Items.Add(OutputMaterialSettings);
