@@ -1,10 +1,9 @@
 /*
  * Settings entries for a mesh reduction tool, nested in a reduction settings class, each holding a
- * float with default, limits and tick spacing. The group-importance entry keeps its own Value,
- * while its slider starts from the parent's GroupImportance and writes the result back only to
- * that Value. The vertex-color entry keeps no value of its own: it reads and writes the parent's
- * VertexColorImportance. Parent must be assigned before ShowUI runs or Value is used. CreateUI
- * puts the entry itself into a tree view under a given item, or removes it when hidden.
+ * float with default, limits and tick spacing. Neither entry keeps a value of its own: the
+ * group-importance entry reads and writes the parent's GroupImportance, and the vertex-color entry
+ * the parent's VertexColorImportance. Parent must be assigned before ShowUI runs or Value is used.
+ * CreateUI puts the entry itself into a tree view under a given item, or removes it when hidden.
  */
 using System;
 using System.Collections.Generic;
@@ -31,7 +30,15 @@ namespace RenneDex
 
             public PelretorReductionSettings Parent { get; set; }
 
-            public float Value { get; set; }
+            public float Value
+            {
+                get { return Parent.GroupImportance; }
+                set
+                {
+                    Parent.GroupImportance = value;
+                    OnPropertyChanged("Value");
+                }
+            }
 
             public float DefaultValue { get; set; }
 
@@ -118,9 +125,8 @@ namespace RenneDex
                 // "Group Importance".
                 string label = ObjectNames.NicifyVariableName(this.Name);
 
-                // The slider starts from the parent's GroupImportance, not this.Value, so edits
-                // made only to Value are not what gets shown.
-                Single floatSingle = Parent.GroupImportance;
+                // The slider starts from the parent's GroupImportance, which Value reads and writes.
+                Single floatSingle = this.Value;
 
 
                 // EditorGUI.Slider keeps the returned value within MinValue to MaxValue.
