@@ -81,8 +81,8 @@ namespace WelsaVex.Logger
                 EditorGUI.DrawRect(new Rect(uiRect.x, uiRect.y, uiRect.width, borderThickness), Color.black);
             // The list is inset by margin on the left and top and shrunk by twice the margin in
             // each direction. A width of 300 gives a 290-wide list at x+5. When a size is not
-            // larger than the margin, the full size is used instead.
-            listView.OnGUI(new Rect(uiRect.x + margin, uiRect.y + margin + (hasUpperBorder?borderThickness:0), uiRect.width > margin ? uiRect.width - 2*margin : uiRect.width, uiRect.height > margin ? uiRect.height - 2*margin : uiRect.height));
+            // larger than twice the margin, the full size is used instead.
+            listView.OnGUI(new Rect(uiRect.x + margin, uiRect.y + margin + (hasUpperBorder?borderThickness:0), uiRect.width > 2*margin ? uiRect.width - 2*margin : uiRect.width, uiRect.height > 2*margin ? uiRect.height - 2*margin : uiRect.height));
         }
 
         /// <summary>
