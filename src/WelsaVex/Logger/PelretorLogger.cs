@@ -69,7 +69,11 @@ namespace WelsaVex.Logger
         {
             // Missing folders on the path are created first so the write can succeed; an existing
             // file at the path is overwritten.
-            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(logExportPath));
+            string logExportDir = System.IO.Path.GetDirectoryName(logExportPath);
+            if (!string.IsNullOrEmpty(logExportDir))
+            {
+                System.IO.Directory.CreateDirectory(logExportDir);
+            }
             string str = string.Empty;
             str += this.ExportEntriesToString();
             System.IO.File.WriteAllText(logExportPath, str);
