@@ -41,6 +41,28 @@ ProcessingType=ProxyLOD
 	}
 
 	[Fact]
+	public void IniFileSubSectionsSetTheHardAngleAndTheCasterSettings()
+	{
+		string path = Write("sub.ini", @"[Root/AutoLODSection]
+CascadedLODChain=true
+[Root/LODCollectionSection]
+LODCount=1
+[Root/LODCollectionSection/LOD0Section]
+ProcessingType=MeshLOD
+[Root/LODCollectionSection/LOD0Section/MeshReductionQualitySection/MeshPostProcessingSection/NormalCalcSection]
+IsEnabled=true
+HardAngle=33
+[Root/LODCollectionSection/LOD0Section/ReductionMappingSection/CastChannelsSection/Diffuse]
+IsEnabled=true
+sRGB=false
+");
+		PelretorPipeline pipeline = RenneDex.INI.Importer.Import(path);
+
+		Assert.Equal(33f, pipeline.NormalCalculationSettings.HardEdgeAngle);
+		Assert.False(Assert.Single(pipeline.MaterialCasters).ColorCasterSettings.OutputSRGB);
+	}
+
+	[Fact]
 	public void IniFileWithoutARecognisedLodGivesNull()
 	{
 		Assert.Null(RenneDex.INI.Importer.Import(Write("none.ini", "[Root/AutoLODSection]\nCascadedLODChain=false\n[Root/LODCollectionSection]\nLODCount=1\n[Root/LODCollectionSection/LOD0Section]\nProcessingType=Other\n")));
