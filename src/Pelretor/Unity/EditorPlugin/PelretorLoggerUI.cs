@@ -44,12 +44,12 @@ namespace Pelretor.Unity.EditorPlugin
             }
 
             // Insets the list by the margin on every side. With a 400x200 rect and a margin of 5,
-            // the list gets 390x190 at (x+5, y+5). A width or height at or below the margin is
+            // the list gets 390x190 at (x+5, y+5). A width or height at or below twice the margin is
             // used unshrunk, and an upper border also moves the list down by its thickness.
             listView.OnGUI(new Rect(uiRect.x + margin,
                                     uiRect.y + margin + (hasUpperBorder ? borderThickness : 0),
-                                    uiRect.width > margin ? uiRect.width - (2 * margin) : uiRect.width,
-                                    uiRect.height > margin ? uiRect.height - (2 * margin) : uiRect.height));
+                                    uiRect.width > 2 * margin ? uiRect.width - (2 * margin) : uiRect.width,
+                                    uiRect.height > 2 * margin ? uiRect.height - (2 * margin) : uiRect.height));
         }
 
         public void OnUIEnable()
