@@ -101,6 +101,22 @@ public class EditorTests : IDisposable
 		Assert.Equal("boxA_boxB_LOD1_checker", lodMaterial.GetTexture("_MainTex").name);
 	}
 
+	[Fact]
+	public void ATexturedMaterialSharedByTwoObjectsKeepsOneEmbeddedTextureInTheLod()
+	{
+		var checker = new Texture2D(2, 2) { name = "checker" };
+		AssetDatabase.CreateAsset(checker, "Assets/checker.asset");
+		var texmat = new Material(Shader.Find("Standard")) { name = "texmat" };
+		texmat.SetTexture("_MainTex", checker);
+		GameObject boxA = Box("boxA"), boxB = Box("boxB");
+		boxA.GetComponent<MeshRenderer>().sharedMaterial = boxB.GetComponent<MeshRenderer>().sharedMaterial = texmat;
+		PickReduction(boxA, boxB);
+		Press("Process");
+
+		var lod = AssetDatabase.LoadAssetAtPath<GameObject>("Assets/LOD/boxA_boxB/boxA_boxB_LOD1.prefab");
+		Assert.All(new[] { 0, 1 }, i => Assert.Equal("boxA_boxB_LOD1_checker", lod.transform.GetChild(i).GetComponent<MeshRenderer>().sharedMaterial.GetTexture("_MainTex").name));
+	}
+
 	void DrawAndAssertShown(params string[] rows)
 	{
 		window.DrawForHost();
