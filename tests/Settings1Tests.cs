@@ -68,4 +68,16 @@ public class Settings1Tests
 		Assert.True(copy.LockUVRotation);
 		Assert.False(settings.LockUVRotation);
 	}
+
+	[Fact]
+	public void ABillboardPipelineSavedWithoutFoliageSettingsDrawsAndResets()
+	{
+		var pipeline = new PelretorPipeline("", JObject.Parse("{ \"Pipeline\": \"BillboardCloud\", \"Version\": \"10.3\", \"Settings\": { \"ImpostorProcessor\": { \"ImpostorSettings\": { \"BillboardCloudSettings\": { \"BillboardMode\": 1 } } } } }"));
+		var billboard = pipeline.BillboardCloudSettings;
+
+		billboard.BillboardModeUI.ShowUI(new UnityEngine.Rect());
+		Assert.Equal(Pelretor.EBillboardMode.Foliage, billboard.BillboardMode);
+		billboard.Reset();
+		Assert.Equal(Pelretor.EBillboardMode.OuterShell, billboard.BillboardMode);
+	}
 }
