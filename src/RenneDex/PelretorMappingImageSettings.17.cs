@@ -83,8 +83,10 @@ namespace RenneDex
                     this.Parent.TexCoordGeneratorType = value;
                     // Both sub-setting groups take this row's own visibility, whichever generator
                     // is chosen.
-                    this.Parent.ChartAggregatorSettings.Visible = this.Visible;
-                    this.Parent.ParameterizerSettings.Visible = this.Visible;
+                    if (this.Parent.ChartAggregatorSettings != null)
+                        this.Parent.ChartAggregatorSettings.Visible = this.Visible;
+                    if (this.Parent.ParameterizerSettings != null)
+                        this.Parent.ParameterizerSettings.Visible = this.Visible;
 
                     this.OnPropertyChanged(nameof(this.Value));
 
