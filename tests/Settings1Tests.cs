@@ -80,4 +80,14 @@ public class Settings1Tests
 		billboard.Reset();
 		Assert.Equal(Pelretor.EBillboardMode.OuterShell, billboard.BillboardMode);
 	}
+
+	[Fact]
+	public void AReductionPipelineSavedWithoutTheChartAggregatorGroupDrawsItsGeneratorRow()
+	{
+		var pipeline = new PelretorPipeline("", JObject.Parse("{ \"Pipeline\": \"Reduction\", \"Version\": \"10.3\", \"Settings\": { \"ReductionProcessor\": { \"MappingImageSettings\": { \"TexCoordGeneratorType\": 1 } } } }"));
+		var mappingImage = pipeline.MappingImageSettings;
+
+		mappingImage.TexCoordGeneratorTypeUI.ShowUI(new UnityEngine.Rect());
+		Assert.Equal(Pelretor.ETexcoordGeneratorType.ChartAggregator, mappingImage.TexCoordGeneratorType);
+	}
 }
