@@ -66,6 +66,17 @@ public class Settings2Tests
 	}
 
 	[Fact]
+	public void APipelineFileWithoutMappingImageSettingsLoadsTheirDefaults()
+	{
+		var json = new PelretorPipeline(EPelretorPipeline.ReductionPipeline).SaveJson(false);
+		((JObject)json["Settings"]["ReductionProcessor"]).Remove("MappingImageSettings");
+
+		var loaded = new PelretorPipeline("a.json", json);
+
+		Assert.Equal(new PelretorMappingImageSettings().MaximumLayers, loaded.MappingImageSettings.MaximumLayers);
+	}
+
+	[Fact]
 	public void PipelineDocumentWithoutTypeOrVersionIsRejected()
 	{
 		var noType = Assert.Throws<Exception>(() => new PelretorPipeline("a.json", JObject.Parse("{ \"Version\": \"10.3\" }")));
