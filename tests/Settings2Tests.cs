@@ -66,6 +66,14 @@ public class Settings2Tests
 	}
 
 	[Fact]
+	public void ThePipelineWrittenForProcessingNamesNoTexCoordFieldByDefault()
+	{
+		var json = new PelretorPipeline(EPelretorPipeline.ReductionPipeline).SaveJson(false);
+
+		Assert.Equal("", (string)json["Settings"]["ReductionProcessor"]["MappingImageSettings"]["TexCoordName"]);
+	}
+
+	[Fact]
 	public void APipelineFileWithoutMappingImageSettingsLoadsTheirDefaults()
 	{
 		var json = new PelretorPipeline(EPelretorPipeline.ReductionPipeline).SaveJson(false);
