@@ -80,6 +80,16 @@ public class Settings2aTests
 	}
 
 	[Fact]
+	public void ReductionResetPutsAnEditedGroupImportanceBack()
+	{
+		var settings = new PelretorReductionSettings();
+		settings.GroupImportance = 3f;
+
+		settings.Reset();
+		Assert.Equal(1f, settings.GroupImportance);
+	}
+
+	[Fact]
 	public void NormalCalculationLoadsItsFlagsRejectsAWideAngleAndResetsToDefaults()
 	{
 		var settings = new PelretorNormalCalculationSettings(JObject.Parse("{ \"HardEdgeAngle\": 200, \"ScaleByArea\": false, \"ReorthogonalizeTangentSpace\": true }"));
