@@ -1,5 +1,5 @@
 /*
- * Names that the settings files bind through using aliases only (PelretorGeometryDataCasterSettings.25.cs,
+ * Names that the settings files bind through using aliases only (PelretorGeometryDataCasterSettings.MappingInfB.cs,
  * PelretorRemeshingSettings.8.cs, PelretorPipeline.5.cs); no member of them is called.
  */
 namespace Pelretor.Unity.EditorPlugin.Processing
