@@ -1,6 +1,6 @@
 /*
  * Names that the settings files bind through using aliases only (PelretorGeometryDataCasterSettings.MappingInfB.cs,
- * PelretorRemeshingSettings.8.cs, PelretorPipeline.LoadJsonReductionAndQuadReductionPipelines.cs); no member of them is called.
+ * PelretorRemeshingSettings.MaxDeviation.cs, PelretorPipeline.LoadJsonReductionAndQuadReductionPipelines.cs); no member of them is called.
  */
 namespace Pelretor.Unity.EditorPlugin.Processing
 {
