@@ -20,7 +20,7 @@ namespace RenneDex
     {
         public partial class PelretorColorSpaceEdgeThresholdEx : PelretorSettingsProperty
         {
-            // Parent, Value and the bounds are declared in PelretorVertexColorCasterSettings.14.cs.
+            // Parent, Value and the bounds are declared in PelretorVertexColorCasterSettings.OutputColorName.ColorSpaceEdgeThreshold.cs.
 
             public override void Reset()
             {
