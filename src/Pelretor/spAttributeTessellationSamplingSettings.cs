@@ -101,7 +101,7 @@ public class spAttributeTessellationSamplingSettings : spSettingsObject {
 
     if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
 
-    IPelretor.swigObjectsOwned.Add( (spObject) ret );
+    IPelretor.swigObjectsOwned.Add(ret);
 
     return ret;
   }

@@ -83,7 +83,7 @@ public class spMappingImageOutputMaterialSettings : spSettingsObject {
       if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
       // Registration happens only after the pending-exception check. If the native cast raised an
       // error, the exception is thrown and the new wrapper is never added to the collection.
-      IPelretor.swigObjectsOwned.Add(tempReturn as spObject);
+      IPelretor.swigObjectsOwned.Add(tempReturn);
       return tempReturn;
   }
 
@@ -314,7 +314,7 @@ public class spVisibilitySettings : spSettingsObject {
   public static spVisibilitySettings SafeCast(spObject other) {
       spVisibilitySettings tempReturn = new spVisibilitySettings(PelretorPINVOKE.spVisibilitySettings_SafeCast(spObject.getCPtr(other)), true);
       if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-      IPelretor.swigObjectsOwned.Add(tempReturn as spObject);
+      IPelretor.swigObjectsOwned.Add(tempReturn);
       return tempReturn;
   }
 

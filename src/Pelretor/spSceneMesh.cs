@@ -69,7 +69,7 @@ static bool IsClassA(string type) {
 static spSceneMesh SafeCast(spObject other) {
 		      spSceneMesh ret = new spSceneMesh(PelretorPINVOKE.spSceneMesh_SafeCast(spObject.getCPtr(other)), true);
 				  if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-          			IPelretor.swigObjectsOwned.Add((spObject)ret);
+          			IPelretor.swigObjectsOwned.Add(ret);
 		      return ret;
 		    }
 
@@ -77,7 +77,7 @@ static spSceneMesh SafeCast(spObject other) {
 
 spScene GetScene() {
     spScene ret = new spScene(PelretorPINVOKE.spSceneMesh_GetScene(swigCPtr), true);
-    if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve(); IPelretor.swigObjectsOwned.Add((spObject)ret);
+    if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve(); IPelretor.swigObjectsOwned.Add(ret);
     return ret;
   }
 
@@ -89,7 +89,7 @@ spScene GetScene() {
 
 spSceneNode GetParent() {
     spSceneNode ret = new spSceneNode(PelretorPINVOKE.spSceneMesh_GetParent(swigCPtr), true);
-    if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve(); IPelretor.swigObjectsOwned.Add((spObject)ret);
+    if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve(); IPelretor.swigObjectsOwned.Add(ret);
     return ret;
   }
 
@@ -97,7 +97,7 @@ spSceneNode GetParent() {
 
 spMatrix4x4 GetRelativeTransform() {
     spMatrix4x4 ret = new spMatrix4x4(PelretorPINVOKE.spSceneMesh_GetRelativeTransform(swigCPtr), true);
-    if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve(); IPelretor.swigObjectsOwned.Add((spObject)ret);
+    if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve(); IPelretor.swigObjectsOwned.Add(ret);
     return ret;
   }
 
@@ -203,7 +203,7 @@ uint GetChildCount() {
 
 spSceneNode GetChild(int index) {
     spSceneNode ret = new spSceneNode(PelretorPINVOKE.spSceneMesh_GetChild(swigCPtr, index), true);
-    if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve(); IPelretor.swigObjectsOwned.Add((spObject)ret);
+    if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve(); IPelretor.swigObjectsOwned.Add(ret);
     return ret;
   }
 
@@ -211,7 +211,7 @@ spSceneNode GetChild(int index) {
 
 spSceneNode FindNamedChild(string name) {
     spSceneNode ret = new spSceneNode(PelretorPINVOKE.spSceneMesh_FindNamedChild(swigCPtr, name), true);
-    if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve(); IPelretor.swigObjectsOwned.Add((spObject)ret);
+    if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve(); IPelretor.swigObjectsOwned.Add(ret);
     return ret;
   }
 
@@ -230,7 +230,7 @@ void AddChild(spSceneNode child) {
 
 spSceneMesh CreateChildMesh(spGeometryData geom) {
     spSceneMesh ret = new spSceneMesh(PelretorPINVOKE.spSceneMesh_CreateChildMesh(swigCPtr, spGeometryData.getCPtr(geom)), true);
-    if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve(); IPelretor.swigObjectsOwned.Add((spObject)ret);
+    if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve(); IPelretor.swigObjectsOwned.Add(ret);
     return ret;
   }
 
@@ -238,7 +238,7 @@ spSceneMesh CreateChildMesh(spGeometryData geom) {
 
 spScenePlane CreateChildPlane(float[] position_realInputDataPtr, float[] normal_realInputDataPtr) {
     spScenePlane ret = new spScenePlane(PelretorPINVOKE.spSceneMesh_CreateChildPlane(swigCPtr, position_realInputDataPtr, normal_realInputDataPtr), true);
-    if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve(); IPelretor.swigObjectsOwned.Add((spObject)ret);
+    if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve(); IPelretor.swigObjectsOwned.Add(ret);
     return ret;
   }
 
@@ -278,7 +278,7 @@ bool HasChild(spSceneNode child) {
 
 spSceneNode NewCopy() {
     spSceneNode ret = new spSceneNode(PelretorPINVOKE.spSceneMesh_NewCopy(swigCPtr), true);
-    if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve(); IPelretor.swigObjectsOwned.Add((spObject)ret);
+    if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve(); IPelretor.swigObjectsOwned.Add(ret);
     return ret;
   }
 
@@ -332,7 +332,7 @@ void SetGeometry(spGeometryData value) {
 
 spGeometryData GetGeometry() {
     spGeometryData ret = new spGeometryData(PelretorPINVOKE.spSceneMesh_GetGeometry(swigCPtr), true);
-    if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve(); IPelretor.swigObjectsOwned.Add((spObject)ret);
+    if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve(); IPelretor.swigObjectsOwned.Add(ret);
     return ret;
   }
 

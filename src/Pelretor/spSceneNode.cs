@@ -74,7 +74,7 @@ static bool IsClassA(string type) {
 static spSceneNode SafeCast(spObject other) {
 		      spSceneNode ret = new spSceneNode(PelretorPINVOKE.spSceneNode_SafeCast(spObject.getCPtr(other)), true);
 				  if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-          			IPelretor.swigObjectsOwned.Add((spObject)ret);
+          			IPelretor.swigObjectsOwned.Add(ret);
 		      return ret;
 		    }
 
@@ -86,7 +86,7 @@ static spSceneNode SafeCast(spObject other) {
 
 spScene GetScene() {
     spScene ret = new spScene(PelretorPINVOKE.spSceneNode_GetScene(swigCPtr), true);
-    if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve(); IPelretor.swigObjectsOwned.Add((spObject)ret);
+    if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve(); IPelretor.swigObjectsOwned.Add(ret);
     return ret;
   }
 
@@ -98,7 +98,7 @@ spScene GetScene() {
 
 spSceneNode GetParent() {
     spSceneNode ret = new spSceneNode(PelretorPINVOKE.spSceneNode_GetParent(swigCPtr), true);
-    if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve(); IPelretor.swigObjectsOwned.Add((spObject)ret);
+    if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve(); IPelretor.swigObjectsOwned.Add(ret);
     return ret;
   }
 
@@ -109,7 +109,7 @@ spSceneNode GetParent() {
 
 spMatrix4x4 GetRelativeTransform() {
     spMatrix4x4 ret = new spMatrix4x4(PelretorPINVOKE.spSceneNode_GetRelativeTransform(swigCPtr), true);
-    if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve(); IPelretor.swigObjectsOwned.Add((spObject)ret);
+    if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve(); IPelretor.swigObjectsOwned.Add(ret);
     return ret;
   }
 
@@ -213,7 +213,7 @@ uint GetChildCount() {
 
 spSceneNode GetChild(int index) {
     spSceneNode ret = new spSceneNode(PelretorPINVOKE.spSceneNode_GetChild(swigCPtr, index), true);
-    if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve(); IPelretor.swigObjectsOwned.Add((spObject)ret);
+    if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve(); IPelretor.swigObjectsOwned.Add(ret);
     return ret;
   }
 
@@ -225,7 +225,7 @@ spSceneNode GetChild(int index) {
 
 spSceneNode FindNamedChild(string name) {
     spSceneNode ret = new spSceneNode(PelretorPINVOKE.spSceneNode_FindNamedChild(swigCPtr, name), true);
-    if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve(); IPelretor.swigObjectsOwned.Add((spObject)ret);
+    if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve(); IPelretor.swigObjectsOwned.Add(ret);
     return ret;
   }
 
@@ -244,7 +244,7 @@ void AddChild(spSceneNode child) {
 
 spSceneMesh CreateChildMesh(spGeometryData geom) {
     spSceneMesh ret = new spSceneMesh(PelretorPINVOKE.spSceneNode_CreateChildMesh(swigCPtr, spGeometryData.getCPtr(geom)), true);
-    if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve(); IPelretor.swigObjectsOwned.Add((spObject)ret);
+    if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve(); IPelretor.swigObjectsOwned.Add(ret);
     return ret;
   }
 
@@ -256,7 +256,7 @@ spSceneMesh CreateChildMesh(spGeometryData geom) {
 
 spScenePlane CreateChildPlane(float[] position_realInputDataPtr, float[] normal_realInputDataPtr) {
     spScenePlane ret = new spScenePlane(PelretorPINVOKE.spSceneNode_CreateChildPlane(swigCPtr, position_realInputDataPtr, normal_realInputDataPtr), true);
-    if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve(); IPelretor.swigObjectsOwned.Add((spObject)ret);
+    if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve(); IPelretor.swigObjectsOwned.Add(ret);
     return ret;
   }
 
@@ -296,7 +296,7 @@ bool HasChild(spSceneNode child) {
 
 spSceneNode NewCopy() {
     spSceneNode ret = new spSceneNode(PelretorPINVOKE.spSceneNode_NewCopy(swigCPtr), true);
-    if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve(); IPelretor.swigObjectsOwned.Add((spObject)ret);
+    if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve(); IPelretor.swigObjectsOwned.Add(ret);
     return ret;
   }
 

@@ -68,7 +68,7 @@ static bool IsClassA(string type) {
 static spSceneNodeCollection SafeCast(spObject other) {
 		      spSceneNodeCollection ret = new spSceneNodeCollection(PelretorPINVOKE.spSceneNodeCollection_SafeCast(spObject.getCPtr(other)), true);
 				  if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-          			IPelretor.swigObjectsOwned.Add((spObject)ret);
+          			IPelretor.swigObjectsOwned.Add(ret);
 		      return ret;
 		    }
 
@@ -230,7 +230,7 @@ IntPtr AddSceneNode(spSceneNode obj) {
 
 spSceneNode GetSceneNode(IntPtr objhandle) {
     spSceneNode ret = new spSceneNode(PelretorPINVOKE.spSceneNodeCollection_GetSceneNode(swigCPtr, objhandle), true);
-    if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve(); IPelretor.swigObjectsOwned.Add((spObject)ret);
+    if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve(); IPelretor.swigObjectsOwned.Add(ret);
     return ret;
   }
 
@@ -245,7 +245,7 @@ void RemoveSceneNode(spSceneNode pobj) {
 
 spSceneNode FindSceneNode(string name) {
     spSceneNode ret = new spSceneNode(PelretorPINVOKE.spSceneNodeCollection_FindSceneNode(swigCPtr, name), true);
-    if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve(); IPelretor.swigObjectsOwned.Add((spObject)ret);
+    if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve(); IPelretor.swigObjectsOwned.Add(ret);
     return ret;
   }
 
@@ -257,7 +257,7 @@ spSceneNode FindSceneNode(string name) {
 
 spSceneNode GetNextItemAsSceneNode(SWIGTYPE_p_p_void phandle_rhandleInputDataPtr) {
     spSceneNode ret = new spSceneNode(PelretorPINVOKE.spSceneNodeCollection_GetNextItemAsSceneNode(swigCPtr, SWIGTYPE_p_p_void.getCPtr(phandle_rhandleInputDataPtr)), true);
-    if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve(); IPelretor.swigObjectsOwned.Add((spObject)ret);
+    if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve(); IPelretor.swigObjectsOwned.Add(ret);
     return ret;
   }
 

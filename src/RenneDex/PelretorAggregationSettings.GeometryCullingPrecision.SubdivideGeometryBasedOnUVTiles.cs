@@ -173,9 +173,9 @@ namespace RenneDex
                 DefaultValue = false;
                 // Visible is read from the JSON only when the object and its Visible key both
                 // exist; otherwise the entry is shown.
-                if (((dynamic)jsonData) != null && ((dynamic)jsonData).GetValue("Visible") != null)
+                if (jsonData != null && jsonData.GetValue("Visible") != null)
                 {
-                    this.Visible = (bool)Convert.ToBoolean(((dynamic)jsonData).Visible);
+                    this.Visible = (bool)Convert.ToBoolean(jsonData.Visible);
                 }
                 else
                 {

@@ -63,9 +63,9 @@ namespace RenneDex
 				// invisible items to be built too.
 				if (createInvisibleTreeViewItems == false && Visible == false)
 				{
-						if (treeViewParentItem.children != null && treeViewParentItem.children.Contains((UnityEditor.IMGUI.Controls.TreeViewItem)this))
+						if (treeViewParentItem.children != null && treeViewParentItem.children.Contains(this))
 						{
-								treeViewParentItem.children.Remove((UnityEditor.IMGUI.Controls.TreeViewItem)this);
+								treeViewParentItem.children.Remove(this);
 						}
 						return;
 				}
@@ -74,23 +74,23 @@ namespace RenneDex
 				{
 						// AddChild creates the missing children list, so the Contains call below
 						// does not meet null and this item is not added twice.
-						treeViewParentItem.AddChild((UnityEditor.IMGUI.Controls.TreeViewItem)this);
+						treeViewParentItem.AddChild(this);
 				}
 
-				if (treeViewParentItem.children.Contains((UnityEditor.IMGUI.Controls.TreeViewItem)this) == false)
+				if (treeViewParentItem.children.Contains(this) == false)
 				{
 						// Places this item just after the file format item: with that item at
 						// index 2, this one goes to index 3. If it is absent (-1), this item is
 						// appended.
-						var parentItemIndex = treeViewParentItem.children.IndexOf((UnityEditor.IMGUI.Controls.TreeViewItem)Parent.OutputImageFileFormatUI);
+						var parentItemIndex = treeViewParentItem.children.IndexOf(Parent.OutputImageFileFormatUI);
 
 						if (treeViewParentItem.children.Count < parentItemIndex || parentItemIndex == -1)
 						{
-								treeViewParentItem.AddChild((UnityEditor.IMGUI.Controls.TreeViewItem)this);
+								treeViewParentItem.AddChild(this);
 						}
 						else
 						{
-								treeViewParentItem.children.Insert(parentItemIndex + 1, (UnityEditor.IMGUI.Controls.TreeViewItem)this);
+								treeViewParentItem.children.Insert(parentItemIndex + 1, this);
 						}
 				}
 			}

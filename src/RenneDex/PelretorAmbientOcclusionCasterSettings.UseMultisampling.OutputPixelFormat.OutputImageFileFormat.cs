@@ -194,7 +194,7 @@ namespace RenneDex
                 string variableName = ObjectNames.NicifyVariableName(Name);
                 // The value is boxed as Enum because EnumPopup works on System.Enum; the cast on
                 // assignment restores EPixelFormat.
-                Enum outputPixelFormatTmp = (Enum)Parent.OutputPixelFormat;
+                Enum outputPixelFormatTmp = Parent.OutputPixelFormat;
                 outputPixelFormatTmp = EditorGUI.EnumPopup(rect, new GUIContent(variableName, HelpText), outputPixelFormatTmp);
                 Value = (Pelretor.EPixelFormat)outputPixelFormatTmp;
             }

@@ -30,8 +30,8 @@ namespace RenneDex
                 DefaultValue = (float)0.5f;
 
                 // Min value.
-                MinValue = (float)0;
-                DefaultMinValue = (float)0;
+                MinValue = 0;
+                DefaultMinValue = 0;
 
                 if (jsonData != null && jsonData.GetValue("MinValue") != null)
                 {
@@ -50,8 +50,8 @@ namespace RenneDex
                 }
 
                 // Max value.
-                MaxValue = (float)1;
-                DefaultMaxValue = (float)1;
+                MaxValue = 1;
+                DefaultMaxValue = 1;
 
                 if (jsonData != null && jsonData.GetValue("MaxValue") != null)
                 {

@@ -27,7 +27,7 @@ namespace RenneDex
                 HelpText = "Determines whether to prioritize accurately mapping triangles with higher visibility to billboards.";
                 TypeOverride = "";
                 // Reset copies this default of true into Value.
-                DefaultValue = (bool)true;
+                DefaultValue = true;
 
                 // A null jsonData, or one without a Visible key, leaves the entry visible.
                 if (jsonData != null && jsonData.GetValue("Visible") != null)
@@ -130,13 +130,13 @@ namespace RenneDex
                 Type = "real";
                 HelpText = "The UpVector used in the Billboard Cloud Processor. Set this if the input scene has an up vector other than Y+. If FavorVerticalPlanes is enabled, the UpVector determines verticality.";
                 TypeOverride = "";
-                DefaultValue = (float)0;
+                DefaultValue = 0;
                 // The allowed range is -1 to 1, in steps of 0.1, and the default of 0 gives no X
                 // component to the up vector.
-                MinValue = (float)-1;
-                MaxValue = (float)1;
-                DefaultMinValue = (float)-1;
-                DefaultMaxValue = (float)1;
+                MinValue = -1;
+                MaxValue = 1;
+                DefaultMinValue = -1;
+                DefaultMaxValue = 1;
                 TicksFrequencyValue = (float)0.1;
                 Visible = true;
             }

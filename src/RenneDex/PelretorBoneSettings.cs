@@ -181,74 +181,74 @@ namespace RenneDex
             // OnPropertyChanged call is raised for each option during construction.
             UseBoneReducer = UseBoneReducerUI.DefaultValue;
             // The order of these Add calls sets the order of the children in Items.
-            this.Items.Add((PelretorTreeViewItem)UseBoneReducerUI);
+            this.Items.Add(UseBoneReducerUI);
 
             BoneReductionTargetBoneRatioEnabledUI = new PelretorBoneSettings.PelretorBoneReductionTargetBoneRatioEnabledEx();
             BoneReductionTargetBoneRatioEnabledUI.Parent = this;
             BoneReductionTargetBoneRatioEnabled = BoneReductionTargetBoneRatioEnabledUI.DefaultValue;
-            this.Items.Add((PelretorTreeViewItem)BoneReductionTargetBoneRatioEnabledUI);
+            this.Items.Add(BoneReductionTargetBoneRatioEnabledUI);
 
             BoneReductionTargetBoneRatioUI = new PelretorBoneSettings.PelretorBoneReductionTargetBoneRatioEx();
             BoneReductionTargetBoneRatioUI.Parent = this;
             BoneReductionTargetBoneRatio = BoneReductionTargetBoneRatioUI.DefaultValue;
-            this.Items.Add((PelretorTreeViewItem)BoneReductionTargetBoneRatioUI);
+            this.Items.Add(BoneReductionTargetBoneRatioUI);
 
             BoneReductionTargetBoneCountEnabledUI = new PelretorBoneSettings.PelretorBoneReductionTargetBoneCountEnabledEx();
             BoneReductionTargetBoneCountEnabledUI.Parent = this;
             BoneReductionTargetBoneCountEnabled = BoneReductionTargetBoneCountEnabledUI.DefaultValue;
-            this.Items.Add((PelretorTreeViewItem)BoneReductionTargetBoneCountEnabledUI);
+            this.Items.Add(BoneReductionTargetBoneCountEnabledUI);
 
             BoneReductionTargetBoneCountUI = new PelretorBoneSettings.PelretorBoneReductionTargetBoneCountEx();
             BoneReductionTargetBoneCountUI.Parent = this;
             BoneReductionTargetBoneCount = BoneReductionTargetBoneCountUI.DefaultValue;
-            this.Items.Add((PelretorTreeViewItem)BoneReductionTargetBoneCountUI);
+            this.Items.Add(BoneReductionTargetBoneCountUI);
 
             BoneReductionTargetMaxDeviationEnabledUI = new PelretorBoneSettings.PelretorBoneReductionTargetMaxDeviationEnabledEx();
             BoneReductionTargetMaxDeviationEnabledUI.Parent = this;
             BoneReductionTargetMaxDeviationEnabled = BoneReductionTargetMaxDeviationEnabledUI.DefaultValue;
-            this.Items.Add((PelretorTreeViewItem)BoneReductionTargetMaxDeviationEnabledUI);
+            this.Items.Add(BoneReductionTargetMaxDeviationEnabledUI);
 
             BoneReductionTargetMaxDeviationUI = new PelretorBoneSettings.PelretorBoneReductionTargetMaxDeviationEx();
             BoneReductionTargetMaxDeviationUI.Parent = this;
             BoneReductionTargetMaxDeviation = BoneReductionTargetMaxDeviationUI.DefaultValue;
-            this.Items.Add((PelretorTreeViewItem)BoneReductionTargetMaxDeviationUI);
+            this.Items.Add(BoneReductionTargetMaxDeviationUI);
 
             BoneReductionTargetOnScreenSizeEnabledUI = new PelretorBoneSettings.PelretorBoneReductionTargetOnScreenSizeEnabledEx();
             BoneReductionTargetOnScreenSizeEnabledUI.Parent = this;
             BoneReductionTargetOnScreenSizeEnabled = BoneReductionTargetOnScreenSizeEnabledUI.DefaultValue;
-            this.Items.Add((PelretorTreeViewItem)BoneReductionTargetOnScreenSizeEnabledUI);
+            this.Items.Add(BoneReductionTargetOnScreenSizeEnabledUI);
 
             BoneReductionTargetOnScreenSizeUI = new PelretorBoneSettings.PelretorBoneReductionTargetOnScreenSizeEx();
             BoneReductionTargetOnScreenSizeUI.Parent = this;
             BoneReductionTargetOnScreenSize = BoneReductionTargetOnScreenSizeUI.DefaultValue;
-            this.Items.Add((PelretorTreeViewItem)BoneReductionTargetOnScreenSizeUI);
+            this.Items.Add(BoneReductionTargetOnScreenSizeUI);
 
             // The stop condition default comes from its item just like the boolean, numeric and
             // string options.
             BoneReductionTargetStopConditionUI = new PelretorBoneSettings.PelretorBoneReductionTargetStopConditionEx();
             BoneReductionTargetStopConditionUI.Parent = this;
             BoneReductionTargetStopCondition = BoneReductionTargetStopConditionUI.DefaultValue;
-            this.Items.Add((PelretorTreeViewItem)BoneReductionTargetStopConditionUI);
+            this.Items.Add(BoneReductionTargetStopConditionUI);
 
             RemoveUnusedBonesUI = new PelretorBoneSettings.PelretorRemoveUnusedBonesEx();
             RemoveUnusedBonesUI.Parent = this;
             RemoveUnusedBones = RemoveUnusedBonesUI.DefaultValue;
-            this.Items.Add((PelretorTreeViewItem)RemoveUnusedBonesUI);
+            this.Items.Add(RemoveUnusedBonesUI);
 
             LockBoneSelectionSetNameUI = new PelretorBoneSettings.PelretorLockBoneSelectionSetNameEx();
             LockBoneSelectionSetNameUI.Parent = this;
             LockBoneSelectionSetName = LockBoneSelectionSetNameUI.DefaultValue;
-            this.Items.Add((PelretorTreeViewItem)LockBoneSelectionSetNameUI);
+            this.Items.Add(LockBoneSelectionSetNameUI);
 
             RemoveBoneSelectionSetNameUI = new PelretorBoneSettings.PelretorRemoveBoneSelectionSetNameEx();
             RemoveBoneSelectionSetNameUI.Parent = this;
             RemoveBoneSelectionSetName = RemoveBoneSelectionSetNameUI.DefaultValue;
-            this.Items.Add((PelretorTreeViewItem)RemoveBoneSelectionSetNameUI);
+            this.Items.Add(RemoveBoneSelectionSetNameUI);
 
             LimitBonesPerVertexUI = new PelretorBoneSettings.PelretorLimitBonesPerVertexEx();
             LimitBonesPerVertexUI.Parent = this;
             LimitBonesPerVertex = LimitBonesPerVertexUI.DefaultValue;
-            this.Items.Add((PelretorTreeViewItem)LimitBonesPerVertexUI);
+            this.Items.Add(LimitBonesPerVertexUI);
 
             // Last item created. Adding a new option means a field, a property pair, a block like
             // this one, and a matching check in the Visible getter, or the new item will not keep
@@ -256,7 +256,7 @@ namespace RenneDex
             MaxBonePerVertexUI = new PelretorBoneSettings.PelretorMaxBonePerVertexEx();
             MaxBonePerVertexUI.Parent = this;
             MaxBonePerVertex = MaxBonePerVertexUI.DefaultValue;
-            this.Items.Add((PelretorTreeViewItem)MaxBonePerVertexUI);
+            this.Items.Add(MaxBonePerVertexUI);
         }
     }
 }

@@ -205,7 +205,7 @@ LockUVRotationUI.CreateUI (treeView, this, createInvisibleTreeViewItems);
 			{
 				var name = ObjectNames.NicifyVariableName (Name);
 				var value=(Enum)Parent.ChartAggregatorMode;
-				value = EditorGUI.EnumPopup(rect,new GUIContent(name,HelpText),(Enum)value);
+				value = EditorGUI.EnumPopup(rect,new GUIContent(name,HelpText),value);
 				// The popup result is assigned on every draw, so OnPropertyChanged fires each time
 				// the row is drawn, whether or not the user picked a different value.
 				Value = (Pelretor.EChartAggregatorMode)value;

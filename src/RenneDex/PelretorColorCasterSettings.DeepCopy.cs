@@ -21,50 +21,50 @@ namespace RenneDex
             result.MaterialChannelUI.Parent = result;
             // The cast fails at run time with an InvalidCastException if the copied child is not a
             // PelretorTreeViewItem.
-            result.Items.Add((PelretorTreeViewItem)result.MaterialChannelUI);
+            result.Items.Add(result.MaterialChannelUI);
             result.OpacityChannelUI = OpacityChannelUI.DeepCopy();
             result.OpacityChannelUI.Parent = result;
-            result.Items.Add((PelretorTreeViewItem)result.OpacityChannelUI);
+            result.Items.Add(result.OpacityChannelUI);
             result.OpacityChannelComponentUI = OpacityChannelComponentUI.DeepCopy();
             result.OpacityChannelComponentUI.Parent = result;
-            result.Items.Add((PelretorTreeViewItem)result.OpacityChannelComponentUI);
+            result.Items.Add(result.OpacityChannelComponentUI);
             result.DitherTypeUI = DitherTypeUI.DeepCopy();
             result.DitherTypeUI.Parent = result;
-            result.Items.Add((PelretorTreeViewItem)result.DitherTypeUI);
+            result.Items.Add(result.DitherTypeUI);
             result.FillModeUI = FillModeUI.DeepCopy();
             result.FillModeUI.Parent = result;
-            result.Items.Add((PelretorTreeViewItem)result.FillModeUI);
+            result.Items.Add(result.FillModeUI);
             result.DilationUI = DilationUI.DeepCopy();
             result.DilationUI.Parent = result;
-            result.Items.Add((PelretorTreeViewItem)result.DilationUI);
+            result.Items.Add(result.DilationUI);
             result.UseMultisamplingUI = UseMultisamplingUI.DeepCopy();
             result.UseMultisamplingUI.Parent = result;
-            result.Items.Add((PelretorTreeViewItem)result.UseMultisamplingUI);
+            result.Items.Add(result.UseMultisamplingUI);
             result.OutputPixelFormatUI = OutputPixelFormatUI.DeepCopy();
             result.OutputPixelFormatUI.Parent = result;
-            result.Items.Add((PelretorTreeViewItem)result.OutputPixelFormatUI);
+            result.Items.Add(result.OutputPixelFormatUI);
             result.OutputSRGBUI = OutputSRGBUI.DeepCopy();
             result.OutputSRGBUI.Parent = result;
-            result.Items.Add((PelretorTreeViewItem)result.OutputSRGBUI);
+            result.Items.Add(result.OutputSRGBUI);
 
             // The remaining options follow the same three steps: copy, re-parent, append.
             result.OutputImageFileFormatUI = OutputImageFileFormatUI.DeepCopy();
             result.OutputImageFileFormatUI.Parent = result;
-            result.Items.Add((PelretorTreeViewItem)result.OutputImageFileFormatUI);
+            result.Items.Add(result.OutputImageFileFormatUI);
 
             result.OutputDDSCompressionTypeUI = OutputDDSCompressionTypeUI.DeepCopy();
             result.OutputDDSCompressionTypeUI.Parent = result;
-            result.Items.Add((PelretorTreeViewItem)result.OutputDDSCompressionTypeUI);
+            result.Items.Add(result.OutputDDSCompressionTypeUI);
 
             result.BakeOpacityInAlphaUI = BakeOpacityInAlphaUI.DeepCopy();
             result.BakeOpacityInAlphaUI.Parent = result;
-            result.Items.Add((PelretorTreeViewItem)result.BakeOpacityInAlphaUI);
+            result.Items.Add(result.BakeOpacityInAlphaUI);
             result.SkipCastingIfNoInputChannelUI = SkipCastingIfNoInputChannelUI.DeepCopy();
             result.SkipCastingIfNoInputChannelUI.Parent = result;
-            result.Items.Add((PelretorTreeViewItem)result.SkipCastingIfNoInputChannelUI);
+            result.Items.Add(result.SkipCastingIfNoInputChannelUI);
             result.OutputOpacityTypeUI = OutputOpacityTypeUI.DeepCopy();
             result.OutputOpacityTypeUI.Parent = result;
-            result.Items.Add((PelretorTreeViewItem)result.OutputOpacityTypeUI);
+            result.Items.Add(result.OutputOpacityTypeUI);
             // The copy is returned through the base type, so callers must cast it to reach
             // color-specific members.
             return result;

@@ -129,7 +129,7 @@ namespace RenneDex
                 string label = ObjectNames.NicifyVariableName(Name);
 
                 // Draw control
-                Enum value = (Enum)(Parent.OpacityChannelComponent);
+                Enum value = Parent.OpacityChannelComponent;
 
                 // EnumPopup returns the current value when nothing is picked, so Value is assigned
                 // on every draw, not only on edits.

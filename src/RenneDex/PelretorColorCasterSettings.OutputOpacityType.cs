@@ -111,7 +111,7 @@ namespace RenneDex
 				EOpacityType value = Parent.OutputOpacityType;
 				
 				// Using enum popup
-				System.Enum enumPopup = (System.Enum)value;
+				System.Enum enumPopup = value;
 				enumPopup = EditorGUI.EnumPopup(rect, new GUIContent(label, HelpText), enumPopup);
 
 				value = (EOpacityType)enumPopup;

@@ -25,7 +25,7 @@ namespace RenneDex
             // null instead of a sub-object. For example, JSON holding only a DilationUI entry
             // gives real data to the Dilation node alone, while the other thirteen nodes receive
             // null.
-            MaterialChannelUI = new PelretorMaterialChannelEx((dynamic)((jsonData != null && ((JObject)jsonData).GetValue("MaterialChannelUI") != null) ? jsonData.MaterialChannelUI : null));
+            MaterialChannelUI = new PelretorMaterialChannelEx((jsonData != null && ((JObject)jsonData).GetValue("MaterialChannelUI") != null) ? jsonData.MaterialChannelUI : null);
             // Parent is set before the node is added to Items, so the node already refers to this
             // group by the time it is in the list.
             MaterialChannelUI.Parent = this;
@@ -38,55 +38,55 @@ namespace RenneDex
             // Each following block repeats the same four steps for one option under its own key.
             // Adding an option means copying all four steps, since leaving out Items.Add keeps the
             // node out of the group's list.
-            OpacityChannelUI = new PelretorOpacityChannelEx((dynamic)((jsonData != null && ((JObject)jsonData).GetValue("OpacityChannelUI") != null) ? jsonData.OpacityChannelUI : null));
+            OpacityChannelUI = new PelretorOpacityChannelEx((jsonData != null && ((JObject)jsonData).GetValue("OpacityChannelUI") != null) ? jsonData.OpacityChannelUI : null);
             OpacityChannelUI.Parent = this;
             OpacityChannel = OpacityChannelUI.DefaultValue;
             Items.Add(OpacityChannelUI);
-            OpacityChannelComponentUI = new PelretorOpacityChannelComponentEx((dynamic)((jsonData != null && ((JObject)jsonData).GetValue("OpacityChannelComponentUI") != null) ? jsonData.OpacityChannelComponentUI : null));
+            OpacityChannelComponentUI = new PelretorOpacityChannelComponentEx((jsonData != null && ((JObject)jsonData).GetValue("OpacityChannelComponentUI") != null) ? jsonData.OpacityChannelComponentUI : null);
             OpacityChannelComponentUI.Parent = this;
             OpacityChannelComponent = OpacityChannelComponentUI.DefaultValue;
             Items.Add(OpacityChannelComponentUI);
-            OutputColorSpaceUI = new PelretorOutputColorSpaceEx((dynamic)((jsonData != null && ((JObject)jsonData).GetValue("OutputColorSpaceUI") != null) ? jsonData.OutputColorSpaceUI : null));
+            OutputColorSpaceUI = new PelretorOutputColorSpaceEx((jsonData != null && ((JObject)jsonData).GetValue("OutputColorSpaceUI") != null) ? jsonData.OutputColorSpaceUI : null);
             OutputColorSpaceUI.Parent = this;
             OutputColorSpace = OutputColorSpaceUI.DefaultValue;
             Items.Add(OutputColorSpaceUI);
-            DitherTypeUI = new PelretorDitherTypeEx((dynamic)((jsonData != null && ((JObject)jsonData).GetValue("DitherTypeUI") != null) ? jsonData.DitherTypeUI : null));
+            DitherTypeUI = new PelretorDitherTypeEx((jsonData != null && ((JObject)jsonData).GetValue("DitherTypeUI") != null) ? jsonData.DitherTypeUI : null);
             DitherTypeUI.Parent = this;
             DitherType = DitherTypeUI.DefaultValue;
             Items.Add(DitherTypeUI);
-            FillModeUI = new PelretorFillModeEx((dynamic)((jsonData != null && ((JObject)jsonData).GetValue("FillModeUI") != null) ? jsonData.FillModeUI : null));
+            FillModeUI = new PelretorFillModeEx((jsonData != null && ((JObject)jsonData).GetValue("FillModeUI") != null) ? jsonData.FillModeUI : null);
             FillModeUI.Parent = this;
             FillMode = FillModeUI.DefaultValue;
             Items.Add(FillModeUI);
-            DilationUI = new PelretorDilationEx((dynamic)((jsonData != null && ((JObject)jsonData).GetValue("DilationUI") != null) ? jsonData.DilationUI : null));
+            DilationUI = new PelretorDilationEx((jsonData != null && ((JObject)jsonData).GetValue("DilationUI") != null) ? jsonData.DilationUI : null);
             DilationUI.Parent = this;
             Dilation = DilationUI.DefaultValue;
             Items.Add(DilationUI);
-            UseMultisamplingUI = new PelretorUseMultisamplingEx((dynamic)((jsonData != null && ((JObject)jsonData).GetValue("UseMultisamplingUI") != null) ? jsonData.UseMultisamplingUI : null));
+            UseMultisamplingUI = new PelretorUseMultisamplingEx((jsonData != null && ((JObject)jsonData).GetValue("UseMultisamplingUI") != null) ? jsonData.UseMultisamplingUI : null);
             UseMultisamplingUI.Parent = this;
             UseMultisampling = UseMultisamplingUI.DefaultValue;
             Items.Add(UseMultisamplingUI);
-            OutputPixelFormatUI = new PelretorOutputPixelFormatEx((dynamic)((jsonData != null && ((JObject)jsonData).GetValue("OutputPixelFormatUI") != null) ? jsonData.OutputPixelFormatUI : null));
+            OutputPixelFormatUI = new PelretorOutputPixelFormatEx((jsonData != null && ((JObject)jsonData).GetValue("OutputPixelFormatUI") != null) ? jsonData.OutputPixelFormatUI : null);
             OutputPixelFormatUI.Parent = this;
             OutputPixelFormat = OutputPixelFormatUI.DefaultValue;
             Items.Add(OutputPixelFormatUI);
-            OutputImageFileFormatUI = new PelretorOutputImageFileFormatEx((dynamic)((jsonData != null && ((JObject)jsonData).GetValue("OutputImageFileFormatUI") != null) ? jsonData.OutputImageFileFormatUI : null));
+            OutputImageFileFormatUI = new PelretorOutputImageFileFormatEx((jsonData != null && ((JObject)jsonData).GetValue("OutputImageFileFormatUI") != null) ? jsonData.OutputImageFileFormatUI : null);
             OutputImageFileFormatUI.Parent = this;
             OutputImageFileFormat = OutputImageFileFormatUI.DefaultValue;
             Items.Add(OutputImageFileFormatUI);
-            OutputDDSCompressionTypeUI = new PelretorOutputDDSCompressionTypeEx((dynamic)((jsonData != null && ((JObject)jsonData).GetValue("OutputDDSCompressionTypeUI") != null) ? jsonData.OutputDDSCompressionTypeUI : null));
+            OutputDDSCompressionTypeUI = new PelretorOutputDDSCompressionTypeEx((jsonData != null && ((JObject)jsonData).GetValue("OutputDDSCompressionTypeUI") != null) ? jsonData.OutputDDSCompressionTypeUI : null);
             OutputDDSCompressionTypeUI.Parent = this;
             OutputDDSCompressionType = OutputDDSCompressionTypeUI.DefaultValue;
             Items.Add(OutputDDSCompressionTypeUI);
-            CastLayersFrontToBackUI = new PelretorCastLayersFrontToBackEx((dynamic)((jsonData != null && ((JObject)jsonData).GetValue("CastLayersFrontToBackUI") != null) ? jsonData.CastLayersFrontToBackUI : null));
+            CastLayersFrontToBackUI = new PelretorCastLayersFrontToBackEx((jsonData != null && ((JObject)jsonData).GetValue("CastLayersFrontToBackUI") != null) ? jsonData.CastLayersFrontToBackUI : null);
             CastLayersFrontToBackUI.Parent = this;
             CastLayersFrontToBack = CastLayersFrontToBackUI.DefaultValue;
             Items.Add(CastLayersFrontToBackUI);
-            MaxCastLayersUI = new PelretorMaxCastLayersEx((dynamic)((jsonData != null && ((JObject)jsonData).GetValue("MaxCastLayersUI") != null) ? jsonData.MaxCastLayersUI : null));
+            MaxCastLayersUI = new PelretorMaxCastLayersEx((jsonData != null && ((JObject)jsonData).GetValue("MaxCastLayersUI") != null) ? jsonData.MaxCastLayersUI : null);
             MaxCastLayersUI.Parent = this;
             MaxCastLayers = MaxCastLayersUI.DefaultValue;
             Items.Add(MaxCastLayersUI);
-            ShaderCodeInputModeUI = new PelretorShaderCodeInputModeEx((dynamic)((jsonData != null && ((JObject)jsonData).GetValue("ShaderCodeInputModeUI") != null) ? jsonData.ShaderCodeInputModeUI : null));
+            ShaderCodeInputModeUI = new PelretorShaderCodeInputModeEx((jsonData != null && ((JObject)jsonData).GetValue("ShaderCodeInputModeUI") != null) ? jsonData.ShaderCodeInputModeUI : null);
             ShaderCodeInputModeUI.Parent = this;
             ShaderCodeInputMode = ShaderCodeInputModeUI.DefaultValue;
             Items.Add(ShaderCodeInputModeUI);

@@ -93,7 +93,7 @@ namespace RenneDex
                 // The popup starts from the parent's current DitherType, and on every draw the
                 // shown value is written back through Value.
                 Enum value = Parent.DitherType;
-                value = (Enum)EditorGUI.EnumPopup(rect, new GUIContent(name, HelpText), value);
+                value = EditorGUI.EnumPopup(rect, new GUIContent(name, HelpText), value);
                 Value = (Pelretor.EDitherPatterns)value;
             }
         }

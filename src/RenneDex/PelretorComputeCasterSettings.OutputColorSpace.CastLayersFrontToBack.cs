@@ -105,7 +105,7 @@ namespace RenneDex
 
                 // The popup starts from the parent's current OutputColorSpace, and the result is
                 // assigned to Value on every draw.
-                Enum inputValue = (Enum) Parent.OutputColorSpace;
+                Enum inputValue = Parent.OutputColorSpace;
                 inputValue = EditorGUI.EnumPopup(rect, new GUIContent(label, HelpText), inputValue);
 
                 Value = (EImageColorSpace) inputValue;

@@ -87,7 +87,7 @@ namespace RenneDex
 
                 // The popup starts from the owner's current DitherType rather than DefaultValue,
                 // so it shows the live setting.
-                Enum selected = (Enum)Parent.DitherType;
+                Enum selected = Parent.DitherType;
                 selected = EditorGUI.EnumPopup(rect, new GUIContent(label, HelpText), selected);
                 Value = (Pelretor.EDitherPatterns)selected;
 

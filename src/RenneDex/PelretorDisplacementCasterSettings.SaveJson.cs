@@ -56,7 +56,7 @@ namespace RenneDex
             if (serializeUIComponents) { returnJObject.OutputToTessellatedAttributesUI = this.OutputToTessellatedAttributesUI.SaveJson(); }
             returnJObject.GenerateTangentSpaceDisplacement = this.GenerateTangentSpaceDisplacement;
             if (serializeUIComponents) { returnJObject.GenerateTangentSpaceDisplacementUI = this.GenerateTangentSpaceDisplacementUI.SaveJson(); }
-            returnJObject.NormalMapTexCoordLevel = (int)this.NormalMapTexCoordLevel;
+            returnJObject.NormalMapTexCoordLevel = this.NormalMapTexCoordLevel;
             if (serializeUIComponents) { returnJObject.NormalMapTexCoordLevelUI = this.NormalMapTexCoordLevelUI.SaveJson(); }
             // Properties appear in the order they were assigned above.
             return returnJObject;

@@ -24,59 +24,59 @@ namespace RenneDex
             // group it was copied from.
             Copy.NumberOfViewsUI.Parent = Copy;
             // Items order follows the order of these adds, starting with the view count.
-            Copy.Items.Add((PelretorTreeViewItem)Copy.NumberOfViewsUI);
+            Copy.Items.Add(Copy.NumberOfViewsUI);
 
             // The three view direction components are copied and added as separate entries, X then
             // Y then Z.
             Copy.ViewDirectionXUI = this.ViewDirectionXUI.DeepCopy();
             Copy.ViewDirectionXUI.Parent = Copy;
-            Copy.Items.Add((PelretorTreeViewItem)Copy.ViewDirectionXUI);
+            Copy.Items.Add(Copy.ViewDirectionXUI);
 
             Copy.ViewDirectionYUI = this.ViewDirectionYUI.DeepCopy();
             Copy.ViewDirectionYUI.Parent = Copy;
-            Copy.Items.Add((PelretorTreeViewItem)Copy.ViewDirectionYUI);
+            Copy.Items.Add(Copy.ViewDirectionYUI);
 
             Copy.ViewDirectionZUI = this.ViewDirectionZUI.DeepCopy();
             Copy.ViewDirectionZUI.Parent = Copy;
-            Copy.Items.Add((PelretorTreeViewItem)Copy.ViewDirectionZUI);
+            Copy.Items.Add(Copy.ViewDirectionZUI);
 
             // The up vector components follow, again in X, Y, Z order.
             Copy.UpVectorXUI = this.UpVectorXUI.DeepCopy();
             Copy.UpVectorXUI.Parent = Copy;
-            Copy.Items.Add((PelretorTreeViewItem)Copy.UpVectorXUI);
+            Copy.Items.Add(Copy.UpVectorXUI);
 
             Copy.UpVectorYUI = this.UpVectorYUI.DeepCopy();
             Copy.UpVectorYUI.Parent = Copy;
-            Copy.Items.Add((PelretorTreeViewItem)Copy.UpVectorYUI);
+            Copy.Items.Add(Copy.UpVectorYUI);
 
             Copy.UpVectorZUI = this.UpVectorZUI.DeepCopy();
             Copy.UpVectorZUI.Parent = Copy;
-            Copy.Items.Add((PelretorTreeViewItem)Copy.UpVectorZUI);
+            Copy.Items.Add(Copy.UpVectorZUI);
 
             // Column count is added before row count.
             Copy.NumberOfColumnsUI = this.NumberOfColumnsUI.DeepCopy();
             Copy.NumberOfColumnsUI.Parent = Copy;
-            Copy.Items.Add((PelretorTreeViewItem)Copy.NumberOfColumnsUI);
+            Copy.Items.Add(Copy.NumberOfColumnsUI);
 
             Copy.NumberOfRowsUI = this.NumberOfRowsUI.DeepCopy();
             Copy.NumberOfRowsUI.Parent = Copy;
-            Copy.Items.Add((PelretorTreeViewItem)Copy.NumberOfRowsUI);
+            Copy.Items.Add(Copy.NumberOfRowsUI);
 
             Copy.FlipRowColumnOrderUI = this.FlipRowColumnOrderUI.DeepCopy();
             Copy.FlipRowColumnOrderUI.Parent = Copy;
-            Copy.Items.Add((PelretorTreeViewItem)Copy.FlipRowColumnOrderUI);
+            Copy.Items.Add(Copy.FlipRowColumnOrderUI);
 
             Copy.OutputEachViewSeparatelyUI = this.OutputEachViewSeparatelyUI.DeepCopy();
             Copy.OutputEachViewSeparatelyUI.Parent = Copy;
-            Copy.Items.Add((PelretorTreeViewItem)Copy.OutputEachViewSeparatelyUI);
+            Copy.Items.Add(Copy.OutputEachViewSeparatelyUI);
 
             Copy.OverrideFlipbookTextureWidthUI = this.OverrideFlipbookTextureWidthUI.DeepCopy();
             Copy.OverrideFlipbookTextureWidthUI.Parent = Copy;
-            Copy.Items.Add((PelretorTreeViewItem)Copy.OverrideFlipbookTextureWidthUI);
+            Copy.Items.Add(Copy.OverrideFlipbookTextureWidthUI);
 
             Copy.PivotAroundOriginUI = this.PivotAroundOriginUI.DeepCopy();
             Copy.PivotAroundOriginUI.Parent = Copy;
-            Copy.Items.Add((PelretorTreeViewItem)Copy.PivotAroundOriginUI);
+            Copy.Items.Add(Copy.PivotAroundOriginUI);
 
             // Returned only once all thirteen entries are parented and listed.
             return Copy;

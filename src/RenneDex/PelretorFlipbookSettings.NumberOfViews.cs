@@ -33,7 +33,7 @@ namespace RenneDex
 					int num = (int)jsonData.MinValue;
 					// The default is assigned first because this check compares against it: a JSON
 					// MinValue of -1 fails, logs a warning and leaves 0, while 4 is accepted.
-					if (num >= (int)this.MinValue)
+					if (num >= this.MinValue)
 					{
 						this.MinValue = num;
 					}
@@ -48,7 +48,7 @@ namespace RenneDex
 				{
 					int num2 = (int)jsonData.MaxValue;
 					// A MaxValue of 16 is accepted, but 100 logs a warning and keeps 64.
-					if (num2 <= (int)this.MaxValue)
+					if (num2 <= this.MaxValue)
 					{
 						this.MaxValue = num2;
 					}

@@ -81,7 +81,7 @@ namespace RenneDex
                 }
                 else
                 {
-                    Visible = (bool)(true);
+                    Visible = true;
                 }
             }
         }

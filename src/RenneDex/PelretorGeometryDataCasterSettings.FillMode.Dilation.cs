@@ -81,13 +81,13 @@ namespace RenneDex
 				{
 					if (treeViewParentItem.children == null)
 					{
-						treeViewParentItem.AddChild((TreeViewItem)this);
+						treeViewParentItem.AddChild(this);
 					}
 					// After the add on the null-children branch, the list already holds this item,
 					// so this check prevents a duplicate.
 					if (!treeViewParentItem.children.Contains(this))
 					{
-						treeViewParentItem.AddChild((TreeViewItem)this);
+						treeViewParentItem.AddChild(this);
 					}
 				}
 			}
@@ -98,7 +98,7 @@ namespace RenneDex
 				// The popup starts from the parent's current fill mode, so it shows the live
 				// setting.
 				Enum val = this.Parent.FillMode;
-				val = EditorGUI.EnumPopup(rect, (new GUIContent((string)label, (string)this.HelpText)), val);
+				val = EditorGUI.EnumPopup(rect, (new GUIContent(label, this.HelpText)), val);
 				this.Value = (EAtlasFillMode)val;
 			}
 		}

@@ -109,7 +109,7 @@ namespace RenneDex
                 var name = UnityEditor.ObjectNames.NicifyVariableName(Name);
                 // The dropdown shows the value held by Parent, so a change made elsewhere appears
                 // on the next draw.
-                Enum val = (Enum)Parent.GeometryDataFieldType;
+                Enum val = Parent.GeometryDataFieldType;
                 val = EditorGUI.EnumPopup(
                     rect,
                     new GUIContent(name, HelpText), val);

@@ -155,9 +155,9 @@ namespace RenneDex
 
                 // The bound starts at 0 within a -1000..1000 slider range; DefaultMinValue and
                 // DefaultMaxValue repeat that range.
-                DefaultValue = (float)0;
-                MinValue = (float)-1000;
-                MaxValue = (float)1000;
+                DefaultValue = 0;
+                MinValue = -1000;
+                MaxValue = 1000;
                 DefaultMinValue = (float)-1000.0;
                 DefaultMaxValue = (float)1000.0;
                 TicksFrequencyValue = (float)0.1;                

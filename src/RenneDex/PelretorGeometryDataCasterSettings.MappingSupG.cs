@@ -22,9 +22,9 @@ namespace RenneDex
                 Type = "real";
                 HelpText = "The Superior/maximum value of field values to map onto the image data range (0->1). The maximum value will be represented by 1 in the image. Note that the mapping is only used for real value fields, not id-based fields, which cannot be scaled accurately.";
                 TypeOverride = "";
-                DefaultValue = (float)1;
-                MinValue = (float)-1000;
-                DefaultMinValue = (float)-1000;
+                DefaultValue = 1;
+                MinValue = -1000;
+                DefaultMinValue = -1000;
                 // A configured minimum is accepted only if it does not go below -1000; for
                 // example, -500 narrows the range, while -2000 is logged and -1000 stays.
                 if (jsonData != null && jsonData.GetValue("MinValue") != null)
@@ -35,8 +35,8 @@ namespace RenneDex
                     else
                         PelretorLogger.Instance.Log(Category.Warning, $"MappingSupG: Invalid MinValue {minValue.ToString(System.Globalization.CultureInfo.InvariantCulture)}, using default value {DefaultMinValue.ToString(System.Globalization.CultureInfo.InvariantCulture)}");
                 }
-                MaxValue = (float)1000;
-                DefaultMaxValue = (float)1000;
+                MaxValue = 1000;
+                DefaultMaxValue = 1000;
                 // Mirrors the minimum check: a configured maximum may only lower the 1000 ceiling,
                 // so 500 is accepted while 1500 is logged and ignored.
                 if (jsonData != null && jsonData.GetValue("MaxValue") != null)

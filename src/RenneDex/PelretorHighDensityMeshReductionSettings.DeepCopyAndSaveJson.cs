@@ -24,25 +24,25 @@ namespace RenneDex
             newSettings.Items.Clear();
 
             // Control Components
-            newSettings.OnScreenSizeEnabledUI = OnScreenSizeEnabledUI.DeepCopy() as PelretorOnScreenSizeEnabledEx;
+            newSettings.OnScreenSizeEnabledUI = OnScreenSizeEnabledUI.DeepCopy();
             // Reassigning Parent makes the copied control refer to the copy rather than to the
             // original settings.
             newSettings.OnScreenSizeEnabledUI.Parent = newSettings;
             newSettings.Items.Add(newSettings.OnScreenSizeEnabledUI);
 
-            newSettings.OnScreenSizeUI = OnScreenSizeUI.DeepCopy() as PelretorOnScreenSizeEx;
+            newSettings.OnScreenSizeUI = OnScreenSizeUI.DeepCopy();
             newSettings.OnScreenSizeUI.Parent = newSettings;
             newSettings.Items.Add(newSettings.OnScreenSizeUI);
 
-            newSettings.MaxDeviationEnabledUI = MaxDeviationEnabledUI.DeepCopy() as PelretorMaxDeviationEnabledEx;
+            newSettings.MaxDeviationEnabledUI = MaxDeviationEnabledUI.DeepCopy();
             newSettings.MaxDeviationEnabledUI.Parent = newSettings;
             newSettings.Items.Add(newSettings.MaxDeviationEnabledUI);
 
-            newSettings.MaxDeviationUI = MaxDeviationUI.DeepCopy() as PelretorMaxDeviationEx;
+            newSettings.MaxDeviationUI = MaxDeviationUI.DeepCopy();
             newSettings.MaxDeviationUI.Parent = newSettings;
             newSettings.Items.Add(newSettings.MaxDeviationUI);
 
-            newSettings.StopConditionUI = StopConditionUI.DeepCopy() as PelretorStopConditionEx;
+            newSettings.StopConditionUI = StopConditionUI.DeepCopy();
             newSettings.StopConditionUI.Parent = newSettings;
             newSettings.Items.Add(newSettings.StopConditionUI);
             // The copy's Items order is on-screen size enabled, on-screen size, max deviation

@@ -17,19 +17,19 @@ namespace RenneDex
 			// the constructor put there.
 			instance.Items.Clear();
 
-			instance.TextureWidthUI = (PelretorTextureWidthEx)TextureWidthUI.DeepCopy();
+			instance.TextureWidthUI = TextureWidthUI.DeepCopy();
 			instance.TextureWidthUI.Parent = instance;
 			instance.Items.Add(instance.TextureWidthUI);
 
-			instance.TextureHeightUI = (PelretorTextureHeightEx)TextureHeightUI.DeepCopy();
+			instance.TextureHeightUI = TextureHeightUI.DeepCopy();
 			instance.TextureHeightUI.Parent = instance;
 			instance.Items.Add(instance.TextureHeightUI);
 
-			instance.MultisamplingLevelUI = (PelretorMultisamplingLevelEx)MultisamplingLevelUI.DeepCopy();
+			instance.MultisamplingLevelUI = MultisamplingLevelUI.DeepCopy();
 			instance.MultisamplingLevelUI.Parent = instance;
 			instance.Items.Add(instance.MultisamplingLevelUI);
 
-			instance.GutterSpaceUI = (PelretorGutterSpaceEx)GutterSpaceUI.DeepCopy();
+			instance.GutterSpaceUI = GutterSpaceUI.DeepCopy();
 			instance.GutterSpaceUI.Parent = instance;
 			instance.Items.Add(instance.GutterSpaceUI);
 

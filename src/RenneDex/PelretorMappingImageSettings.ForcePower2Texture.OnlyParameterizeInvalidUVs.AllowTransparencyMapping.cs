@@ -65,8 +65,8 @@ namespace RenneDex
 
                 // Read from Parent on every draw, so the toggle always shows the settings object's
                 // current value rather than a cached one.
-                var _value = (bool)(this.Parent).ForcePower2Texture;
-                _value = (bool)UnityEditor.EditorGUI.Toggle(rect, new GUIContent(label, HelpText), _value);
+                var _value = (this.Parent).ForcePower2Texture;
+                _value = UnityEditor.EditorGUI.Toggle(rect, new GUIContent(label, HelpText), _value);
                 // Written back on every draw, even when the user did not click.
                 this.Value = _value;
             }
@@ -204,8 +204,8 @@ namespace RenneDex
                 var label = ObjectNames.NicifyVariableName(this.Name);
 
                 // Read fresh from Parent on every draw, then written back through Value below.
-                var _value = (bool)(this.Parent).OnlyParameterizeInvalidUVs;
-                _value = (bool)UnityEditor.EditorGUI.Toggle(rect, new GUIContent(label, HelpText), _value);
+                var _value = (this.Parent).OnlyParameterizeInvalidUVs;
+                _value = UnityEditor.EditorGUI.Toggle(rect, new GUIContent(label, HelpText), _value);
                 this.Value = _value;
             }
         }

@@ -41,15 +41,15 @@ namespace RenneDex
                 }
 
                 // The upper bound is 255, the largest byte value.
-                MaxValue = (int)byte.MaxValue;
-                DefaultMaxValue = (int)byte.MaxValue;
+                MaxValue = byte.MaxValue;
+                DefaultMaxValue = byte.MaxValue;
                 if (jsonData != null && (jsonData.GetValue("MaxValue") != null))
                 {
                     int configuredMaxValue = (int)jsonData.MaxValue;
 
                     // A configured 300 fails this check, logs a warning and keeps 255, while 8 is
                     // taken.
-                    if (configuredMaxValue <= (int)byte.MaxValue)
+                    if (configuredMaxValue <= byte.MaxValue)
                     {
                         MaxValue = configuredMaxValue;
                     }

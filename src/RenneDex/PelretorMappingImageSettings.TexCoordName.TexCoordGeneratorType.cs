@@ -57,9 +57,9 @@ namespace RenneDex
                 // The field shows the parent's current name on every draw, so changes made
                 // elsewhere appear on the next repaint.
                 string value = this.Parent.TexCoordName;
-                value = EditorGUI.TextField(rect, new GUIContent(name, this.HelpText), (string)value);
+                value = EditorGUI.TextField(rect, new GUIContent(name, this.HelpText), value);
                 // Assigned on every draw, even when the text did not change.
-                this.Value = (string)value;
+                this.Value = value;
             }
         }
 
@@ -196,8 +196,8 @@ namespace RenneDex
                 string name = ObjectNames.NicifyVariableName(this.Name);
                 // Cast to System.Enum because EnumPopup works on the base enum type; the result is
                 // cast back to the generator type for the setter.
-                System.Enum value = (System.Enum)this.Parent.TexCoordGeneratorType;
-                value = EditorGUI.EnumPopup(rect, new GUIContent(name, this.HelpText), (System.Enum)value);
+                System.Enum value = this.Parent.TexCoordGeneratorType;
+                value = EditorGUI.EnumPopup(rect, new GUIContent(name, this.HelpText), value);
                 this.Value = (Pelretor.ETexcoordGeneratorType)value;
             }
         }

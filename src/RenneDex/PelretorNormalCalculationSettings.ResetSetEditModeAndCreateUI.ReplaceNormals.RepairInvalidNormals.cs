@@ -117,7 +117,7 @@ namespace RenneDex
             public PelretorReplaceNormalsEx() : base("ReplaceNormals")
             {                HelpText = "If set, it will generate new normals for the Geometry, and if not set, it will keep the normals from the original normal set (or not add normals at all if none were present). Please note that if the original geometry contains normals, the normal repairer will replace invalid normals even if ReplaceNormals is set to false.";                Type = "bool";
                 TypeOverride = "";
-                DefaultValue = (bool)false;
+                DefaultValue = false;
                 Visible = true;
             }
             /// <summary>
@@ -128,7 +128,7 @@ namespace RenneDex
             {
                 HelpText = "If set, it will generate new normals for the Geometry, and if not set, it will keep the normals from the original normal set (or not add normals at all if none were present). Please note that if the original geometry contains normals, the normal repairer will replace invalid normals even if ReplaceNormals is set to false.";                Type = "bool";
                 TypeOverride = "";
-                DefaultValue = (bool)false;
+                DefaultValue = false;
                 // On a JObject, GetValue returns null for a missing key, so absent or null data
                 // falls back to visible.
                 if (jsonData != null && (
@@ -225,7 +225,7 @@ namespace RenneDex
             public PelretorRepairInvalidNormalsEx() : base("RepairInvalidNormals")
             {                HelpText = "If set, normals that are invalid will be replaced. All others are left intact. Bad normals are those that are either zero length, or simply points away from the surface.";                Type = "bool";
                 TypeOverride = "";
-                DefaultValue = (bool)false;
+                DefaultValue = false;
                 Visible = true;
             }
         } 

@@ -97,7 +97,7 @@ namespace RenneDex
                 string label = ObjectNames.NicifyVariableName(Name);
                 // The chosen value is cast through object back to EColorComponent before it is
                 // stored.
-                Enum popUpValue = (Enum)Parent.OpacityChannelComponent;
+                Enum popUpValue = Parent.OpacityChannelComponent;
                 popUpValue = EditorGUI.EnumPopup(rect, new GUIContent(label, HelpText), popUpValue);
                 Value = (EColorComponent)(object)popUpValue;
             }

@@ -69,9 +69,9 @@ namespace RenneDex
 				// a rebuild drops their row.
 				if(!createInvisibleTreeViewItems && !this.Visible)
 				{
-					if(treeViewParentItem.children != null && treeViewParentItem.children.Contains((TreeViewItem)this))
+					if(treeViewParentItem.children != null && treeViewParentItem.children.Contains(this))
 					{
-						treeViewParentItem.children.Remove((TreeViewItem)this);
+						treeViewParentItem.children.Remove(this);
 					}
 					return;
 				}
@@ -80,12 +80,12 @@ namespace RenneDex
 				// doesn't add it twice.
 				if(treeViewParentItem.children == null)
 				{
-					treeViewParentItem.AddChild((TreeViewItem)this);
+					treeViewParentItem.AddChild(this);
 				}
 
-				if(!treeViewParentItem.children.Contains((TreeViewItem)this)) 
+				if(!treeViewParentItem.children.Contains(this)) 
 				{
-					treeViewParentItem.AddChild((TreeViewItem)this);
+					treeViewParentItem.AddChild(this);
 				}
 
 			}

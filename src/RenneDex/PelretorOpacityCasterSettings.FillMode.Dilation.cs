@@ -59,7 +59,7 @@ namespace RenneDex
             {
                 Newtonsoft.Json.Linq.JObject jsonObject = new Newtonsoft.Json.Linq.JObject();
                 jsonObject["Visible"] = Visible;
-                return (Newtonsoft.Json.Linq.JObject)jsonObject;
+                return jsonObject;
             }
 
             public TreeView TreeView { get; set; }

@@ -54,7 +54,7 @@ namespace RenneDex
             public JObject SaveJson()
             {
                 dynamic json = new JObject();
-                json.Visible = (bool) this.Visible;
+                json.Visible = this.Visible;
 
                 return json;
             }
@@ -99,7 +99,7 @@ namespace RenneDex
 
                 // The popup starts from Parent.OutputOpacityType rather than this.Value, and the
                 // user's pick is stored in Value.
-                Enum value = (Enum)this.Parent.OutputOpacityType;
+                Enum value = this.Parent.OutputOpacityType;
                 value = UnityEditor.EditorGUI.EnumPopup (rect, new UnityEngine.GUIContent(propertyName, this.HelpText), value);
                 this.Value = (Pelretor.EOpacityType) value;
             }

@@ -116,7 +116,7 @@ namespace RenneDex
                 var propertyName = ObjectNames.NicifyVariableName(this.Name);
                 // The popup starts from the parent's current OpacityChannelComponent, and the
                 // selection is cast back to EColorComponent before it is stored.
-                object componentValue = (Enum)Parent.OpacityChannelComponent;
+                object componentValue = Parent.OpacityChannelComponent;
                 componentValue = EditorGUI.EnumPopup(rect, new GUIContent(propertyName, this.HelpText), (Enum)componentValue);
                 Value = (Pelretor.EColorComponent)componentValue;
             }

@@ -84,12 +84,12 @@ namespace RenneDex
                     // then finds the item and skips adding it a second time.
                     if (treeViewParentItem.children == null)
                     {
-                        treeViewParentItem.AddChild((TreeViewItem)this);
+                        treeViewParentItem.AddChild(this);
                     }
 
                     if (treeViewParentItem.children.Contains(this) == false)
                     {
-                        treeViewParentItem.AddChild((TreeViewItem)this);
+                        treeViewParentItem.AddChild(this);
                     }
                 }
             }

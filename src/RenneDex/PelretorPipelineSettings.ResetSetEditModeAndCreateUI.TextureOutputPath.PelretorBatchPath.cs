@@ -80,21 +80,21 @@ namespace RenneDex
                 // follows finds the node and does not add it a second time.
                 if (treeViewParentItem.children == null)
                 {
-                    treeViewParentItem.AddChild(this as TreeViewItem);
+                    treeViewParentItem.AddChild(this);
                 }
 
-                if (!treeViewParentItem.children.Contains(this as TreeViewItem))
+                if (!treeViewParentItem.children.Contains(this))
                 {
-                    treeViewParentItem.AddChild(this as TreeViewItem);
+                    treeViewParentItem.AddChild(this);
                 }
             }
             else
             {
                 // Removal happens only when the node is present, so repeating the call with the
                 // same visibility leaves the tree unchanged.
-                if (treeViewParentItem.children != null && treeViewParentItem.children.Contains(this as TreeViewItem))
+                if (treeViewParentItem.children != null && treeViewParentItem.children.Contains(this))
                 {
-                    treeViewParentItem.children.Remove(this as TreeViewItem);
+                    treeViewParentItem.children.Remove(this);
                 }
             }
         }
@@ -189,21 +189,21 @@ namespace RenneDex
 
                 if (!createInvisibleTreeViewItems && !this.Visible)
                 {
-                    if (treeViewParentItem.children != null && treeViewParentItem.children.Contains(this as TreeViewItem))
+                    if (treeViewParentItem.children != null && treeViewParentItem.children.Contains(this))
                     {
-                        treeViewParentItem.children.Remove(this as TreeViewItem);
+                        treeViewParentItem.children.Remove(this);
                     }
                 }
                 else
                 {
                     if (treeViewParentItem.children == null)
                     {
-                        treeViewParentItem.AddChild(this as TreeViewItem);
+                        treeViewParentItem.AddChild(this);
                     }
 
-                    if (!treeViewParentItem.children.Contains(this as TreeViewItem))
+                    if (!treeViewParentItem.children.Contains(this))
                     {
-                        treeViewParentItem.AddChild(this as TreeViewItem);
+                        treeViewParentItem.AddChild(this);
                     }
                 }
             }

@@ -84,7 +84,7 @@ namespace RenneDex
                 var caption = ObjectNames.NicifyVariableName(Name);
                 // Reads the live flag from the parent on each draw, so outside changes show at
                 // once.
-                var value = (bool)Parent.AllowDegenerateTexCoords;
+                var value = Parent.AllowDegenerateTexCoords;
                 value = EditorGUI.Toggle(rect, new GUIContent(caption, HelpText), value);
                 // Written back on every draw, even when the checkbox was not clicked.
                 Value = value;

@@ -25,7 +25,7 @@ namespace RenneDex
 				Type = "bool";
 				HelpText = "The AutomaticSymmetryDetection flag. If set, and KeepSymmetry is on, the reducer will detect any X,Y,Z symmetry plane and will override any user set symmetry plane with the detected one. If no symmetry is found, KeepSymmetry will be turned off before reduction.";
 				TypeOverride = "";
-				DefaultValue = (bool)false;
+				DefaultValue = false;
 				// Visibility falls back to true when no JSON is given or it has no "Visible" key.
 				if(jsonData != null && jsonData.GetValue("Visible") != null)
 				{

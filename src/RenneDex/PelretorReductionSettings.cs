@@ -691,166 +691,166 @@ namespace RenneDex
             ReductionTargetTriangleRatioEnabled =ReductionTargetTriangleRatioEnabledUI.DefaultValue;
             // The control is added as its base tree-item type. Items receives the controls in the
             // same order that the Visible getter checks them.
-            Items.Add(ReductionTargetTriangleRatioEnabledUI as PelretorTreeViewItem);
+            Items.Add(ReductionTargetTriangleRatioEnabledUI);
             ReductionTargetTriangleRatioUI = new PelretorReductionTargetTriangleRatioEx();
             ReductionTargetTriangleRatioUI.Parent = this;
             ReductionTargetTriangleRatio =ReductionTargetTriangleRatioUI.DefaultValue;
-            Items.Add(ReductionTargetTriangleRatioUI as PelretorTreeViewItem);
+            Items.Add(ReductionTargetTriangleRatioUI);
             ReductionTargetTriangleCountEnabledUI = new PelretorReductionTargetTriangleCountEnabledEx();
             ReductionTargetTriangleCountEnabledUI.Parent = this;
             ReductionTargetTriangleCountEnabled =ReductionTargetTriangleCountEnabledUI.DefaultValue;
-            Items.Add(ReductionTargetTriangleCountEnabledUI as PelretorTreeViewItem);
+            Items.Add(ReductionTargetTriangleCountEnabledUI);
             ReductionTargetTriangleCountUI = new PelretorReductionTargetTriangleCountEx();
             ReductionTargetTriangleCountUI.Parent = this;
             // An int default feeds the int property, and the same applies to
             // ReductionTargetOnScreenSize further down.
             ReductionTargetTriangleCount =ReductionTargetTriangleCountUI.DefaultValue;
-            Items.Add(ReductionTargetTriangleCountUI as PelretorTreeViewItem);
+            Items.Add(ReductionTargetTriangleCountUI);
             ReductionTargetMaxDeviationEnabledUI = new PelretorReductionTargetMaxDeviationEnabledEx();
             ReductionTargetMaxDeviationEnabledUI.Parent = this;
             ReductionTargetMaxDeviationEnabled =ReductionTargetMaxDeviationEnabledUI.DefaultValue;
-            Items.Add(ReductionTargetMaxDeviationEnabledUI as PelretorTreeViewItem);
+            Items.Add(ReductionTargetMaxDeviationEnabledUI);
             ReductionTargetMaxDeviationUI = new PelretorReductionTargetMaxDeviationEx();
             ReductionTargetMaxDeviationUI.Parent = this;
             ReductionTargetMaxDeviation =ReductionTargetMaxDeviationUI.DefaultValue;
-            Items.Add(ReductionTargetMaxDeviationUI as PelretorTreeViewItem);
+            Items.Add(ReductionTargetMaxDeviationUI);
             ReductionTargetOnScreenSizeEnabledUI = new PelretorReductionTargetOnScreenSizeEnabledEx();
             ReductionTargetOnScreenSizeEnabledUI.Parent = this;
             ReductionTargetOnScreenSizeEnabled =ReductionTargetOnScreenSizeEnabledUI.DefaultValue;
-            Items.Add(ReductionTargetOnScreenSizeEnabledUI as PelretorTreeViewItem);
+            Items.Add(ReductionTargetOnScreenSizeEnabledUI);
             ReductionTargetOnScreenSizeUI = new PelretorReductionTargetOnScreenSizeEx();
             ReductionTargetOnScreenSizeUI.Parent = this;
             ReductionTargetOnScreenSize =ReductionTargetOnScreenSizeUI.DefaultValue;
-            Items.Add(ReductionTargetOnScreenSizeUI as PelretorTreeViewItem);
+            Items.Add(ReductionTargetOnScreenSizeUI);
             ReductionPerformanceModeUI = new PelretorReductionPerformanceModeEx();
             ReductionPerformanceModeUI.Parent = this;
             // Enum options are seeded the same way, so the starting value is whatever the control
             // reports as its default.
             ReductionPerformanceMode =ReductionPerformanceModeUI.DefaultValue;
-            Items.Add(ReductionPerformanceModeUI as PelretorTreeViewItem);
+            Items.Add(ReductionPerformanceModeUI);
             ReductionTargetStopConditionUI = new PelretorReductionTargetStopConditionEx();
             ReductionTargetStopConditionUI.Parent = this;
             ReductionTargetStopCondition = ReductionTargetStopConditionUI.DefaultValue;
-            Items.Add(ReductionTargetStopConditionUI as PelretorTreeViewItem);
+            Items.Add(ReductionTargetStopConditionUI);
             ReductionHeuristicsUI = new PelretorReductionHeuristicsEx();
             ReductionHeuristicsUI.Parent = this;
             ReductionHeuristics =ReductionHeuristicsUI.DefaultValue;
-            Items.Add(ReductionHeuristicsUI as PelretorTreeViewItem);
+            Items.Add(ReductionHeuristicsUI);
             // The eight importance weights are seeded one after another, each from its own
             // control.
             GeometryImportanceUI = new PelretorGeometryImportanceEx();
             GeometryImportanceUI.Parent = this;
             GeometryImportance =GeometryImportanceUI.DefaultValue;
-            Items.Add(GeometryImportanceUI as PelretorTreeViewItem);
+            Items.Add(GeometryImportanceUI);
             MaterialImportanceUI = new PelretorMaterialImportanceEx();
             MaterialImportanceUI.Parent = this;
             MaterialImportance =MaterialImportanceUI.DefaultValue;
-            Items.Add(MaterialImportanceUI as PelretorTreeViewItem);
+            Items.Add(MaterialImportanceUI);
             TextureImportanceUI = new PelretorTextureImportanceEx();
             TextureImportanceUI.Parent = this;
             TextureImportance =TextureImportanceUI.DefaultValue;
-            Items.Add(TextureImportanceUI as PelretorTreeViewItem);
+            Items.Add(TextureImportanceUI);
             ShadingImportanceUI = new PelretorShadingImportanceEx();
             ShadingImportanceUI.Parent = this;
             ShadingImportance =ShadingImportanceUI.DefaultValue;
-            Items.Add(ShadingImportanceUI as PelretorTreeViewItem);
+            Items.Add(ShadingImportanceUI);
             GroupImportanceUI = new PelretorGroupImportanceEx();
             GroupImportanceUI.Parent = this;
             GroupImportance =GroupImportanceUI.DefaultValue;
-            Items.Add(GroupImportanceUI as PelretorTreeViewItem);
+            Items.Add(GroupImportanceUI);
             VertexColorImportanceUI = new PelretorVertexColorImportanceEx();
             VertexColorImportanceUI.Parent = this;
             VertexColorImportance =VertexColorImportanceUI.DefaultValue;
-            Items.Add(VertexColorImportanceUI as PelretorTreeViewItem);
+            Items.Add(VertexColorImportanceUI);
             EdgeSetImportanceUI = new PelretorEdgeSetImportanceEx();
             EdgeSetImportanceUI.Parent = this;
             EdgeSetImportance =EdgeSetImportanceUI.DefaultValue;
-            Items.Add(EdgeSetImportanceUI as PelretorTreeViewItem);
+            Items.Add(EdgeSetImportanceUI);
             SkinningImportanceUI = new PelretorSkinningImportanceEx();
             SkinningImportanceUI.Parent = this;
             SkinningImportance =SkinningImportanceUI.DefaultValue;
-            Items.Add(SkinningImportanceUI as PelretorTreeViewItem);
+            Items.Add(SkinningImportanceUI);
             // Both move multipliers are seeded separately, outward first and then inward.
             OutwardMoveMultiplierUI = new PelretorOutwardMoveMultiplierEx();
             OutwardMoveMultiplierUI.Parent = this;
             OutwardMoveMultiplier =OutwardMoveMultiplierUI.DefaultValue;
-            Items.Add(OutwardMoveMultiplierUI as PelretorTreeViewItem);
+            Items.Add(OutwardMoveMultiplierUI);
             InwardMoveMultiplierUI = new PelretorInwardMoveMultiplierEx();
             InwardMoveMultiplierUI.Parent = this;
             InwardMoveMultiplier =InwardMoveMultiplierUI.DefaultValue;
-            Items.Add(InwardMoveMultiplierUI as PelretorTreeViewItem);
+            Items.Add(InwardMoveMultiplierUI);
             // The limit flag is seeded before MaxEdgeLength, but neither assignment reads the
             // other, so their order does not change either stored value.
             LimitMaxEdgeLengthUI = new PelretorLimitMaxEdgeLengthEx();
             LimitMaxEdgeLengthUI.Parent = this;
             LimitMaxEdgeLength =LimitMaxEdgeLengthUI.DefaultValue;
-            Items.Add(LimitMaxEdgeLengthUI as PelretorTreeViewItem);
+            Items.Add(LimitMaxEdgeLengthUI);
             MaxEdgeLengthUI = new PelretorMaxEdgeLengthEx();
             MaxEdgeLengthUI.Parent = this;
             MaxEdgeLength =MaxEdgeLengthUI.DefaultValue;
-            Items.Add(MaxEdgeLengthUI as PelretorTreeViewItem);
+            Items.Add(MaxEdgeLengthUI);
             // The six symmetry controls follow in the same order as their properties and their
             // checks in Visible.
             KeepSymmetryUI = new PelretorKeepSymmetryEx();
             KeepSymmetryUI.Parent = this;
             KeepSymmetry =KeepSymmetryUI.DefaultValue;
-            Items.Add(KeepSymmetryUI as PelretorTreeViewItem);
+            Items.Add(KeepSymmetryUI);
             UseSymmetryQuadRetriangulatorUI = new PelretorUseSymmetryQuadRetriangulatorEx();
             UseSymmetryQuadRetriangulatorUI.Parent = this;
             UseSymmetryQuadRetriangulator =UseSymmetryQuadRetriangulatorUI.DefaultValue;
-            Items.Add(UseSymmetryQuadRetriangulatorUI as PelretorTreeViewItem);
+            Items.Add(UseSymmetryQuadRetriangulatorUI);
             UseAutomaticSymmetryDetectionUI = new PelretorUseAutomaticSymmetryDetectionEx();
             UseAutomaticSymmetryDetectionUI.Parent = this;
             UseAutomaticSymmetryDetection =UseAutomaticSymmetryDetectionUI.DefaultValue;
-            Items.Add(UseAutomaticSymmetryDetectionUI as PelretorTreeViewItem);
+            Items.Add(UseAutomaticSymmetryDetectionUI);
             SymmetryDetectionToleranceUI = new PelretorSymmetryDetectionToleranceEx();
             SymmetryDetectionToleranceUI.Parent = this;
             SymmetryDetectionTolerance =SymmetryDetectionToleranceUI.DefaultValue;
-            Items.Add(SymmetryDetectionToleranceUI as PelretorTreeViewItem);
+            Items.Add(SymmetryDetectionToleranceUI);
             SymmetryAxisUI = new PelretorSymmetryAxisEx();
             SymmetryAxisUI.Parent = this;
             SymmetryAxis = SymmetryAxisUI.DefaultValue;
-            Items.Add(SymmetryAxisUI as PelretorTreeViewItem);
+            Items.Add(SymmetryAxisUI);
             SymmetryOffsetUI = new PelretorSymmetryOffsetEx();
             SymmetryOffsetUI.Parent = this;
             SymmetryOffset =SymmetryOffsetUI.DefaultValue;
-            Items.Add(SymmetryOffsetUI as PelretorTreeViewItem);
+            Items.Add(SymmetryOffsetUI);
             // The output options come last in Items and in the Visible checks.
             CreateGeomorphGeometryUI = new PelretorCreateGeomorphGeometryEx();
             CreateGeomorphGeometryUI.Parent = this;
             CreateGeomorphGeometry =CreateGeomorphGeometryUI.DefaultValue;
-            Items.Add(CreateGeomorphGeometryUI as PelretorTreeViewItem);
+            Items.Add(CreateGeomorphGeometryUI);
             DataCreationPreferencesUI = new PelretorDataCreationPreferencesEx();
             DataCreationPreferencesUI.Parent = this;
             DataCreationPreferences = DataCreationPreferencesUI.DefaultValue;
-            Items.Add(DataCreationPreferencesUI as PelretorTreeViewItem);
+            Items.Add(DataCreationPreferencesUI);
             UseHighQualityNormalCalculationUI = new PelretorUseHighQualityNormalCalculationEx();
             UseHighQualityNormalCalculationUI.Parent = this;
             UseHighQualityNormalCalculation =UseHighQualityNormalCalculationUI.DefaultValue;
-            Items.Add(UseHighQualityNormalCalculationUI as PelretorTreeViewItem);
+            Items.Add(UseHighQualityNormalCalculationUI);
             LockGeometricBorderUI = new PelretorLockGeometricBorderEx();
             LockGeometricBorderUI.Parent = this;
             LockGeometricBorder =LockGeometricBorderUI.DefaultValue;
-            Items.Add(LockGeometricBorderUI as PelretorTreeViewItem);
+            Items.Add(LockGeometricBorderUI);
             MergeGeometriesUI = new PelretorMergeGeometriesEx();
             MergeGeometriesUI.Parent = this;
             MergeGeometries =MergeGeometriesUI.DefaultValue;
-            Items.Add(MergeGeometriesUI as PelretorTreeViewItem);
+            Items.Add(MergeGeometriesUI);
             AllowDegenerateTexCoordsUI = new PelretorAllowDegenerateTexCoordsEx();
             AllowDegenerateTexCoordsUI.Parent = this;
             AllowDegenerateTexCoords =AllowDegenerateTexCoordsUI.DefaultValue;
-            Items.Add(AllowDegenerateTexCoordsUI as PelretorTreeViewItem);
+            Items.Add(AllowDegenerateTexCoordsUI);
             KeepUnprocessedSceneMeshesUI = new PelretorKeepUnprocessedSceneMeshesEx();
             KeepUnprocessedSceneMeshesUI.Parent = this;
             KeepUnprocessedSceneMeshes =KeepUnprocessedSceneMeshesUI.DefaultValue;
-            Items.Add(KeepUnprocessedSceneMeshesUI as PelretorTreeViewItem);
+            Items.Add(KeepUnprocessedSceneMeshesUI);
             // Adding an option means adding a backing field, a property, a control property, a
             // four-step block here and a check in the Visible getter. Without that check, the node
             // would stay hidden when the new control is the only visible one.
             PreserveQuadFlagsUI = new PelretorPreserveQuadFlagsEx();
             PreserveQuadFlagsUI.Parent = this;
             PreserveQuadFlags =PreserveQuadFlagsUI.DefaultValue;
-            Items.Add(PreserveQuadFlagsUI as PelretorTreeViewItem);
+            Items.Add(PreserveQuadFlagsUI);
         }
     }
 }

@@ -33,7 +33,7 @@ namespace RenneDex
                     if (!(minValue < this.MinValue))
                         this.MinValue = minValue;
                     else
-                        PelretorLogger.Instance.Log(Category.Warning, "MaxDerivedOnScreenSize: Invalid MinValue " + minValue.ToString((IFormatProvider)CultureInfo.InvariantCulture) + ", using default value " + this.DefaultMinValue.ToString((IFormatProvider)CultureInfo.InvariantCulture), null);
+                        PelretorLogger.Instance.Log(Category.Warning, "MaxDerivedOnScreenSize: Invalid MinValue " + minValue.ToString(CultureInfo.InvariantCulture) + ", using default value " + this.DefaultMinValue.ToString(CultureInfo.InvariantCulture), null);
                 }
                 this.MaxValue = 10000;
                 this.DefaultMaxValue = 10000;
@@ -45,7 +45,7 @@ namespace RenneDex
                     if (!(maxValue > this.MaxValue))
                         this.MaxValue = maxValue;
                     else
-                        PelretorLogger.Instance.Log(Category.Warning, "MaxDerivedOnScreenSize: Invalid MaxValue " + maxValue.ToString((IFormatProvider)CultureInfo.InvariantCulture) + ", using default value " + this.DefaultMaxValue.ToString((IFormatProvider)CultureInfo.InvariantCulture), null);
+                        PelretorLogger.Instance.Log(Category.Warning, "MaxDerivedOnScreenSize: Invalid MaxValue " + maxValue.ToString(CultureInfo.InvariantCulture) + ", using default value " + this.DefaultMaxValue.ToString(CultureInfo.InvariantCulture), null);
                 }
                 // Each optional key is tested with GetValue first, so a missing key falls back to
                 // the default here and below.

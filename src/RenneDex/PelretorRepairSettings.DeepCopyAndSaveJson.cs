@@ -29,7 +29,7 @@ namespace RenneDex
             /// 
 
 
-            settings.UseTJunctionRemoverUI = UseTJunctionRemoverUI.DeepCopy() as PelretorUseTJunctionRemoverEx;
+            settings.UseTJunctionRemoverUI = UseTJunctionRemoverUI.DeepCopy();
             // Ties the copied item to the new settings rather than relying on whatever Parent the
             // item's own DeepCopy left.
             settings.UseTJunctionRemoverUI.Parent = settings;
@@ -40,56 +40,56 @@ namespace RenneDex
        
 
        
-            settings.TJuncDistUI = TJuncDistUI.DeepCopy() as PelretorTJuncDistEx;
+            settings.TJuncDistUI = TJuncDistUI.DeepCopy();
             settings.TJuncDistUI.Parent = settings;
             settings.Items.Add(settings.TJuncDistUI);          
 
        
 
        
-            settings.UseWeldingUI = UseWeldingUI.DeepCopy() as PelretorUseWeldingEx;
+            settings.UseWeldingUI = UseWeldingUI.DeepCopy();
             settings.UseWeldingUI.Parent = settings;
             settings.Items.Add(settings.UseWeldingUI);          
 
        
 
        
-            settings.WeldOnlyBorderVerticesUI = WeldOnlyBorderVerticesUI.DeepCopy() as PelretorWeldOnlyBorderVerticesEx;
+            settings.WeldOnlyBorderVerticesUI = WeldOnlyBorderVerticesUI.DeepCopy();
             settings.WeldOnlyBorderVerticesUI.Parent = settings;
             settings.Items.Add(settings.WeldOnlyBorderVerticesUI);          
 
        
 
        
-            settings.WeldOnlyWithinMaterialUI = WeldOnlyWithinMaterialUI.DeepCopy() as PelretorWeldOnlyWithinMaterialEx;
+            settings.WeldOnlyWithinMaterialUI = WeldOnlyWithinMaterialUI.DeepCopy();
             settings.WeldOnlyWithinMaterialUI.Parent = settings;
             settings.Items.Add(settings.WeldOnlyWithinMaterialUI);          
 
        
 
        
-            settings.WeldOnlyWithinSceneNodeUI = WeldOnlyWithinSceneNodeUI.DeepCopy() as PelretorWeldOnlyWithinSceneNodeEx;
+            settings.WeldOnlyWithinSceneNodeUI = WeldOnlyWithinSceneNodeUI.DeepCopy();
             settings.WeldOnlyWithinSceneNodeUI.Parent = settings;
             settings.Items.Add(settings.WeldOnlyWithinSceneNodeUI);          
 
        
 
        
-            settings.WeldOnlyBetweenSceneNodesUI = WeldOnlyBetweenSceneNodesUI.DeepCopy() as PelretorWeldOnlyBetweenSceneNodesEx;
+            settings.WeldOnlyBetweenSceneNodesUI = WeldOnlyBetweenSceneNodesUI.DeepCopy();
             settings.WeldOnlyBetweenSceneNodesUI.Parent = settings;
             settings.Items.Add(settings.WeldOnlyBetweenSceneNodesUI);          
 
        
 
        
-            settings.WeldDistUI = WeldDistUI.DeepCopy() as PelretorWeldDistEx;
+            settings.WeldDistUI = WeldDistUI.DeepCopy();
             settings.WeldDistUI.Parent = settings;
             settings.Items.Add(settings.WeldDistUI);          
 
        
 
        
-            settings.ProgressivePassesUI = ProgressivePassesUI.DeepCopy() as PelretorProgressivePassesEx;
+            settings.ProgressivePassesUI = ProgressivePassesUI.DeepCopy();
             settings.ProgressivePassesUI.Parent = settings;
             settings.Items.Add(settings.ProgressivePassesUI);          
 

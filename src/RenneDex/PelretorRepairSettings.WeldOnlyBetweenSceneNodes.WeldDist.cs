@@ -85,7 +85,7 @@ namespace RenneDex
                     // If UseWeldingUI sits at index 2, this item goes in at index 3, directly
                     // beneath it. If that item is absent, IndexOf returns -1 and this item is
                     // appended instead.
-                    int offset = treeViewParentItem.children.IndexOf(((PelretorRepairSettings)Parent).UseWeldingUI);
+                    int offset = treeViewParentItem.children.IndexOf(Parent.UseWeldingUI);
                     if (treeViewParentItem.children.Count < offset || offset == -1)
                     {
                         treeViewParentItem.AddChild(this);

@@ -32,7 +32,7 @@ namespace RenneDex
                     // The cast to object makes this a plain reference check that bypasses any
                     // overloaded equality operator; without a welding entry the stored visible
                     // field is used.
-                    if ((object)Parent.UseWeldingUI != null)
+                    if (Parent.UseWeldingUI != null)
                     {
                         return Parent.UseWelding;
                     }

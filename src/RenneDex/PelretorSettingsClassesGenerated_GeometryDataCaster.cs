@@ -84,7 +84,7 @@ public partial class PelretorDitherTypeEx:PelretorSettingsProperty {
 
 		// The popup starts from the parent's current DitherType, and the selection is written back
 		// through Value on every call.
-		Enum enumValue = (Enum)this.Parent.DitherType;
+		Enum enumValue = this.Parent.DitherType;
 		enumValue = EditorGUI.EnumPopup(
 				rect,
 				new GUIContent(labelName, this.HelpText), 

@@ -103,7 +103,7 @@ namespace RenneDex
                 string label = ObjectNames.NicifyVariableName(Name);
                 // The current value comes from Parent rather than from Value. Whatever the popup
                 // returns is stored on every draw, even when it is unchanged.
-                Enum value = (Enum) Parent.FillMode;
+                Enum value = Parent.FillMode;
                 value = EditorGUI.EnumPopup(labelRect, new GUIContent(label, HelpText), value);
                 Value = (EAtlasFillMode) value;
             }

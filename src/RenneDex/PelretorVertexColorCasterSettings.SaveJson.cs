@@ -94,7 +94,7 @@ namespace RenneDex
                 vertexColorSettings.OutputDDSCompressionTypeUI = OutputDDSCompressionTypeUI.SaveJson();
 #pragma warning restore CS0162 // Unreachable code detected
 
-            vertexColorSettings.OutputColorLevel = (int) OutputColorLevel;
+            vertexColorSettings.OutputColorLevel = OutputColorLevel;
 #pragma warning disable CS0162 // Unreachable code detected
             if (serializeUIComponents == true)
                 vertexColorSettings.OutputColorLevelUI = OutputColorLevelUI.SaveJson();

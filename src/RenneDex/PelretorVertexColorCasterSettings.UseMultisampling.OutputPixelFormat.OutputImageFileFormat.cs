@@ -69,7 +69,7 @@ namespace RenneDex
                 set
                 {
                     var changed = Parent.OutputPixelFormat != value;
-                    Parent.OutputPixelFormat = (Pelretor.EPixelFormat)value;
+                    Parent.OutputPixelFormat = value;
                     // The notification fires on every assignment, including one that keeps the
                     // same format, because only the Parent field is compared and nothing depends
                     // on that comparison here.
@@ -188,7 +188,7 @@ namespace RenneDex
                     // Recorded before the write so the reload below runs only on a real change,
                     // for example PNG to another format, and not on reassigning PNG.
                     var changed = Parent.OutputImageFileFormat != value;
-                    Parent.OutputImageFileFormat = (Pelretor.EImageOutputFormat)value;
+                    Parent.OutputImageFileFormat = value;
                     // Copies this row's own Visible flag onto the DDS compression row held by
                     // Parent.
                     Parent.OutputDDSCompressionTypeUI.Visible = Visible;

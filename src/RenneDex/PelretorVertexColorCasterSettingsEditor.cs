@@ -106,7 +106,7 @@ namespace RenneDex
 			    string name = UnityEditor.ObjectNames.NicifyVariableName(Name);
 			    // Reads the current choice from the parent rather than from Value, then writes the
 			    // picked member back through Value.
-			    System.Enum enumValue = (System.Enum)Parent.OutputDDSCompressionType;
+			    System.Enum enumValue = Parent.OutputDDSCompressionType;
 			    enumValue = UnityEditor.EditorGUI.EnumPopup(rect, new UnityEngine.GUIContent(name, HelpText), enumValue);
 			    Value = (EDDSCompressionType)enumValue;
 		    }

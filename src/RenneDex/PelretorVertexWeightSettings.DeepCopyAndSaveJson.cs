@@ -17,7 +17,7 @@ namespace RenneDex
             item.Items.Clear();
 
             // Handle UI components - create new instances instead of copying references
-            item.UseVertexWeightsInReducerUI = this.UseVertexWeightsInReducerUI.DeepCopy() as PelretorVertexWeightSettings.PelretorUseVertexWeightsInReducerEx;
+            item.UseVertexWeightsInReducerUI = this.UseVertexWeightsInReducerUI.DeepCopy();
             // Parent is set to the new instance so the copied item belongs to the copy rather than
             // to this object.
             item.UseVertexWeightsInReducerUI.Parent = item;
@@ -25,27 +25,27 @@ namespace RenneDex
             // flag first and the color mode last.
             item.Items.Add(item.UseVertexWeightsInReducerUI);
 
-            item.UseVertexWeightsInTexcoordGeneratorUI = this.UseVertexWeightsInTexcoordGeneratorUI.DeepCopy() as PelretorVertexWeightSettings.PelretorUseVertexWeightsInTexcoordGeneratorEx;
+            item.UseVertexWeightsInTexcoordGeneratorUI = this.UseVertexWeightsInTexcoordGeneratorUI.DeepCopy();
             item.UseVertexWeightsInTexcoordGeneratorUI.Parent = item;
             item.Items.Add(item.UseVertexWeightsInTexcoordGeneratorUI);
 
-            item.WeightsFromColorLevelUI = this.WeightsFromColorLevelUI.DeepCopy() as PelretorVertexWeightSettings.PelretorWeightsFromColorLevelEx;
+            item.WeightsFromColorLevelUI = this.WeightsFromColorLevelUI.DeepCopy();
             item.WeightsFromColorLevelUI.Parent = item;
             item.Items.Add(item.WeightsFromColorLevelUI);
 
-            item.WeightsFromColorNameUI = this.WeightsFromColorNameUI.DeepCopy() as PelretorVertexWeightSettings.PelretorWeightsFromColorNameEx;
+            item.WeightsFromColorNameUI = this.WeightsFromColorNameUI.DeepCopy();
             item.WeightsFromColorNameUI.Parent = item;
             item.Items.Add(item.WeightsFromColorNameUI);
 
-            item.WeightsFromColorComponentUI = this.WeightsFromColorComponentUI.DeepCopy() as PelretorVertexWeightSettings.PelretorWeightsFromColorComponentEx;
+            item.WeightsFromColorComponentUI = this.WeightsFromColorComponentUI.DeepCopy();
             item.WeightsFromColorComponentUI.Parent = item;
             item.Items.Add(item.WeightsFromColorComponentUI);
 
-            item.WeightsFromColorMultiplierUI = this.WeightsFromColorMultiplierUI.DeepCopy() as PelretorVertexWeightSettings.PelretorWeightsFromColorMultiplierEx;
+            item.WeightsFromColorMultiplierUI = this.WeightsFromColorMultiplierUI.DeepCopy();
             item.WeightsFromColorMultiplierUI.Parent = item;
             item.Items.Add(item.WeightsFromColorMultiplierUI);
 
-            item.WeightsFromColorModeUI = this.WeightsFromColorModeUI.DeepCopy() as PelretorVertexWeightSettings.PelretorWeightsFromColorModeEx;
+            item.WeightsFromColorModeUI = this.WeightsFromColorModeUI.DeepCopy();
             item.WeightsFromColorModeUI.Parent = item;
             item.Items.Add(item.WeightsFromColorModeUI);
 

@@ -103,7 +103,7 @@ namespace RenneDex
                 // current value on each redraw.
                 var value = Parent.ConservativeMode;
                 value = EditorGUI.Toggle(rect, new GUIContent(niceName, HelpText), value);
-                Value = (bool)value;
+                Value = value;
             }
         };
 

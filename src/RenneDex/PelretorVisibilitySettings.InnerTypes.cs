@@ -39,7 +39,7 @@ namespace RenneDex
                 // name. Only Visible, the slider bounds and the tick frequency are written here.
                 dynamic x = new JObject();
 
-                x.Visible = (bool)Visible;
+                x.Visible = Visible;
                 x.MinValue = (float)MinValue;
                 x.MaxValue = (float)MaxValue;
                 x.TicksFrequencyValue = (float)TicksFrequencyValue;
@@ -61,9 +61,9 @@ namespace RenneDex
                 this.TreeView = treeView;
                 if (!createInvisibleTreeViewItems && !Visible)
                 {
-                    if (treeViewParentItem.children != null && treeViewParentItem.children.Contains((TreeViewItem)this))
+                    if (treeViewParentItem.children != null && treeViewParentItem.children.Contains(this))
                     {
-                        treeViewParentItem.children.Remove((TreeViewItem)this);
+                        treeViewParentItem.children.Remove(this);
                     }
                     return;
                 }
@@ -73,11 +73,11 @@ namespace RenneDex
                     // then finds the item, so it is not added a second time.
                     if (treeViewParentItem.children == null)
                     {
-                        treeViewParentItem.AddChild((TreeViewItem)this);
+                        treeViewParentItem.AddChild(this);
                     }
-                    if (!treeViewParentItem.children.Contains((TreeViewItem)this))
+                    if (!treeViewParentItem.children.Contains(this))
                     {
-                        treeViewParentItem.AddChild((TreeViewItem)this);
+                        treeViewParentItem.AddChild(this);
                         return;
                     }
                 }

@@ -43,12 +43,12 @@ namespace RenneDex
             {
                 jsonData.HemisphereCoverageAngleUI = this.HemisphereCoverageAngleUI.SaveJson();
             }
-            jsonData.HemisphereFidelity = (int)this.HemisphereFidelity;
+            jsonData.HemisphereFidelity = this.HemisphereFidelity;
             if (serializeUIComponents)
             {
                 jsonData.HemisphereFidelityUI = this.HemisphereFidelityUI.SaveJson();
             }
-            jsonData.SphereFidelity = (int)this.SphereFidelity;
+            jsonData.SphereFidelity = this.SphereFidelity;
             if (serializeUIComponents)
             {
                 jsonData.SphereFidelityUI = this.SphereFidelityUI.SaveJson();

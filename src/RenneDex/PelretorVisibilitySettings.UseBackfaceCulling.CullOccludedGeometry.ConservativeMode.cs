@@ -87,7 +87,7 @@ namespace RenneDex
                 var value = Parent.UseBackfaceCulling;
                 value = UnityEditor.EditorGUI.Toggle(rect, new UnityEngine.GUIContent(content, HelpText), value);
                 // The result is written back on every call, even when the toggle was not clicked.
-                this.Value = (Boolean)value;
+                this.Value = value;
             }
 
             #endregion
@@ -144,8 +144,8 @@ namespace RenneDex
                 HelpText ="If set to true, geometry that is not visible will be removed.";
                 TypeOverride ="";
                 // False is the value Reset writes back to the parent.
-                DefaultValue =(Boolean)false;
-                Visible =(Boolean)true;
+                DefaultValue = false;
+                Visible = true;
             }
 
             /// <summary>
@@ -156,12 +156,12 @@ namespace RenneDex
                 Type ="bool";
                 HelpText ="If set to true, geometry that is not visible will be removed.";
                 TypeOverride ="";
-                DefaultValue =(Boolean)false;
+                DefaultValue = false;
                 // Visible is read only when the key exists. For example, {"Visible": false} gives
                 // false, while a null argument or {} falls back to true.
                 if (jsonData != null && jsonData.GetValue("Visible") != null){
                             this.Visible = Convert.ToBoolean(jsonData.Visible);
-                }else{ this.Visible =(Boolean)true; }
+                }else{ this.Visible = true; }
             }
 
             /// <summary>
@@ -297,8 +297,8 @@ namespace RenneDex
                 TypeOverride ="";
                 // The default is false and the entry starts visible, matching the parameterless
                 // constructor of the occluded-geometry entry.
-                DefaultValue =(Boolean)false;
-                Visible =(Boolean)true;
+                DefaultValue = false;
+                Visible = true;
             }
         }
     }

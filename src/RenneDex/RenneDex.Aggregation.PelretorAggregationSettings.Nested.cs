@@ -106,7 +106,7 @@ namespace RenneDex {
                 string nicifiedName = UnityEditor.ObjectNames.NicifyVariableName(this.Name);
                 var currentValue = Parent.SubdivisionTileSize;
                 var intValue = UnityEditor.EditorGUI.IntSlider(rect, new UnityEngine.GUIContent(nicifiedName, this.HelpText), currentValue, this.MinValue, this.MaxValue);
-                this.Value = (int)intValue;
+                this.Value = intValue;
             }
 
 

@@ -98,7 +98,7 @@ namespace RenneDex
 				string str = ObjectNames.NicifyVariableName(Name);
 				// The popup starts from the parent's current format, and the chosen value is
 				// written back through Value.
-				Enum en = (System.Enum)Parent.OutputImageFileFormat;
+				Enum en = Parent.OutputImageFileFormat;
 				en = EditorGUI.EnumPopup(rect, new GUIContent(str, HelpText), en);
 				Value = (Pelretor.EImageOutputFormat)en;
             }

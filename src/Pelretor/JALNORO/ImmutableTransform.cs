@@ -13,12 +13,12 @@ namespace Pelretor.JALNORO
   {
     public System.ReadOnlySpan<System.Single> TRSMatrix
     {
-      get => Marshal.AsSpan<System.Single>(TransformInterop.jalnoro_Transform_GetTRSMatrix(handle), (int)1);
+      get => Marshal.AsSpan<System.Single>(TransformInterop.jalnoro_Transform_GetTRSMatrix(handle), 1);
     }
 
     public System.ReadOnlySpan<System.Single> Translation
     {
-      get => Marshal.AsSpan<System.Single>(TransformInterop.jalnoro_Transform_GetTranslation(handle), (int)1);
+      get => Marshal.AsSpan<System.Single>(TransformInterop.jalnoro_Transform_GetTranslation(handle), 1);
     }
 
     internal ImmutableTransform(IntPtr handle) : base(handle, TransformInterop.jalnoro_Transform_Release)

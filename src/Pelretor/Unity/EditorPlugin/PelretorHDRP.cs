@@ -122,7 +122,7 @@ namespace Pelretor.Unity.EditorPlugin
                 string shaderHlsl = shaderParser.hlslShaderString;
 
                 // The Pelretor represenation of the material
-                MutableMaterial material = (MutableMaterial)sg2Scene.GetMaterialByExternalId(unityMaterial.name);
+                MutableMaterial material = sg2Scene.GetMaterialByExternalId(unityMaterial.name);
                 // The material has no counterpart in the scene, so nothing is exported for it and
                 // count is not incremented.
                 if (material == null)

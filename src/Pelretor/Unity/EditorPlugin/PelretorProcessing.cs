@@ -253,7 +253,7 @@ namespace Pelretor.Unity.EditorPlugin
 					sg.GetWarningMessages(warnings);
 
 					// Each collected message is logged as its own entry.
-					for (int i = 0; i < (long)warnings.GetItemCount(); i++)
+					for (int i = 0; i < warnings.GetItemCount(); i++)
 					{
 						PelretorLogger.Instance.Log(Category.Warning, warnings.GetItem(i));
 					}
@@ -264,7 +264,7 @@ namespace Pelretor.Unity.EditorPlugin
 					var errors = sg.CreateStringArray();
 					sg.GetErrorMessages(errors);
 
-					for (int i = 0; i < (long)errors.GetItemCount(); i++)
+					for (int i = 0; i < errors.GetItemCount(); i++)
 					{
 						PelretorLogger.Instance.Log(Category.Error, errors.GetItem(i));
 					}

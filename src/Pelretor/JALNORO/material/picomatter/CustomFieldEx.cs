@@ -39,7 +39,7 @@ namespace Pelretor.JALNORO.material.picomatter
             {
                 // Marshal.AsObject is used rather than AsOptionalObject, so the payload is typed
                 // as never null.
-                return (ImmutableUint8Array)Marshal.AsObject<ImmutableUint8Array>(
+                return Marshal.AsObject<ImmutableUint8Array>(
                     CustomFieldExInterop.jalnoro_material_picomatter_CustomFieldEx_GetData(this.handle),
                     false
                 );
@@ -88,7 +88,7 @@ namespace Pelretor.JALNORO.material.picomatter
             {
                 // Uses the same interop getter as the immutable form; only the wrapper type and
                 // the flag given to AsObject differ.
-                return (MutableUint8Array)Marshal.AsObject<MutableUint8Array>(
+                return Marshal.AsObject<MutableUint8Array>(
                     CustomFieldExInterop.jalnoro_material_picomatter_CustomFieldEx_GetData(this.handle),
                     true
                 );

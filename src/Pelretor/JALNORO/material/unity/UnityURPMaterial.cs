@@ -147,7 +147,7 @@ namespace Pelretor.JALNORO.material.unity
                 {
                     // The DataView describes the pinned memory by its address, its element count
                     // (value.Length) and its element size (sizeof(float), which is 4 bytes).
-                    var dataView = new DataView((IntPtr)ptr, (uint)value.Length, (uint)sizeof(float), false);
+                    var dataView = new DataView((IntPtr)ptr, (uint)value.Length, sizeof(float), false);
                     // The native call has to happen inside the fixed block, because the pointer in
                     // dataView is only guaranteed to stay valid while the span is pinned.
                     UnityURPMaterialInterop.jalnoro_material_unity_UnityURPMaterial_SetBaseColor(handle, dataView);
@@ -219,7 +219,7 @@ namespace Pelretor.JALNORO.material.unity
                 {
                     // Built exactly as in BaseColor's setter; a three-float RGB value, for
                     // instance, gives a count of 3 and 12 bytes in all.
-                    var dataView = new DataView((IntPtr)ptr, (uint)value.Length, (uint)sizeof(float), false);
+                    var dataView = new DataView((IntPtr)ptr, (uint)value.Length, sizeof(float), false);
                     // Called while the span is still pinned, for the same reason as in BaseColor.
                     UnityURPMaterialInterop.jalnoro_material_unity_UnityURPMaterial_SetSpecularColor(handle, dataView);
                 }
@@ -315,7 +315,7 @@ namespace Pelretor.JALNORO.material.unity
             {
                 fixed(float* ptr = value)
                 {
-                    var dataView = new DataView((IntPtr)ptr, (uint)value.Length, (uint)sizeof(float), false);
+                    var dataView = new DataView((IntPtr)ptr, (uint)value.Length, sizeof(float), false);
                     // Writing black such as {0, 0, 0} sends three zero floats through the same
                     // DataView path as any other color; removing the glow is left to how the value
                     // is used, not done here.
