@@ -33,32 +33,32 @@ namespace RenneDex
                 // and is rejected.
                 if (jsonData != null && jsonData.GetValue("MinValue") != null)
                 {
-                    float temp2 = (float)jsonData.MinValue;
-                    if (temp2 >= MinValue)
+                    float minValue = (float)jsonData.MinValue;
+                    if (minValue >= MinValue)
                     {
-                        MinValue = temp2;
+                        MinValue = minValue;
                     }
                     else
                     {
                         // The invariant culture keeps the logged numbers using a '.' decimal
                         // separator on any machine locale.
-                        PelretorLogger.Instance.Log(Category.Warning, String.Format("BillboardDensity: Invalid MinValue {0}, using default value {1}", temp2.ToString(CultureInfo.InvariantCulture), DefaultMinValue.ToString(CultureInfo.InvariantCulture)));
+                        PelretorLogger.Instance.Log(Category.Warning, String.Format("BillboardDensity: Invalid MinValue {0}, using default value {1}", minValue.ToString(CultureInfo.InvariantCulture), DefaultMinValue.ToString(CultureInfo.InvariantCulture)));
                     }
                 }
                 MaxValue = 1f;
                 DefaultMaxValue = 1f;
                 if (jsonData != null && jsonData.GetValue("MaxValue") != null)
                 {
-                    float temp2 = (float)jsonData.MaxValue;
+                    float maxValue = (float)jsonData.MaxValue;
                     // For example, 0.8 narrows the range to 0..0.8, while 1.5 exceeds 1 and is
                     // rejected.
-                    if (temp2 <= MaxValue)
+                    if (maxValue <= MaxValue)
                     {
-                        MaxValue = temp2;
+                        MaxValue = maxValue;
                     }
                     else
                     {
-                        PelretorLogger.Instance.Log(Category.Warning, String.Format("BillboardDensity: Invalid MaxValue {0}, using default value {1}", temp2.ToString(CultureInfo.InvariantCulture), DefaultMaxValue.ToString(CultureInfo.InvariantCulture)));
+                        PelretorLogger.Instance.Log(Category.Warning, String.Format("BillboardDensity: Invalid MaxValue {0}, using default value {1}", maxValue.ToString(CultureInfo.InvariantCulture), DefaultMaxValue.ToString(CultureInfo.InvariantCulture)));
                     }
                 }
                 if (jsonData != null && jsonData.GetValue("TicksFrequencyValue") != null)

@@ -31,14 +31,14 @@ namespace RenneDex
                 // it.
                 if (jsonData != null && jsonData.GetValue("MinValue") != null)
                 {
-                    int temp2 = (int)jsonData.MinValue;
-                    if (temp2 >= MinValue)
+                    int minValue = (int)jsonData.MinValue;
+                    if (minValue >= MinValue)
                     {
-                        MinValue = temp2;
+                        MinValue = minValue;
                     }
                     else
                     {
-                        PelretorLogger.Instance.Log(Category.Warning, "Dilation: Invalid MinValue " + temp2.ToString(CultureInfo.InvariantCulture) + ", using default value " + DefaultMinValue.ToString(CultureInfo.InvariantCulture));
+                        PelretorLogger.Instance.Log(Category.Warning, "Dilation: Invalid MinValue " + minValue.ToString(CultureInfo.InvariantCulture) + ", using default value " + DefaultMinValue.ToString(CultureInfo.InvariantCulture));
                     }
 
                 }
@@ -50,14 +50,14 @@ namespace RenneDex
                 // taken, while 2000 logs a warning and MaxValue stays 1000.
                 if (jsonData != null && jsonData.GetValue("MaxValue") != null)
                 {
-                    int temp2 = (int)jsonData.MaxValue;
-                    if (temp2 <= MaxValue)
+                    int maxValue = (int)jsonData.MaxValue;
+                    if (maxValue <= MaxValue)
                     {
-                        MaxValue = temp2;
+                        MaxValue = maxValue;
                     }
                     else
                     {
-                        PelretorLogger.Instance.Log(Category.Warning, "Dilation: Invalid MaxValue " + temp2.ToString(CultureInfo.InvariantCulture) + ", using default value " + DefaultMaxValue.ToString(CultureInfo.InvariantCulture));
+                        PelretorLogger.Instance.Log(Category.Warning, "Dilation: Invalid MaxValue " + maxValue.ToString(CultureInfo.InvariantCulture) + ", using default value " + DefaultMaxValue.ToString(CultureInfo.InvariantCulture));
                     }
                 }
 

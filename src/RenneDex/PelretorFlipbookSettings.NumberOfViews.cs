@@ -30,31 +30,31 @@ namespace RenneDex
 				this.DefaultMinValue = 0;
 				if (jsonData != null && jsonData.GetValue("MinValue") != null)
 				{
-					int num = (int)jsonData.MinValue;
+					int minValue = (int)jsonData.MinValue;
 					// The default is assigned first because this check compares against it: a JSON
 					// MinValue of -1 fails, logs a warning and leaves 0, while 4 is accepted.
-					if (num >= this.MinValue)
+					if (minValue >= this.MinValue)
 					{
-						this.MinValue = num;
+						this.MinValue = minValue;
 					}
 					else
 					{
-						PelretorLogger.Instance.Log(Category.Warning, "NumberOfViews: Invalid MinValue " + num.ToString(CultureInfo.InvariantCulture) + ", using default value " + this.DefaultMinValue.ToString(CultureInfo.InvariantCulture), null);
+						PelretorLogger.Instance.Log(Category.Warning, "NumberOfViews: Invalid MinValue " + minValue.ToString(CultureInfo.InvariantCulture) + ", using default value " + this.DefaultMinValue.ToString(CultureInfo.InvariantCulture), null);
 					}
 				}
 				this.MaxValue = 64;
 				this.DefaultMaxValue = 64;
 				if (jsonData != null && jsonData.GetValue("MaxValue") != null)
 				{
-					int num2 = (int)jsonData.MaxValue;
+					int maxValue = (int)jsonData.MaxValue;
 					// A MaxValue of 16 is accepted, but 100 logs a warning and keeps 64.
-					if (num2 <= this.MaxValue)
+					if (maxValue <= this.MaxValue)
 					{
-						this.MaxValue = num2;
+						this.MaxValue = maxValue;
 					}
 					else
 					{
-						PelretorLogger.Instance.Log(Category.Warning, "NumberOfViews: Invalid MaxValue " + num2.ToString(CultureInfo.InvariantCulture) + ", using default value " + this.DefaultMaxValue.ToString(CultureInfo.InvariantCulture), null);
+						PelretorLogger.Instance.Log(Category.Warning, "NumberOfViews: Invalid MaxValue " + maxValue.ToString(CultureInfo.InvariantCulture) + ", using default value " + this.DefaultMaxValue.ToString(CultureInfo.InvariantCulture), null);
 					}
 				}
 				if (jsonData != null && jsonData.GetValue("TicksFrequencyValue") != null)

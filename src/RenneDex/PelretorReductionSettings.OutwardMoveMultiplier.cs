@@ -31,18 +31,18 @@ namespace RenneDex
                 bool flag = jsonData != null && jsonData.GetValue("MinValue") != null;
                 if (flag)
                 {
-                    float num = (float)jsonData.MinValue;
+                    float minValue = (float)jsonData.MinValue;
                     // MinValue must already hold 0 here, because an override is accepted only if
                     // it is not below it: 0.5 becomes the minimum, while -1 is logged and 0 is
                     // kept.
-                    bool flag2 = num >= this.MinValue;
+                    bool flag2 = minValue >= this.MinValue;
                     if (flag2)
                     {
-                        this.MinValue = num;
+                        this.MinValue = minValue;
                     }
                     else
                     {
-                        PelretorLogger.Instance.Log(Category.Warning, "OutwardMoveMultiplier: Invalid MinValue " + num.ToString(CultureInfo.InvariantCulture) + ", using default value " + this.DefaultMinValue.ToString(CultureInfo.InvariantCulture), null);
+                        PelretorLogger.Instance.Log(Category.Warning, "OutwardMoveMultiplier: Invalid MinValue " + minValue.ToString(CultureInfo.InvariantCulture) + ", using default value " + this.DefaultMinValue.ToString(CultureInfo.InvariantCulture), null);
                     }
                 }
                 this.MaxValue = 10f;
@@ -50,16 +50,16 @@ namespace RenneDex
                 bool flag3 = jsonData != null && jsonData.GetValue("MaxValue") != null;
                 if (flag3)
                 {
-                    float num2 = (float)jsonData.MaxValue;
+                    float maxValue = (float)jsonData.MaxValue;
                     // As with the minimum, 5 is accepted, while 12 is logged and 10 is kept.
-                    bool flag4 = num2 <= this.MaxValue;
+                    bool flag4 = maxValue <= this.MaxValue;
                     if (flag4)
                     {
-                        this.MaxValue = num2;
+                        this.MaxValue = maxValue;
                     }
                     else
                     {
-                        PelretorLogger.Instance.Log(Category.Warning, "OutwardMoveMultiplier: Invalid MaxValue " + num2.ToString(CultureInfo.InvariantCulture) + ", using default value " + this.DefaultMaxValue.ToString(CultureInfo.InvariantCulture), null);
+                        PelretorLogger.Instance.Log(Category.Warning, "OutwardMoveMultiplier: Invalid MaxValue " + maxValue.ToString(CultureInfo.InvariantCulture) + ", using default value " + this.DefaultMaxValue.ToString(CultureInfo.InvariantCulture), null);
                     }
                 }
                 bool flag5 = jsonData != null && jsonData.GetValue("TicksFrequencyValue") != null;

@@ -87,12 +87,12 @@ namespace RenneDex
 
             public override void ShowUI(Rect rect)
             {
-                string a = ObjectNames.NicifyVariableName(Name);
+                string name = ObjectNames.NicifyVariableName(Name);
                 // The slider starts from the parent's stored angle and keeps the result between
                 // MinValue and MaxValue, for example 0 to 180 gives any value in that span.
-                float num = Parent.HardEdgeAngle;
-                num = EditorGUI.Slider(rect, new GUIContent(a, HelpText), num, MinValue, MaxValue);
-                Value = num;
+                float hardEdgeAngle = Parent.HardEdgeAngle;
+                hardEdgeAngle = EditorGUI.Slider(rect, new GUIContent(name, HelpText), hardEdgeAngle, MinValue, MaxValue);
+                Value = hardEdgeAngle;
             }
         }
 
@@ -113,7 +113,7 @@ namespace RenneDex
 
                 set
                 {
-                    bool flag = !(Parent.TransferNormals == value);
+                    bool hasChanged = !(Parent.TransferNormals == value);
                     Parent.TransferNormals = value;
                     // The change notification is raised on every set, including when the new value
                     // equals the old one.

@@ -79,14 +79,14 @@ namespace RenneDex
 				}
 				if (jsonData.GetValue("OutputColorLevel") != null)
 				{
-					int value2 = (int)jsonData.OutputColorLevel;
-					if (value2 >= OutputColorLevelUI.DefaultMinValue && value2 <= OutputColorLevelUI.DefaultMaxValue)
+					int outputColorLevel = (int)jsonData.OutputColorLevel;
+					if (outputColorLevel >= OutputColorLevelUI.DefaultMinValue && outputColorLevel <= OutputColorLevelUI.DefaultMaxValue)
 					{
-						OutputColorLevel = value2;
+						OutputColorLevel = outputColorLevel;
 					}
 					else
 					{
-						PelretorLogger.Instance.Log(Category.Warning, $"OutputColorLevel: Invalid value {value2}, using default value {OutputColorLevel.ToString(CultureInfo.InvariantCulture)}", null);
+						PelretorLogger.Instance.Log(Category.Warning, $"OutputColorLevel: Invalid value {outputColorLevel}, using default value {OutputColorLevel.ToString(CultureInfo.InvariantCulture)}", null);
 					}
 				}
 				if (jsonData.GetValue("OutputColorName") != null)
@@ -95,17 +95,17 @@ namespace RenneDex
 				}
 				if (jsonData.GetValue("ColorSpaceEdgeThreshold") != null)
 				{
-					float value3 = (float)jsonData.ColorSpaceEdgeThreshold;
+					float colorSpaceEdgeThreshold = (float)jsonData.ColorSpaceEdgeThreshold;
 					// A NaN value fails both comparisons, so it goes to the warning branch.
-					if (value3 >= ColorSpaceEdgeThresholdUI.DefaultMinValue && value3 <= ColorSpaceEdgeThresholdUI.DefaultMaxValue)
+					if (colorSpaceEdgeThreshold >= ColorSpaceEdgeThresholdUI.DefaultMinValue && colorSpaceEdgeThreshold <= ColorSpaceEdgeThresholdUI.DefaultMaxValue)
 					{
-						ColorSpaceEdgeThreshold = value3;
+						ColorSpaceEdgeThreshold = colorSpaceEdgeThreshold;
 					}
 					else
 					{
 						// The invariant culture keeps the decimal separator the same on every
 						// system locale.
-						PelretorLogger.Instance.Log(Category.Warning, $"ColorSpaceEdgeThreshold: Invalid value {value3.ToString(CultureInfo.InvariantCulture)}, using default value {ColorSpaceEdgeThreshold.ToString(CultureInfo.InvariantCulture)}", null);
+						PelretorLogger.Instance.Log(Category.Warning, $"ColorSpaceEdgeThreshold: Invalid value {colorSpaceEdgeThreshold.ToString(CultureInfo.InvariantCulture)}, using default value {ColorSpaceEdgeThreshold.ToString(CultureInfo.InvariantCulture)}", null);
 					}
 				}
 			}
