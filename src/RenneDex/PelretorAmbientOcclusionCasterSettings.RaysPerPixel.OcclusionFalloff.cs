@@ -47,11 +47,9 @@ namespace RenneDex
             {
                 TreeView = treeView;
                 // A hidden row is kept only when the caller asks for invisible items as well.
-                bool flag = !createInvisibleTreeViewItems && !Visible;
-                if (flag)
+                if (!createInvisibleTreeViewItems && !Visible)
                 {
-                    bool flag2 = treeViewParentItem.children != null && treeViewParentItem.children.Contains(this);
-                    if (flag2)
+                    if (treeViewParentItem.children != null && treeViewParentItem.children.Contains(this))
                     {
                         // Removing the row when it is hidden keeps the tree in step after Visible
                         // is turned off.
@@ -60,15 +58,13 @@ namespace RenneDex
                 }
                 else
                 {
-                    bool flag3 = treeViewParentItem.children == null;
-                    if (flag3)
+                    if (treeViewParentItem.children == null)
                     {
                         // AddChild creates the children list when it is null. The membership check
                         // below then finds this row and does not add it a second time.
                         treeViewParentItem.AddChild(this);
                     }
-                    bool flag4 = !treeViewParentItem.children.Contains(this);
-                    if (flag4)
+                    if (!treeViewParentItem.children.Contains(this))
                     {
                         treeViewParentItem.AddChild(this);
                     }

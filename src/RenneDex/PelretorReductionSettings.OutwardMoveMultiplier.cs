@@ -28,15 +28,13 @@ namespace RenneDex
                 this.DefaultValue = 1f;
                 this.MinValue = 0f;
                 this.DefaultMinValue = 0f;
-                bool flag = jsonData != null && jsonData.GetValue("MinValue") != null;
-                if (flag)
+                if (jsonData != null && jsonData.GetValue("MinValue") != null)
                 {
                     float minValue = (float)jsonData.MinValue;
                     // MinValue must already hold 0 here, because an override is accepted only if
                     // it is not below it: 0.5 becomes the minimum, while -1 is logged and 0 is
                     // kept.
-                    bool flag2 = minValue >= this.MinValue;
-                    if (flag2)
+                    if (minValue >= this.MinValue)
                     {
                         this.MinValue = minValue;
                     }
@@ -47,13 +45,11 @@ namespace RenneDex
                 }
                 this.MaxValue = 10f;
                 this.DefaultMaxValue = 10f;
-                bool flag3 = jsonData != null && jsonData.GetValue("MaxValue") != null;
-                if (flag3)
+                if (jsonData != null && jsonData.GetValue("MaxValue") != null)
                 {
                     float maxValue = (float)jsonData.MaxValue;
                     // As with the minimum, 5 is accepted, while 12 is logged and 10 is kept.
-                    bool flag4 = maxValue <= this.MaxValue;
-                    if (flag4)
+                    if (maxValue <= this.MaxValue)
                     {
                         this.MaxValue = maxValue;
                     }
@@ -62,8 +58,7 @@ namespace RenneDex
                         PelretorLogger.Instance.Log(Category.Warning, "OutwardMoveMultiplier: Invalid MaxValue " + maxValue.ToString(CultureInfo.InvariantCulture) + ", using default value " + this.DefaultMaxValue.ToString(CultureInfo.InvariantCulture), null);
                     }
                 }
-                bool flag5 = jsonData != null && jsonData.GetValue("TicksFrequencyValue") != null;
-                if (flag5)
+                if (jsonData != null && jsonData.GetValue("TicksFrequencyValue") != null)
                 {
                     // The tick step has no range check; when the key is absent, the slider steps
                     // by 0.1.
@@ -73,8 +68,7 @@ namespace RenneDex
                 {
                     this.TicksFrequencyValue = 0.1f;
                 }
-                bool flag6 = jsonData != null && jsonData.GetValue("Visible") != null;
-                if (flag6)
+                if (jsonData != null && jsonData.GetValue("Visible") != null)
                 {
                     // Visibility defaults to shown when the key is absent.
                     this.Visible = Convert.ToBoolean(jsonData.Visible);
