@@ -31,8 +31,7 @@ namespace RenneDex
             {
                 // MemberwiseClone copies fields one level deep, so the copy shares the same Parent
                 // and TreeView objects as the original.
-                PelretorOcclusionFalloffEx other = (PelretorOcclusionFalloffEx)(this.MemberwiseClone());
-                return other;
+                return (PelretorOcclusionFalloffEx)(this.MemberwiseClone());
             }
 
             public JObject SaveJson()

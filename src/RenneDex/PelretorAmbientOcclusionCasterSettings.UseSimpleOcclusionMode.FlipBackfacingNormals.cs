@@ -24,8 +24,7 @@ namespace RenneDex
 				dynamic jobject = new JObject();
 				jobject.Visible = this.Visible;
 
-				JObject jo = jobject;
-				return jo;
+				return jobject;
 			}
 
 			public TreeView TreeView { get; set; }
@@ -136,8 +135,7 @@ namespace RenneDex
 			{
 				// The copy is shallow: it shares Parent and TreeView, so its Value reads and
 				// writes the same settings object.
-				var other = (PelretorFlipBackfacingNormalsEx)this.MemberwiseClone();
-				return other;
+				return (PelretorFlipBackfacingNormalsEx)this.MemberwiseClone();
 			}
 
 			public JObject SaveJson()
@@ -145,8 +143,7 @@ namespace RenneDex
 				dynamic jobject = new JObject();
 				jobject.Visible = this.Visible;
 
-				JObject jo = jobject;
-				return jo;
+				return jobject;
 			}
 
 			public TreeView TreeView { get; set; }

@@ -31,8 +31,7 @@ namespace RenneDex
             {
                 // MemberwiseClone is shallow, so reference members such as TreeView are shared
                 // with the copy, not duplicated.
-                var c = (PelretorBillboardDensityEx)MemberwiseClone();
-                return c;
+                return (PelretorBillboardDensityEx)MemberwiseClone();
             }
             /// <summary>
             /// Saves visibility and the slider range only; the current value is not written.

@@ -33,8 +33,7 @@ namespace RenneDex
             {
                 // MemberwiseClone is shallow, so the copy shares the Parent and TreeView
                 // references with the original.
-                PelretorUpVectorXEx myCopy = (PelretorUpVectorXEx)this.MemberwiseClone();
-                return myCopy;
+                return (PelretorUpVectorXEx)this.MemberwiseClone();
             }
 
             public JObject SaveJson()

@@ -30,8 +30,7 @@ namespace RenneDex
             {
                 // MemberwiseClone copies fields one by one, so the clone shares reference-typed
                 // members such as TreeView with the original.
-                PelretorUpVectorZEx clone = (PelretorUpVectorZEx)MemberwiseClone();
-                return clone;
+                return (PelretorUpVectorZEx)MemberwiseClone();
             }
 
             /// <summary>

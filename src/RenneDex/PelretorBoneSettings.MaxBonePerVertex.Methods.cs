@@ -30,8 +30,7 @@ namespace RenneDex
             {
                 // MemberwiseClone is shallow, so reference members such as TreeView and Parent are
                 // shared with the copy.
-                PelretorMaxBonePerVertexEx other = (PelretorMaxBonePerVertexEx)this.MemberwiseClone();
-                return other;
+                return (PelretorMaxBonePerVertexEx)this.MemberwiseClone();
             }
 
             public JObject SaveJson()

@@ -40,8 +40,7 @@ namespace RenneDex
 			}
 			public PelretorOutputSRGBEx DeepCopy()
 			{
-				PelretorOutputSRGBEx other = (PelretorOutputSRGBEx) this.MemberwiseClone();
-				return other;
+				return (PelretorOutputSRGBEx) this.MemberwiseClone();
 			}
 			public JObject SaveJson()
 			{

@@ -46,8 +46,7 @@ namespace RenneDex
 			{
 				// MemberwiseClone makes a shallow copy, so the copy shares Parent and TreeView
 				// with the original.
-				PelretorCastLayersFrontToBackEx other = (PelretorCastLayersFrontToBackEx) this.MemberwiseClone();
-				return other;
+				return (PelretorCastLayersFrontToBackEx) this.MemberwiseClone();
 			}
 
 			/// <summary>

@@ -49,8 +49,7 @@ namespace RenneDex
             {
                 // MemberwiseClone makes a shallow copy, so reference members such as TreeView are
                 // shared with the original.
-                PelretorOpacityChannelComponentEx other = (PelretorOpacityChannelComponentEx)this.MemberwiseClone();
-                return other;
+                return (PelretorOpacityChannelComponentEx)this.MemberwiseClone();
             }
 
             public JObject SaveJson()

@@ -54,8 +54,7 @@ namespace RenneDex
             {
                 // MemberwiseClone is shallow, so the copy shares reference fields such as TreeView
                 // with the original.
-                var copy = (PelretorOutputColorSpaceEx) MemberwiseClone();
-                return copy;
+                return (PelretorOutputColorSpaceEx) MemberwiseClone();
             }
 
             public JObject SaveJson()

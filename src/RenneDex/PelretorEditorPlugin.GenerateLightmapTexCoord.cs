@@ -46,8 +46,7 @@ namespace RenneDex
         /// </summary>
         public PelretorTextureWidthEx DeepCopy()
         {
-            PelretorTextureWidthEx other = (PelretorTextureWidthEx)this.MemberwiseClone();
-            return other;
+            return (PelretorTextureWidthEx)this.MemberwiseClone();
         }
 
         /// <summary>

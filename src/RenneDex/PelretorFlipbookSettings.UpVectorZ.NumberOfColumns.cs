@@ -27,8 +27,7 @@ namespace RenneDex
             {
                 // MemberwiseClone is shallow, so the copy shares the same Parent and TreeView
                 // references as the original.
-                var other = (PelretorUpVectorZEx)this.MemberwiseClone();
-                return other;
+                return (PelretorUpVectorZEx)this.MemberwiseClone();
             }
 
             public JObject SaveJson()

@@ -128,8 +128,7 @@ namespace RenneDex
                 data.SourceTexCoordLevelUI = SourceTexCoordLevelUI.SaveJson();
             }
             // Cast back from dynamic so callers receive a typed JObject.
-            JObject result = (JObject)data;
-            return result;
+            return (JObject)data;
         }
     }
 }

@@ -41,8 +41,7 @@ namespace RenneDex
             {
                 // MemberwiseClone makes a shallow copy, so reference members such as TreeView
                 // still point to the same objects as the original.
-                PelretorMappingInfBEx copy = (PelretorMappingInfBEx)MemberwiseClone();
-                return copy;
+                return (PelretorMappingInfBEx)MemberwiseClone();
             }
 
             /// <summary>

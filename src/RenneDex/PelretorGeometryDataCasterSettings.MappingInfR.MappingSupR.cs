@@ -25,8 +25,7 @@ namespace RenneDex
             {
                 // MemberwiseClone copies fields shallowly, so reference-typed members such as
                 // Parent and TreeView point to the same objects in the copy.
-                var other = (PelretorMappingInfREx)this.MemberwiseClone();
-                return other;
+                return (PelretorMappingInfREx)this.MemberwiseClone();
             }
             public Newtonsoft.Json.Linq.JObject SaveJson()
             {

@@ -28,8 +28,7 @@ namespace RenneDex
             {
                 // MemberwiseClone copies fields shallowly, so reference fields such as TreeView
                 // and Parent are shared with the copy.
-                PelretorMappingSupAEx other = (PelretorMappingSupAEx)this.MemberwiseClone();
-                return other;
+                return (PelretorMappingSupAEx)this.MemberwiseClone();
             }
 
             public JObject SaveJson()

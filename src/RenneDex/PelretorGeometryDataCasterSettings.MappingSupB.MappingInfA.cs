@@ -38,8 +38,7 @@ namespace RenneDex
             {
                 // MemberwiseClone is shallow, so the copy shares its Parent and TreeView
                 // references with the original.
-                var other = (PelretorMappingSupBEx)this.MemberwiseClone();
-                return other;
+                return (PelretorMappingSupBEx)this.MemberwiseClone();
             }
 
             /// <summary>

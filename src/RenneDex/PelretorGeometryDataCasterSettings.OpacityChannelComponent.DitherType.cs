@@ -71,8 +71,7 @@ namespace RenneDex
             /// </summary>
             public PelretorOpacityChannelComponentEx DeepCopy()
             {
-                var other = (PelretorOpacityChannelComponentEx)this.MemberwiseClone();
-                return other;
+                return (PelretorOpacityChannelComponentEx)this.MemberwiseClone();
             }
 
             /// <summary>

@@ -34,8 +34,7 @@ namespace RenneDex
             /// </summary>
             public PelretorOverrideCenterYEx DeepCopy()
             {
-                PelretorOverrideCenterYEx to = (PelretorOverrideCenterYEx)this.MemberwiseClone();
-                return to;
+                return (PelretorOverrideCenterYEx)this.MemberwiseClone();
             }
 
             /// <summary>

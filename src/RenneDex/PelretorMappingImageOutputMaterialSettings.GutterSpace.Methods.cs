@@ -26,8 +26,7 @@ namespace RenneDex
             {
                 // MemberwiseClone copies fields one level deep, so reference members such as
                 // TreeView stay shared with the original.
-                PelretorGutterSpaceEx other = (PelretorGutterSpaceEx)this.MemberwiseClone();
-                return other;
+                return (PelretorGutterSpaceEx)this.MemberwiseClone();
             }
 
             public JObject SaveJson()

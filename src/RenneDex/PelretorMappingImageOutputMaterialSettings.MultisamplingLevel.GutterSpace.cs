@@ -31,8 +31,7 @@ namespace RenneDex
             {
                 // MemberwiseClone gives a shallow copy, so reference members such as TreeView are
                 // shared with the original rather than duplicated.
-                PelretorMultisamplingLevelEx other = (PelretorMultisamplingLevelEx)this.MemberwiseClone();
-                return other;
+                return (PelretorMultisamplingLevelEx)this.MemberwiseClone();
             }
             public JObject SaveJson()
             {

@@ -47,8 +47,7 @@ namespace RenneDex
             {
                 // MemberwiseClone gives a shallow copy, so the clone shares the same TreeView
                 // reference and any other reference fields with the original.
-                PelretorAllowTransparencyMappingEx other = (PelretorAllowTransparencyMappingEx)this.MemberwiseClone();
-                return other;
+                return (PelretorAllowTransparencyMappingEx)this.MemberwiseClone();
             }
             public JObject SaveJson()
             {

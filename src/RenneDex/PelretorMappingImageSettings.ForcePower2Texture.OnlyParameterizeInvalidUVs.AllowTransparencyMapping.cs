@@ -151,8 +151,7 @@ namespace RenneDex
             /// </summary>
             public PelretorOnlyParameterizeInvalidUVsEx DeepCopy()
             {
-                var other = (PelretorOnlyParameterizeInvalidUVsEx)this.MemberwiseClone();
-                return other;
+                return (PelretorOnlyParameterizeInvalidUVsEx)this.MemberwiseClone();
             }
 
             /// <summary>

@@ -47,8 +47,7 @@ namespace RenneDex
             {
                 // MemberwiseClone makes a shallow copy, so the copy shares reference-typed members
                 // such as TreeView with the original.
-                PelretorOcclusionMeshSettings.PelretorUseCamerasEx copy = (PelretorOcclusionMeshSettings.PelretorUseCamerasEx) this.MemberwiseClone();
-                return copy;
+                return (PelretorOcclusionMeshSettings.PelretorUseCamerasEx) this.MemberwiseClone();
             }
             public JObject SaveJson()
             {

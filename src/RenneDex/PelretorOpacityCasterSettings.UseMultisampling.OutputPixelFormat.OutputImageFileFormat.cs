@@ -142,8 +142,7 @@ namespace RenneDex
             /// </summary>
             public PelretorOutputPixelFormatEx DeepCopy()
             {
-                var property = (PelretorOutputPixelFormatEx)this.MemberwiseClone();
-                return property;
+                return (PelretorOutputPixelFormatEx)this.MemberwiseClone();
             }
 
             /// <summary>

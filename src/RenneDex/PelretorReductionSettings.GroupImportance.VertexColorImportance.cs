@@ -67,8 +67,7 @@ namespace RenneDex
             {
                 // MemberwiseClone copies fields shallowly, so the copy shares the same Parent and
                 // TreeView references.
-                PelretorReductionSettings.PelretorGroupImportanceEx other = (PelretorReductionSettings.PelretorGroupImportanceEx)this.MemberwiseClone();
-                return other;
+                return (PelretorReductionSettings.PelretorGroupImportanceEx)this.MemberwiseClone();
             }
 
             public Newtonsoft.Json.Linq.JObject SaveJson()

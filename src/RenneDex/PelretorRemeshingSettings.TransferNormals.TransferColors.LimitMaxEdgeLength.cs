@@ -128,8 +128,7 @@ namespace RenneDex
             {
                 // The copy is shallow: it shares Parent and TreeView, so toggling the copy changes
                 // the same parent flag as the original.
-                PelretorTransferColorsEx c = (PelretorTransferColorsEx)this.MemberwiseClone();
-                return c;
+                return (PelretorTransferColorsEx)this.MemberwiseClone();
             }
 
             /// <summary>

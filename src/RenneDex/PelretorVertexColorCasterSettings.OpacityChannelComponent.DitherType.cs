@@ -138,8 +138,7 @@ public TreeView TreeView { get; set; }
                 get
                 {
                     // A new array of every EDitherPatterns member is built on each read.
-                    Array v = Enum.GetValues(typeof(EDitherPatterns));
-                    return v;
+                    return Enum.GetValues(typeof(EDitherPatterns));
                 }
             }
             /// <summary>

@@ -32,8 +32,7 @@ namespace RenneDex
             /// </summary>
             public PelretorWeightsFromColorLevelEx DeepCopy()
             {
-                PelretorWeightsFromColorLevelEx other = (PelretorWeightsFromColorLevelEx)this.MemberwiseClone();
-                return other;
+                return (PelretorWeightsFromColorLevelEx)this.MemberwiseClone();
             }
 
             // Convert class data to json
@@ -166,8 +165,7 @@ namespace RenneDex
 
             public PelretorWeightsFromColorNameEx DeepCopy()
             {
-                PelretorWeightsFromColorNameEx other = (PelretorWeightsFromColorNameEx)this.MemberwiseClone();
-                return other;
+                return (PelretorWeightsFromColorNameEx)this.MemberwiseClone();
             }
         }
      }

@@ -29,8 +29,7 @@ public partial class PelretorVertexWeightSettings : PelretorSettings
         {
             // MemberwiseClone copies fields shallowly, so the copy keeps the same Parent and
             // TreeView references as the original.
-            PelretorVertexWeightSettings.PelretorWeightsFromColorMultiplierEx other = (PelretorVertexWeightSettings.PelretorWeightsFromColorMultiplierEx)this.MemberwiseClone();
-            return other;
+            return (PelretorVertexWeightSettings.PelretorWeightsFromColorMultiplierEx)this.MemberwiseClone();
         }
 
         public Newtonsoft.Json.Linq.JObject SaveJson()
@@ -172,8 +171,7 @@ public partial class PelretorVertexWeightSettings : PelretorSettings
 
         public PelretorVertexWeightSettings.PelretorWeightsFromColorModeEx DeepCopy()
         {
-            PelretorVertexWeightSettings.PelretorWeightsFromColorModeEx other = (PelretorVertexWeightSettings.PelretorWeightsFromColorModeEx)this.MemberwiseClone();
-            return other;
+            return (PelretorVertexWeightSettings.PelretorWeightsFromColorModeEx)this.MemberwiseClone();
         }
     }
 }

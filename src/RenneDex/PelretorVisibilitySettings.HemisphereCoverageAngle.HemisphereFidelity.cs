@@ -32,8 +32,7 @@ namespace RenneDex
             {
                 // MemberwiseClone is shallow, so the copy shares its Parent and TreeView
                 // references with the original.
-                var copy = (PelretorHemisphereCoverageAngleEx)MemberwiseClone();
-                return copy;
+                return (PelretorHemisphereCoverageAngleEx)MemberwiseClone();
             }
 
             public Newtonsoft.Json.Linq.JObject SaveJson()

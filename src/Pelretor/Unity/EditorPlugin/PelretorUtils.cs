@@ -52,8 +52,7 @@ namespace Pelretor.Unity.EditorPlugin
             var newTempDirPath = GetNewTempDirectory();
             if (!string.IsNullOrEmpty(newTempDirPath))
             {
-                string tempFilePath = Path.Combine(newTempDirPath, "pipeline.json");
-                return tempFilePath;
+                return Path.Combine(newTempDirPath, "pipeline.json");
             }
 
             return null;

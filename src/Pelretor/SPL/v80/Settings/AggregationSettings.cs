@@ -19,8 +19,7 @@ namespace Pelretor.SPL.v80.Settings
             // MemberwiseClone keeps the runtime subclass, so copying an AggregationSettings yields
             // an AggregationSettings. The copy is shallow. For AggregationSettings, whose members
             // are bools, ints and a string, that is enough for an independent copy.
-            BaseSettings newObj = ( this.MemberwiseClone() as BaseSettings );
-            return newObj;
+            return this.MemberwiseClone() as BaseSettings;
         }
     }
 
