@@ -66,10 +66,10 @@ public class spColorCaster : spMaterialCaster {
   /// only after the exception check passes, so a throw leaves nothing in swigObjectsOwned.
   /// </summary>
   public static spColorCaster SafeCast(spObject other) {
-    spColorCaster tmp = new spColorCaster(PelretorPINVOKE.spColorCaster_SafeCast(spObject.getCPtr(other)), true);
+    spColorCaster ret = new spColorCaster(PelretorPINVOKE.spColorCaster_SafeCast(spObject.getCPtr(other)), true);
     if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-    IPelretor.swigObjectsOwned.Add(tmp);
-    return tmp;
+    IPelretor.swigObjectsOwned.Add(ret);
+    return ret;
   }
 
   /// <summary>

@@ -68,10 +68,10 @@ public class spColorCasterSettings : spMaterialCasterSettings {
   /// then skips the delete for that zero handle.
   /// </summary>
   public static spColorCasterSettings SafeCast(spObject other) {
-    spColorCasterSettings tmp = new spColorCasterSettings(PelretorPINVOKE.spColorCasterSettings_SafeCast(spObject.getCPtr(other)), true);
+    spColorCasterSettings ret = new spColorCasterSettings(PelretorPINVOKE.spColorCasterSettings_SafeCast(spObject.getCPtr(other)), true);
     if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-    IPelretor.swigObjectsOwned.Add(tmp);
-    return tmp;
+    IPelretor.swigObjectsOwned.Add(ret);
+    return ret;
   }
 
   /// <summary>

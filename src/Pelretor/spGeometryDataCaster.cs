@@ -64,12 +64,12 @@ public class spGeometryDataCaster : spMaterialCaster {
 
 
   public static bool IsClassA(string type) {
-    bool tmpRet = PelretorPINVOKE.spGeometryDataCaster_IsClassA(type);
+    bool ret = PelretorPINVOKE.spGeometryDataCaster_IsClassA(type);
     // Native failures are recorded as a pending exception instead of being thrown across the
     // boundary. Every method checks for one right after its call and rethrows it, so a failed
     // call's return value is never seen.
     if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-    return tmpRet;
+    return ret;
   }
 
   public static spGeometryDataCaster SafeCast(spObject other) {
@@ -85,10 +85,10 @@ public class spGeometryDataCaster : spMaterialCaster {
   public spMaterialCasterSettings GetMaterialCasterSettings() {
     // Each call makes a new owning managed wrapper and registers it, so calling this twice gives
     // two distinct managed objects.
-    spMaterialCasterSettings tmpRet = new spMaterialCasterSettings(PelretorPINVOKE.spGeometryDataCaster_GetMaterialCasterSettings(swigCPtr), true);
+    spMaterialCasterSettings ret = new spMaterialCasterSettings(PelretorPINVOKE.spGeometryDataCaster_GetMaterialCasterSettings(swigCPtr), true);
     if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-    IPelretor.swigObjectsOwned.Add(tmpRet);
-    return tmpRet;
+    IPelretor.swigObjectsOwned.Add(ret);
+    return ret;
   }
 
   public void SetCasterSource(spMaterialCasterSource value) {
@@ -97,10 +97,10 @@ public class spGeometryDataCaster : spMaterialCaster {
   }
 
   public spMaterialCasterSource GetCasterSource() {
-    spMaterialCasterSource tmpRet = new spMaterialCasterSource(PelretorPINVOKE.spGeometryDataCaster_GetCasterSource(swigCPtr), true);
+    spMaterialCasterSource ret = new spMaterialCasterSource(PelretorPINVOKE.spGeometryDataCaster_GetCasterSource(swigCPtr), true);
     if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-    IPelretor.swigObjectsOwned.Add(tmpRet);
-    return tmpRet;
+    IPelretor.swigObjectsOwned.Add(ret);
+    return ret;
   }
 
   public void SetSourceTextures(spTextureTable value) {
@@ -109,10 +109,10 @@ public class spGeometryDataCaster : spMaterialCaster {
   }
 
   public spTextureTable GetSourceTextures() {
-    spTextureTable tmpRet = new spTextureTable(PelretorPINVOKE.spGeometryDataCaster_GetSourceTextures(swigCPtr), true);
+    spTextureTable ret = new spTextureTable(PelretorPINVOKE.spGeometryDataCaster_GetSourceTextures(swigCPtr), true);
     if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-    IPelretor.swigObjectsOwned.Add(tmpRet);
-    return tmpRet;
+    IPelretor.swigObjectsOwned.Add(ret);
+    return ret;
   }
 
   public void SetSourceMaterials(spMaterialTable value) {
@@ -121,10 +121,10 @@ public class spGeometryDataCaster : spMaterialCaster {
   }
 
   public spMaterialTable GetSourceMaterials() {
-    spMaterialTable tmpRet = new spMaterialTable(PelretorPINVOKE.spGeometryDataCaster_GetSourceMaterials(swigCPtr), true);
+    spMaterialTable ret = new spMaterialTable(PelretorPINVOKE.spGeometryDataCaster_GetSourceMaterials(swigCPtr), true);
     if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-    IPelretor.swigObjectsOwned.Add(tmpRet);
-    return tmpRet;
+    IPelretor.swigObjectsOwned.Add(ret);
+    return ret;
   }
 
   public void SetDestMaterialId(int value) {
@@ -133,9 +133,9 @@ public class spGeometryDataCaster : spMaterialCaster {
   }
 
   public int GetDestMaterialId() {
-    int tmpRet = PelretorPINVOKE.spGeometryDataCaster_GetDestMaterialId(swigCPtr);
+    int ret = PelretorPINVOKE.spGeometryDataCaster_GetDestMaterialId(swigCPtr);
     if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-    return tmpRet;
+    return ret;
   }
 
   public void SetMappingImage(spMappingImage value) {
@@ -144,10 +144,10 @@ public class spGeometryDataCaster : spMaterialCaster {
   }
 
   public spMappingImage GetMappingImage() {
-    spMappingImage tmpRet = new spMappingImage(PelretorPINVOKE.spGeometryDataCaster_GetMappingImage(swigCPtr), true);
+    spMappingImage ret = new spMappingImage(PelretorPINVOKE.spGeometryDataCaster_GetMappingImage(swigCPtr), true);
     if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-    IPelretor.swigObjectsOwned.Add(tmpRet);
-    return tmpRet;
+    IPelretor.swigObjectsOwned.Add(ret);
+    return ret;
   }
 
   public void SetOutputFilePath(string value) {
@@ -156,9 +156,9 @@ public class spGeometryDataCaster : spMaterialCaster {
   }
 
   public string GetOutputFilePath() {
-    string tmpRet = PelretorPINVOKE.spGeometryDataCaster_GetOutputFilePath(swigCPtr);
+    string ret = PelretorPINVOKE.spGeometryDataCaster_GetOutputFilePath(swigCPtr);
     if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-    return tmpRet;
+    return ret;
   }
 
   public void SetOutputImage(spImageData value) {
@@ -167,10 +167,10 @@ public class spGeometryDataCaster : spMaterialCaster {
   }
 
   public spImageData GetOutputImage() {
-    spImageData tmpRet = new spImageData(PelretorPINVOKE.spGeometryDataCaster_GetOutputImage(swigCPtr), true);
+    spImageData ret = new spImageData(PelretorPINVOKE.spGeometryDataCaster_GetOutputImage(swigCPtr), true);
     if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-    IPelretor.swigObjectsOwned.Add(tmpRet);
-    return tmpRet;
+    IPelretor.swigObjectsOwned.Add(ret);
+    return ret;
   }
 
   public void SetScene(spScene value) {
@@ -179,27 +179,27 @@ public class spGeometryDataCaster : spMaterialCaster {
   }
 
   public spScene GetScene() {
-    spScene tmpRet = new spScene(PelretorPINVOKE.spGeometryDataCaster_GetScene(swigCPtr), true);
+    spScene ret = new spScene(PelretorPINVOKE.spGeometryDataCaster_GetScene(swigCPtr), true);
     if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-    IPelretor.swigObjectsOwned.Add(tmpRet);
-    return tmpRet;
+    IPelretor.swigObjectsOwned.Add(ret);
+    return ret;
   }
 
   public spMaterialCaster NewCopy() {
     // The copy comes back typed as spMaterialCaster rather than spGeometryDataCaster, so this
     // class's own methods are not available on the result as returned.
-    spMaterialCaster tmpRet = new spMaterialCaster(PelretorPINVOKE.spGeometryDataCaster_NewCopy(swigCPtr), true);
+    spMaterialCaster ret = new spMaterialCaster(PelretorPINVOKE.spGeometryDataCaster_NewCopy(swigCPtr), true);
     if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-    IPelretor.swigObjectsOwned.Add(tmpRet);
-    return tmpRet;
+    IPelretor.swigObjectsOwned.Add(ret);
+    return ret;
   }
 
   public EErrorCodes RunProcessing() {
     // The native int is cast to EErrorCodes without checking it against the enum's defined
     // members, so an unknown code still comes back as a numeric enum value.
-    EErrorCodes tmpRet = (EErrorCodes)PelretorPINVOKE.spGeometryDataCaster_RunProcessing(swigCPtr);
+    EErrorCodes ret = (EErrorCodes)PelretorPINVOKE.spGeometryDataCaster_RunProcessing(swigCPtr);
     if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-    return tmpRet;
+    return ret;
   }
 
   public void Clear() {
@@ -208,24 +208,24 @@ public class spGeometryDataCaster : spMaterialCaster {
   }
 
   public float GetPercentDone() {
-    float tmpRet = PelretorPINVOKE.spGeometryDataCaster_GetPercentDone(swigCPtr);
+    float ret = PelretorPINVOKE.spGeometryDataCaster_GetPercentDone(swigCPtr);
     if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-    return tmpRet;
+    return ret;
   }
 
   public string ToJSON() {
-    string tmpRet = PelretorPINVOKE.spGeometryDataCaster_ToJSON(swigCPtr);
+    string ret = PelretorPINVOKE.spGeometryDataCaster_ToJSON(swigCPtr);
     if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-    return tmpRet;
+    return ret;
   }
 
   public spGeometryDataCasterSettings GetGeometryDataCasterSettings() {
     // Unlike GetMaterialCasterSettings, this getter returns spGeometryDataCasterSettings, which
     // adds the channel, field, layer and mapping accessors.
-    spGeometryDataCasterSettings tmpRet = new spGeometryDataCasterSettings(PelretorPINVOKE.spGeometryDataCaster_GetGeometryDataCasterSettings(swigCPtr), true);
+    spGeometryDataCasterSettings ret = new spGeometryDataCasterSettings(PelretorPINVOKE.spGeometryDataCaster_GetGeometryDataCasterSettings(swigCPtr), true);
     if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-    IPelretor.swigObjectsOwned.Add(tmpRet);
-    return tmpRet;
+    IPelretor.swigObjectsOwned.Add(ret);
+    return ret;
   }
 
 }

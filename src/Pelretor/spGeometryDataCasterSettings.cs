@@ -62,11 +62,11 @@ public class spGeometryDataCasterSettings : spMaterialCasterSettings {
 
 
   public static bool IsClassA(string type) {
-    bool tmpRet = PelretorPINVOKE.spGeometryDataCasterSettings_IsClassA(type);
+    bool ret = PelretorPINVOKE.spGeometryDataCasterSettings_IsClassA(type);
     // A native failure is left as a pending exception. Checking right after the call turns it into
     // a managed throw before the result is returned.
     if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-    return tmpRet;
+    return ret;
   }
 
   public static spGeometryDataCasterSettings SafeCast(spObject other) {
@@ -89,9 +89,9 @@ public class spGeometryDataCasterSettings : spMaterialCasterSettings {
   }
 
   public string GetMaterialChannel() {
-    string tmpRet = PelretorPINVOKE.spGeometryDataCasterSettings_GetMaterialChannel(swigCPtr);
+    string ret = PelretorPINVOKE.spGeometryDataCasterSettings_GetMaterialChannel(swigCPtr);
     if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-    return tmpRet;
+    return ret;
   }
 
   public void SetOpacityChannel(string value) {
@@ -100,9 +100,9 @@ public class spGeometryDataCasterSettings : spMaterialCasterSettings {
   }
 
   public string GetOpacityChannel() {
-    string tmpRet = PelretorPINVOKE.spGeometryDataCasterSettings_GetOpacityChannel(swigCPtr);
+    string ret = PelretorPINVOKE.spGeometryDataCasterSettings_GetOpacityChannel(swigCPtr);
     if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-    return tmpRet;
+    return ret;
   }
 
   /// <summary>
@@ -115,9 +115,9 @@ public class spGeometryDataCasterSettings : spMaterialCasterSettings {
   }
 
   public EColorComponent GetOpacityChannelComponent() {
-    EColorComponent tmpRet = (EColorComponent)PelretorPINVOKE.spGeometryDataCasterSettings_GetOpacityChannelComponent(swigCPtr);
+    EColorComponent ret = (EColorComponent)PelretorPINVOKE.spGeometryDataCasterSettings_GetOpacityChannelComponent(swigCPtr);
     if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-    return tmpRet;
+    return ret;
   }
 
   /// <summary>
@@ -130,9 +130,9 @@ public class spGeometryDataCasterSettings : spMaterialCasterSettings {
   }
 
   public uint GetDilation() {
-    uint tmpRet = PelretorPINVOKE.spGeometryDataCasterSettings_GetDilation(swigCPtr);
+    uint ret = PelretorPINVOKE.spGeometryDataCasterSettings_GetDilation(swigCPtr);
     if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-    return tmpRet;
+    return ret;
   }
 
   /// <summary>
@@ -144,9 +144,9 @@ public class spGeometryDataCasterSettings : spMaterialCasterSettings {
   }
 
   public EPixelFormat GetOutputPixelFormat() {
-    EPixelFormat tmpRet = (EPixelFormat)PelretorPINVOKE.spGeometryDataCasterSettings_GetOutputPixelFormat(swigCPtr);
+    EPixelFormat ret = (EPixelFormat)PelretorPINVOKE.spGeometryDataCasterSettings_GetOutputPixelFormat(swigCPtr);
     if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-    return tmpRet;
+    return ret;
   }
 
   public void SetDitherType(EDitherPatterns value) {
@@ -155,9 +155,9 @@ public class spGeometryDataCasterSettings : spMaterialCasterSettings {
   }
 
   public EDitherPatterns GetDitherType() {
-    EDitherPatterns tmpRet = (EDitherPatterns)PelretorPINVOKE.spGeometryDataCasterSettings_GetDitherType(swigCPtr);
+    EDitherPatterns ret = (EDitherPatterns)PelretorPINVOKE.spGeometryDataCasterSettings_GetDitherType(swigCPtr);
     if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-    return tmpRet;
+    return ret;
   }
 
   public void SetFillMode(EAtlasFillMode value) {
@@ -166,9 +166,9 @@ public class spGeometryDataCasterSettings : spMaterialCasterSettings {
   }
 
   public EAtlasFillMode GetFillMode() {
-    EAtlasFillMode tmpRet = (EAtlasFillMode)PelretorPINVOKE.spGeometryDataCasterSettings_GetFillMode(swigCPtr);
+    EAtlasFillMode ret = (EAtlasFillMode)PelretorPINVOKE.spGeometryDataCasterSettings_GetFillMode(swigCPtr);
     if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-    return tmpRet;
+    return ret;
   }
 
   /// <summary>
@@ -180,9 +180,9 @@ public class spGeometryDataCasterSettings : spMaterialCasterSettings {
   }
 
   public bool GetUseMultisampling() {
-    bool tmpRet = PelretorPINVOKE.spGeometryDataCasterSettings_GetUseMultisampling(swigCPtr);
+    bool ret = PelretorPINVOKE.spGeometryDataCasterSettings_GetUseMultisampling(swigCPtr);
     if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-    return tmpRet;
+    return ret;
   }
 
   public void SetOutputImageFileFormat(EImageOutputFormat value) {
@@ -191,9 +191,9 @@ public class spGeometryDataCasterSettings : spMaterialCasterSettings {
   }
 
   public EImageOutputFormat GetOutputImageFileFormat() {
-    EImageOutputFormat tmpRet = (EImageOutputFormat)PelretorPINVOKE.spGeometryDataCasterSettings_GetOutputImageFileFormat(swigCPtr);
+    EImageOutputFormat ret = (EImageOutputFormat)PelretorPINVOKE.spGeometryDataCasterSettings_GetOutputImageFileFormat(swigCPtr);
     if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-    return tmpRet;
+    return ret;
   }
 
   /// <summary>
@@ -206,9 +206,9 @@ public class spGeometryDataCasterSettings : spMaterialCasterSettings {
   }
 
   public EDDSCompressionType GetOutputDDSCompressionType() {
-    EDDSCompressionType tmpRet = (EDDSCompressionType)PelretorPINVOKE.spGeometryDataCasterSettings_GetOutputDDSCompressionType(swigCPtr);
+    EDDSCompressionType ret = (EDDSCompressionType)PelretorPINVOKE.spGeometryDataCasterSettings_GetOutputDDSCompressionType(swigCPtr);
     if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-    return tmpRet;
+    return ret;
   }
 
   /// <summary>
@@ -216,15 +216,15 @@ public class spGeometryDataCasterSettings : spMaterialCasterSettings {
   /// text from GetErrorString.
   /// </summary>
   public bool ValidateSettings() {
-    bool tmpRet = PelretorPINVOKE.spGeometryDataCasterSettings_ValidateSettings(swigCPtr);
+    bool ret = PelretorPINVOKE.spGeometryDataCasterSettings_ValidateSettings(swigCPtr);
     if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-    return tmpRet;
+    return ret;
   }
 
   public string GetErrorString() {
-    string tmpRet = PelretorPINVOKE.spGeometryDataCasterSettings_GetErrorString(swigCPtr);
+    string ret = PelretorPINVOKE.spGeometryDataCasterSettings_GetErrorString(swigCPtr);
     if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-    return tmpRet;
+    return ret;
   }
 
   /// <summary>
@@ -233,9 +233,9 @@ public class spGeometryDataCasterSettings : spMaterialCasterSettings {
   /// exception was set.
   /// </summary>
   public bool SetBoolParameter(string name, bool value) {
-    bool tmpRet = PelretorPINVOKE.spGeometryDataCasterSettings_SetBoolParameter(swigCPtr, name, value);
+    bool ret = PelretorPINVOKE.spGeometryDataCasterSettings_SetBoolParameter(swigCPtr, name, value);
     if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-    return tmpRet;
+    return ret;
   }
 
   /// <summary>
@@ -243,27 +243,27 @@ public class spGeometryDataCasterSettings : spMaterialCasterSettings {
   /// which native setter receives a value such as 5.
   /// </summary>
   public bool SetIntParameter(string name, int value) {
-    bool tmpRet = PelretorPINVOKE.spGeometryDataCasterSettings_SetIntParameter(swigCPtr, name, value);
+    bool ret = PelretorPINVOKE.spGeometryDataCasterSettings_SetIntParameter(swigCPtr, name, value);
     if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-    return tmpRet;
+    return ret;
   }
 
   public bool SetUIntParameter(string name, uint value) {
-    bool tmpRet = PelretorPINVOKE.spGeometryDataCasterSettings_SetUIntParameter(swigCPtr, name, value);
+    bool ret = PelretorPINVOKE.spGeometryDataCasterSettings_SetUIntParameter(swigCPtr, name, value);
     if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-    return tmpRet;
+    return ret;
   }
 
   public bool SetDoubleParameter(string name, double value) {
-    bool tmpRet = PelretorPINVOKE.spGeometryDataCasterSettings_SetDoubleParameter(swigCPtr, name, value);
+    bool ret = PelretorPINVOKE.spGeometryDataCasterSettings_SetDoubleParameter(swigCPtr, name, value);
     if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-    return tmpRet;
+    return ret;
   }
 
   public bool SetStringParameter(string name, string value) {
-    bool tmpRet = PelretorPINVOKE.spGeometryDataCasterSettings_SetStringParameter(swigCPtr, name, value);
+    bool ret = PelretorPINVOKE.spGeometryDataCasterSettings_SetStringParameter(swigCPtr, name, value);
     if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-    return tmpRet;
+    return ret;
   }
 
   /// <summary>
@@ -271,42 +271,42 @@ public class spGeometryDataCasterSettings : spMaterialCasterSettings {
   /// only if the native side leaves a pending exception.
   /// </summary>
   public bool GetBoolParameter(string name) {
-    bool tmpRet = PelretorPINVOKE.spGeometryDataCasterSettings_GetBoolParameter(swigCPtr, name);
+    bool ret = PelretorPINVOKE.spGeometryDataCasterSettings_GetBoolParameter(swigCPtr, name);
     if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-    return tmpRet;
+    return ret;
   }
 
   public int GetIntParameter(string name) {
-    int tmpRet = PelretorPINVOKE.spGeometryDataCasterSettings_GetIntParameter(swigCPtr, name);
+    int ret = PelretorPINVOKE.spGeometryDataCasterSettings_GetIntParameter(swigCPtr, name);
     if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-    return tmpRet;
+    return ret;
   }
 
   public uint GetUIntParameter(string name) {
-    uint tmpRet = PelretorPINVOKE.spGeometryDataCasterSettings_GetUIntParameter(swigCPtr, name);
+    uint ret = PelretorPINVOKE.spGeometryDataCasterSettings_GetUIntParameter(swigCPtr, name);
     if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-    return tmpRet;
+    return ret;
   }
 
   public double GetDoubleParameter(string name) {
-    double tmpRet = PelretorPINVOKE.spGeometryDataCasterSettings_GetDoubleParameter(swigCPtr, name);
+    double ret = PelretorPINVOKE.spGeometryDataCasterSettings_GetDoubleParameter(swigCPtr, name);
     if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-    return tmpRet;
+    return ret;
   }
 
   public string GetStringParameter(string name) {
-    string tmpRet = PelretorPINVOKE.spGeometryDataCasterSettings_GetStringParameter(swigCPtr, name);
+    string ret = PelretorPINVOKE.spGeometryDataCasterSettings_GetStringParameter(swigCPtr, name);
     if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-    return tmpRet;
+    return ret;
   }
 
   /// <summary>
   /// Each call asks the native object for a new string. Nothing is cached in this wrapper.
   /// </summary>
   public string ToJSON() {
-    string tmpRet = PelretorPINVOKE.spGeometryDataCasterSettings_ToJSON(swigCPtr);
+    string ret = PelretorPINVOKE.spGeometryDataCasterSettings_ToJSON(swigCPtr);
     if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-    return tmpRet;
+    return ret;
   }
 
   /// <summary>
@@ -328,9 +328,9 @@ public class spGeometryDataCasterSettings : spMaterialCasterSettings {
   }
 
   public EGeometryDataFieldType GetGeometryDataFieldType() {
-    EGeometryDataFieldType tmpRet = (EGeometryDataFieldType)PelretorPINVOKE.spGeometryDataCasterSettings_GetGeometryDataFieldType(swigCPtr);
+    EGeometryDataFieldType ret = (EGeometryDataFieldType)PelretorPINVOKE.spGeometryDataCasterSettings_GetGeometryDataFieldType(swigCPtr);
     if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-    return tmpRet;
+    return ret;
   }
 
   /// <summary>
@@ -343,9 +343,9 @@ public class spGeometryDataCasterSettings : spMaterialCasterSettings {
   }
 
   public uint GetGeometryDataFieldIndex() {
-    uint tmpRet = PelretorPINVOKE.spGeometryDataCasterSettings_GetGeometryDataFieldIndex(swigCPtr);
+    uint ret = PelretorPINVOKE.spGeometryDataCasterSettings_GetGeometryDataFieldIndex(swigCPtr);
     if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-    return tmpRet;
+    return ret;
   }
 
   public void SetMappingLayerIndex(uint layerIndex) {
@@ -354,9 +354,9 @@ public class spGeometryDataCasterSettings : spMaterialCasterSettings {
   }
 
   public uint GetMappingLayerIndex() {
-    uint tmpRet = PelretorPINVOKE.spGeometryDataCasterSettings_GetMappingLayerIndex(swigCPtr);
+    uint ret = PelretorPINVOKE.spGeometryDataCasterSettings_GetMappingLayerIndex(swigCPtr);
     if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-    return tmpRet;
+    return ret;
   }
 
   /// <summary>
@@ -370,9 +370,9 @@ public class spGeometryDataCasterSettings : spMaterialCasterSettings {
   }
 
   public float GetMappingInfR() {
-    float tmpRet = PelretorPINVOKE.spGeometryDataCasterSettings_GetMappingInfR(swigCPtr);
+    float ret = PelretorPINVOKE.spGeometryDataCasterSettings_GetMappingInfR(swigCPtr);
     if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-    return tmpRet;
+    return ret;
   }
 
   public void SetMappingSupR(float value) {
@@ -381,9 +381,9 @@ public class spGeometryDataCasterSettings : spMaterialCasterSettings {
   }
 
   public float GetMappingSupR() {
-    float tmpRet = PelretorPINVOKE.spGeometryDataCasterSettings_GetMappingSupR(swigCPtr);
+    float ret = PelretorPINVOKE.spGeometryDataCasterSettings_GetMappingSupR(swigCPtr);
     if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-    return tmpRet;
+    return ret;
   }
 
   public void SetMappingInfG(float value) {
@@ -392,9 +392,9 @@ public class spGeometryDataCasterSettings : spMaterialCasterSettings {
   }
 
   public float GetMappingInfG() {
-    float tmpRet = PelretorPINVOKE.spGeometryDataCasterSettings_GetMappingInfG(swigCPtr);
+    float ret = PelretorPINVOKE.spGeometryDataCasterSettings_GetMappingInfG(swigCPtr);
     if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-    return tmpRet;
+    return ret;
   }
 
   public void SetMappingSupG(float value) {
@@ -403,9 +403,9 @@ public class spGeometryDataCasterSettings : spMaterialCasterSettings {
   }
 
   public float GetMappingSupG() {
-    float tmpRet = PelretorPINVOKE.spGeometryDataCasterSettings_GetMappingSupG(swigCPtr);
+    float ret = PelretorPINVOKE.spGeometryDataCasterSettings_GetMappingSupG(swigCPtr);
     if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-    return tmpRet;
+    return ret;
   }
 
   public void SetMappingInfB(float value) {
@@ -414,9 +414,9 @@ public class spGeometryDataCasterSettings : spMaterialCasterSettings {
   }
 
   public float GetMappingInfB() {
-    float tmpRet = PelretorPINVOKE.spGeometryDataCasterSettings_GetMappingInfB(swigCPtr);
+    float ret = PelretorPINVOKE.spGeometryDataCasterSettings_GetMappingInfB(swigCPtr);
     if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-    return tmpRet;
+    return ret;
   }
 
   public void SetMappingSupB(float value) {
@@ -425,9 +425,9 @@ public class spGeometryDataCasterSettings : spMaterialCasterSettings {
   }
 
   public float GetMappingSupB() {
-    float tmpRet = PelretorPINVOKE.spGeometryDataCasterSettings_GetMappingSupB(swigCPtr);
+    float ret = PelretorPINVOKE.spGeometryDataCasterSettings_GetMappingSupB(swigCPtr);
     if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-    return tmpRet;
+    return ret;
   }
 
   /// <summary>
@@ -439,9 +439,9 @@ public class spGeometryDataCasterSettings : spMaterialCasterSettings {
   }
 
   public float GetMappingInfA() {
-    float tmpRet = PelretorPINVOKE.spGeometryDataCasterSettings_GetMappingInfA(swigCPtr);
+    float ret = PelretorPINVOKE.spGeometryDataCasterSettings_GetMappingInfA(swigCPtr);
     if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-    return tmpRet;
+    return ret;
   }
 
   public void SetMappingSupA(float value) {
@@ -450,9 +450,9 @@ public class spGeometryDataCasterSettings : spMaterialCasterSettings {
   }
 
   public float GetMappingSupA() {
-    float tmpRet = PelretorPINVOKE.spGeometryDataCasterSettings_GetMappingSupA(swigCPtr);
+    float ret = PelretorPINVOKE.spGeometryDataCasterSettings_GetMappingSupA(swigCPtr);
     if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-    return tmpRet;
+    return ret;
   }
 
   /// <summary>
@@ -467,9 +467,9 @@ public class spGeometryDataCasterSettings : spMaterialCasterSettings {
   public spRealData GetMappingInf() {
     // A new spRealData owning the returned pointer is made on every call. Unlike the object
     // getters in spGeometryDataCaster, it is not added to IPelretor.swigObjectsOwned.
-    spRealData tmpRet = new spRealData(PelretorPINVOKE.spGeometryDataCasterSettings_GetMappingInf(swigCPtr), true);
+    spRealData ret = new spRealData(PelretorPINVOKE.spGeometryDataCasterSettings_GetMappingInf(swigCPtr), true);
     if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-    return tmpRet;
+    return ret;
   }
 
   public void SetMappingSup(float[] vec_realInputDataPtr) {
@@ -480,9 +480,9 @@ public class spGeometryDataCasterSettings : spMaterialCasterSettings {
   public spRealData GetMappingSup() {
     // Wrapped the same way as GetMappingInf: a new owning spRealData per call, not registered in
     // IPelretor.swigObjectsOwned.
-    spRealData tmpRet = new spRealData(PelretorPINVOKE.spGeometryDataCasterSettings_GetMappingSup(swigCPtr), true);
+    spRealData ret = new spRealData(PelretorPINVOKE.spGeometryDataCasterSettings_GetMappingSup(swigCPtr), true);
     if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-    return tmpRet;
+    return ret;
   }
 
 }

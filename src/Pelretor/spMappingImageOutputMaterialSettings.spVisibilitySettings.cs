@@ -63,14 +63,14 @@ public class spMappingImageOutputMaterialSettings : spSettingsObject {
   /// boolean comes back unchanged.
   /// </summary>
   public static bool IsClassA(string type) {
-      bool tempReturn = PelretorPINVOKE.spMappingImageOutputMaterialSettings_IsClassA(type);
+      bool ret = PelretorPINVOKE.spMappingImageOutputMaterialSettings_IsClassA(type);
       // Native code cannot throw into managed code. It records an exception as pending during the
       // call, and Retrieve hands it over once control is back in C#. The check must come right
       // after the native call and before the result is used. Otherwise the error would stay queued
       // and surface at some unrelated later call. Every wrapper method in this document repeats
       // this step.
       if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-      return tempReturn;
+      return ret;
   }
 
   /// <summary>
@@ -79,12 +79,12 @@ public class spMappingImageOutputMaterialSettings : spSettingsObject {
   /// collection, which tracks wrappers that own native memory.
   /// </summary>
   public static spMappingImageOutputMaterialSettings SafeCast(spObject other) {
-      spMappingImageOutputMaterialSettings tempReturn = new spMappingImageOutputMaterialSettings(PelretorPINVOKE.spMappingImageOutputMaterialSettings_SafeCast(spObject.getCPtr(other)), true);
+      spMappingImageOutputMaterialSettings ret = new spMappingImageOutputMaterialSettings(PelretorPINVOKE.spMappingImageOutputMaterialSettings_SafeCast(spObject.getCPtr(other)), true);
       if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
       // Registration happens only after the pending-exception check. If the native cast raised an
       // error, the exception is thrown and the new wrapper is never added to the collection.
-      IPelretor.swigObjectsOwned.Add(tempReturn);
-      return tempReturn;
+      IPelretor.swigObjectsOwned.Add(ret);
+      return ret;
   }
 
   /// <summary>
@@ -92,15 +92,15 @@ public class spMappingImageOutputMaterialSettings : spSettingsObject {
   /// native error text, so a caller that receives false reads it next, on the same object.
   /// </summary>
   public bool ValidateSettings() {
-      bool tempReturn = PelretorPINVOKE.spMappingImageOutputMaterialSettings_ValidateSettings(swigCPtr);
+      bool ret = PelretorPINVOKE.spMappingImageOutputMaterialSettings_ValidateSettings(swigCPtr);
       if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-      return tempReturn;
+      return ret;
   }
 
   public string GetErrorString() {
-      string tempReturn = PelretorPINVOKE.spMappingImageOutputMaterialSettings_GetErrorString(swigCPtr);
+      string ret = PelretorPINVOKE.spMappingImageOutputMaterialSettings_GetErrorString(swigCPtr);
       if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-      return tempReturn;
+      return ret;
   }
 
   /// <summary>
@@ -109,18 +109,18 @@ public class spMappingImageOutputMaterialSettings : spSettingsObject {
   /// interprets it nor throws on false.
   /// </summary>
   public bool SetBoolParameter(string name, bool value) {
-      bool tempReturn = PelretorPINVOKE.spMappingImageOutputMaterialSettings_SetBoolParameter(swigCPtr, name, value);
+      bool ret = PelretorPINVOKE.spMappingImageOutputMaterialSettings_SetBoolParameter(swigCPtr, name, value);
       if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-      return tempReturn;
+      return ret;
   }
 
   /// <summary>
   /// Same name-based path as SetBoolParameter, with a signed 32-bit value.
   /// </summary>
   public bool SetIntParameter(string name, int value) {
-      bool tempReturn = PelretorPINVOKE.spMappingImageOutputMaterialSettings_SetIntParameter(swigCPtr, name, value);
+      bool ret = PelretorPINVOKE.spMappingImageOutputMaterialSettings_SetIntParameter(swigCPtr, name, value);
       if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-      return tempReturn;
+      return ret;
   }
 
   /// <summary>
@@ -128,24 +128,24 @@ public class spMappingImageOutputMaterialSettings : spSettingsObject {
   /// be written here rather than through SetIntParameter.
   /// </summary>
   public bool SetUIntParameter(string name, uint value) {
-      bool tempReturn = PelretorPINVOKE.spMappingImageOutputMaterialSettings_SetUIntParameter(swigCPtr, name, value);
+      bool ret = PelretorPINVOKE.spMappingImageOutputMaterialSettings_SetUIntParameter(swigCPtr, name, value);
       if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-      return tempReturn;
+      return ret;
   }
 
   public bool SetDoubleParameter(string name, double value) {
-      bool tempReturn = PelretorPINVOKE.spMappingImageOutputMaterialSettings_SetDoubleParameter(swigCPtr, name, value);
+      bool ret = PelretorPINVOKE.spMappingImageOutputMaterialSettings_SetDoubleParameter(swigCPtr, name, value);
       if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-      return tempReturn;
+      return ret;
   }
 
   /// <summary>
   /// Both name and value are marshalled as strings for the native call.
   /// </summary>
   public bool SetStringParameter(string name, string value) {
-      bool tempReturn = PelretorPINVOKE.spMappingImageOutputMaterialSettings_SetStringParameter(swigCPtr, name, value);
+      bool ret = PelretorPINVOKE.spMappingImageOutputMaterialSettings_SetStringParameter(swigCPtr, name, value);
       if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-      return tempReturn;
+      return ret;
   }
 
   /// <summary>
@@ -153,33 +153,33 @@ public class spMappingImageOutputMaterialSettings : spSettingsObject {
   /// the only error signal visible at this level is a pending native exception.
   /// </summary>
   public bool GetBoolParameter(string name) {
-      bool tempReturn = PelretorPINVOKE.spMappingImageOutputMaterialSettings_GetBoolParameter(swigCPtr, name);
+      bool ret = PelretorPINVOKE.spMappingImageOutputMaterialSettings_GetBoolParameter(swigCPtr, name);
       if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-      return tempReturn;
+      return ret;
   }
 
   public int GetIntParameter(string name) {
-      int tempReturn = PelretorPINVOKE.spMappingImageOutputMaterialSettings_GetIntParameter(swigCPtr, name);
+      int ret = PelretorPINVOKE.spMappingImageOutputMaterialSettings_GetIntParameter(swigCPtr, name);
       if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-      return tempReturn;
+      return ret;
   }
 
   public uint GetUIntParameter(string name) {
-      uint tempReturn = PelretorPINVOKE.spMappingImageOutputMaterialSettings_GetUIntParameter(swigCPtr, name);
+      uint ret = PelretorPINVOKE.spMappingImageOutputMaterialSettings_GetUIntParameter(swigCPtr, name);
       if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-      return tempReturn;
+      return ret;
   }
 
   public double GetDoubleParameter(string name) {
-      double tempReturn = PelretorPINVOKE.spMappingImageOutputMaterialSettings_GetDoubleParameter(swigCPtr, name);
+      double ret = PelretorPINVOKE.spMappingImageOutputMaterialSettings_GetDoubleParameter(swigCPtr, name);
       if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-      return tempReturn;
+      return ret;
   }
 
   public string GetStringParameter(string name) {
-      string tempReturn = PelretorPINVOKE.spMappingImageOutputMaterialSettings_GetStringParameter(swigCPtr, name);
+      string ret = PelretorPINVOKE.spMappingImageOutputMaterialSettings_GetStringParameter(swigCPtr, name);
       if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-      return tempReturn;
+      return ret;
   }
 
   /// <summary>
@@ -187,9 +187,9 @@ public class spMappingImageOutputMaterialSettings : spSettingsObject {
   /// pending-exception check.
   /// </summary>
   public string ToJSON() {
-      string tempReturn = PelretorPINVOKE.spMappingImageOutputMaterialSettings_ToJSON(swigCPtr);
+      string ret = PelretorPINVOKE.spMappingImageOutputMaterialSettings_ToJSON(swigCPtr);
       if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-      return tempReturn;
+      return ret;
   }
 
   /// <summary>
@@ -211,9 +211,9 @@ public class spMappingImageOutputMaterialSettings : spSettingsObject {
   }
 
   public uint GetTextureWidth() {
-      uint tempReturn = PelretorPINVOKE.spMappingImageOutputMaterialSettings_GetTextureWidth(swigCPtr);
+      uint ret = PelretorPINVOKE.spMappingImageOutputMaterialSettings_GetTextureWidth(swigCPtr);
       if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-      return tempReturn;
+      return ret;
   }
 
   /// <summary>
@@ -226,9 +226,9 @@ public class spMappingImageOutputMaterialSettings : spSettingsObject {
   }
 
   public uint GetTextureHeight() {
-      uint tempReturn = PelretorPINVOKE.spMappingImageOutputMaterialSettings_GetTextureHeight(swigCPtr);
+      uint ret = PelretorPINVOKE.spMappingImageOutputMaterialSettings_GetTextureHeight(swigCPtr);
       if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-      return tempReturn;
+      return ret;
   }
 
   /// <summary>
@@ -241,9 +241,9 @@ public class spMappingImageOutputMaterialSettings : spSettingsObject {
   }
 
   public uint GetMultisamplingLevel() {
-      uint tempReturn = PelretorPINVOKE.spMappingImageOutputMaterialSettings_GetMultisamplingLevel(swigCPtr);
+      uint ret = PelretorPINVOKE.spMappingImageOutputMaterialSettings_GetMultisamplingLevel(swigCPtr);
       if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-      return tempReturn;
+      return ret;
   }
 
   /// <summary>
@@ -256,9 +256,9 @@ public class spMappingImageOutputMaterialSettings : spSettingsObject {
   }
 
   public uint GetGutterSpace() {
-      uint tempReturn = PelretorPINVOKE.spMappingImageOutputMaterialSettings_GetGutterSpace(swigCPtr);
+      uint ret = PelretorPINVOKE.spMappingImageOutputMaterialSettings_GetGutterSpace(swigCPtr);
       if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-      return tempReturn;
+      return ret;
   }
 
 }
@@ -302,9 +302,9 @@ public class spVisibilitySettings : spSettingsObject {
   }
 
   public static bool IsClassA(string type) {
-      bool tempReturn = PelretorPINVOKE.spVisibilitySettings_IsClassA(type);
+      bool ret = PelretorPINVOKE.spVisibilitySettings_IsClassA(type);
       if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-      return tempReturn;
+      return ret;
   }
 
   /// <summary>
@@ -312,88 +312,88 @@ public class spVisibilitySettings : spSettingsObject {
   /// pending-exception check, just as the material settings SafeCast does.
   /// </summary>
   public static spVisibilitySettings SafeCast(spObject other) {
-      spVisibilitySettings tempReturn = new spVisibilitySettings(PelretorPINVOKE.spVisibilitySettings_SafeCast(spObject.getCPtr(other)), true);
+      spVisibilitySettings ret = new spVisibilitySettings(PelretorPINVOKE.spVisibilitySettings_SafeCast(spObject.getCPtr(other)), true);
       if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-      IPelretor.swigObjectsOwned.Add(tempReturn);
-      return tempReturn;
+      IPelretor.swigObjectsOwned.Add(ret);
+      return ret;
   }
 
   public bool ValidateSettings() {
-      bool tempReturn = PelretorPINVOKE.spVisibilitySettings_ValidateSettings(swigCPtr);
+      bool ret = PelretorPINVOKE.spVisibilitySettings_ValidateSettings(swigCPtr);
       if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-      return tempReturn;
+      return ret;
   }
 
   public string GetErrorString() {
-      string tempReturn = PelretorPINVOKE.spVisibilitySettings_GetErrorString(swigCPtr);
+      string ret = PelretorPINVOKE.spVisibilitySettings_GetErrorString(swigCPtr);
       if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-      return tempReturn;
+      return ret;
   }
 
   public bool SetBoolParameter(string name, bool value) {
-      bool tempReturn = PelretorPINVOKE.spVisibilitySettings_SetBoolParameter(swigCPtr, name, value);
+      bool ret = PelretorPINVOKE.spVisibilitySettings_SetBoolParameter(swigCPtr, name, value);
       if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-      return tempReturn;
+      return ret;
   }
 
   public bool SetIntParameter(string name, int value) {
-      bool tempReturn = PelretorPINVOKE.spVisibilitySettings_SetIntParameter(swigCPtr, name, value);
+      bool ret = PelretorPINVOKE.spVisibilitySettings_SetIntParameter(swigCPtr, name, value);
       if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-      return tempReturn;
+      return ret;
   }
 
   public bool SetUIntParameter(string name, uint value) {
-      bool tempReturn = PelretorPINVOKE.spVisibilitySettings_SetUIntParameter(swigCPtr, name, value);
+      bool ret = PelretorPINVOKE.spVisibilitySettings_SetUIntParameter(swigCPtr, name, value);
       if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-      return tempReturn;
+      return ret;
   }
 
   public bool SetDoubleParameter(string name, double value) {
-      bool tempReturn = PelretorPINVOKE.spVisibilitySettings_SetDoubleParameter(swigCPtr, name, value);
+      bool ret = PelretorPINVOKE.spVisibilitySettings_SetDoubleParameter(swigCPtr, name, value);
       if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-      return tempReturn;
+      return ret;
   }
 
   public bool SetStringParameter(string name, string value) {
-      bool tempReturn = PelretorPINVOKE.spVisibilitySettings_SetStringParameter(swigCPtr, name, value);
+      bool ret = PelretorPINVOKE.spVisibilitySettings_SetStringParameter(swigCPtr, name, value);
       if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-      return tempReturn;
+      return ret;
   }
 
   public bool GetBoolParameter(string name) {
-      bool tempReturn = PelretorPINVOKE.spVisibilitySettings_GetBoolParameter(swigCPtr, name);
+      bool ret = PelretorPINVOKE.spVisibilitySettings_GetBoolParameter(swigCPtr, name);
       if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-      return tempReturn;
+      return ret;
   }
 
   public int GetIntParameter(string name) {
-      int tempReturn = PelretorPINVOKE.spVisibilitySettings_GetIntParameter(swigCPtr, name);
+      int ret = PelretorPINVOKE.spVisibilitySettings_GetIntParameter(swigCPtr, name);
       if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-      return tempReturn;
+      return ret;
   }
 
   public uint GetUIntParameter(string name) {
-      uint tempReturn = PelretorPINVOKE.spVisibilitySettings_GetUIntParameter(swigCPtr, name);
+      uint ret = PelretorPINVOKE.spVisibilitySettings_GetUIntParameter(swigCPtr, name);
       if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-      return tempReturn;
+      return ret;
   }
 
   public double GetDoubleParameter(string name) {
-      double tempReturn = PelretorPINVOKE.spVisibilitySettings_GetDoubleParameter(swigCPtr, name);
+      double ret = PelretorPINVOKE.spVisibilitySettings_GetDoubleParameter(swigCPtr, name);
       if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-      return tempReturn;
+      return ret;
   }
 
   public string GetStringParameter(string name) {
-      string tempReturn = PelretorPINVOKE.spVisibilitySettings_GetStringParameter(swigCPtr, name);
+      string ret = PelretorPINVOKE.spVisibilitySettings_GetStringParameter(swigCPtr, name);
       if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-      return tempReturn;
+      return ret;
   }
 
   public string ToJSON() {
-      string tempReturn = PelretorPINVOKE.spVisibilitySettings_ToJSON(swigCPtr);
+      string ret = PelretorPINVOKE.spVisibilitySettings_ToJSON(swigCPtr);
       if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-      return tempReturn;
+      return ret;
   }
 
   public void SetValidateParameterNames(bool validate) {
@@ -413,9 +413,9 @@ public class spVisibilitySettings : spSettingsObject {
   public EVisibilityCameraMode GetVisibilityCameraMode() {
       // The cast from int back to the enum does not check the value. A native value with no
       // matching member still comes back as an EVisibilityCameraMode holding that raw number.
-      EVisibilityCameraMode tempReturn = (EVisibilityCameraMode)PelretorPINVOKE.spVisibilitySettings_GetVisibilityCameraMode(swigCPtr);
+      EVisibilityCameraMode ret = (EVisibilityCameraMode)PelretorPINVOKE.spVisibilitySettings_GetVisibilityCameraMode(swigCPtr);
       if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-      return tempReturn;
+      return ret;
   }
 
   /// <summary>
@@ -428,9 +428,9 @@ public class spVisibilitySettings : spSettingsObject {
   }
 
   public EUpVector GetHemisphereUpVector() {
-      EUpVector tempReturn = (EUpVector)PelretorPINVOKE.spVisibilitySettings_GetHemisphereUpVector(swigCPtr);
+      EUpVector ret = (EUpVector)PelretorPINVOKE.spVisibilitySettings_GetHemisphereUpVector(swigCPtr);
       if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-      return tempReturn;
+      return ret;
   }
 
   /// <summary>
@@ -443,9 +443,9 @@ public class spVisibilitySettings : spSettingsObject {
   }
 
   public float GetHemisphereCoverageAngle() {
-      float tempReturn = PelretorPINVOKE.spVisibilitySettings_GetHemisphereCoverageAngle(swigCPtr);
+      float ret = PelretorPINVOKE.spVisibilitySettings_GetHemisphereCoverageAngle(swigCPtr);
       if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-      return tempReturn;
+      return ret;
   }
 
   /// <summary>
@@ -458,9 +458,9 @@ public class spVisibilitySettings : spSettingsObject {
   }
 
   public uint GetHemisphereFidelity() {
-      uint tempReturn = PelretorPINVOKE.spVisibilitySettings_GetHemisphereFidelity(swigCPtr);
+      uint ret = PelretorPINVOKE.spVisibilitySettings_GetHemisphereFidelity(swigCPtr);
       if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-      return tempReturn;
+      return ret;
   }
 
   public void SetSphereFidelity(uint value) {
@@ -469,9 +469,9 @@ public class spVisibilitySettings : spSettingsObject {
   }
 
   public uint GetSphereFidelity() {
-      uint tempReturn = PelretorPINVOKE.spVisibilitySettings_GetSphereFidelity(swigCPtr);
+      uint ret = PelretorPINVOKE.spVisibilitySettings_GetSphereFidelity(swigCPtr);
       if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-      return tempReturn;
+      return ret;
   }
 
   /// <summary>
@@ -484,9 +484,9 @@ public class spVisibilitySettings : spSettingsObject {
   }
 
   public bool GetUseVisibilityWeightsInReducer() {
-      bool tempReturn = PelretorPINVOKE.spVisibilitySettings_GetUseVisibilityWeightsInReducer(swigCPtr);
+      bool ret = PelretorPINVOKE.spVisibilitySettings_GetUseVisibilityWeightsInReducer(swigCPtr);
       if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-      return tempReturn;
+      return ret;
   }
 
   public void SetUseVisibilityWeightsInTexcoordGenerator(bool value) {
@@ -495,9 +495,9 @@ public class spVisibilitySettings : spSettingsObject {
   }
 
   public bool GetUseVisibilityWeightsInTexcoordGenerator() {
-      bool tempReturn = PelretorPINVOKE.spVisibilitySettings_GetUseVisibilityWeightsInTexcoordGenerator(swigCPtr);
+      bool ret = PelretorPINVOKE.spVisibilitySettings_GetUseVisibilityWeightsInTexcoordGenerator(swigCPtr);
       if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-      return tempReturn;
+      return ret;
   }
 
   /// <summary>
@@ -510,9 +510,9 @@ public class spVisibilitySettings : spSettingsObject {
   }
 
   public float GetVisibilityWeightsPower() {
-      float tempReturn = PelretorPINVOKE.spVisibilitySettings_GetVisibilityWeightsPower(swigCPtr);
+      float ret = PelretorPINVOKE.spVisibilitySettings_GetVisibilityWeightsPower(swigCPtr);
       if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-      return tempReturn;
+      return ret;
   }
 
   public void SetCullOccludedGeometry(bool value) {
@@ -521,9 +521,9 @@ public class spVisibilitySettings : spSettingsObject {
   }
 
   public bool GetCullOccludedGeometry() {
-      bool tempReturn = PelretorPINVOKE.spVisibilitySettings_GetCullOccludedGeometry(swigCPtr);
+      bool ret = PelretorPINVOKE.spVisibilitySettings_GetCullOccludedGeometry(swigCPtr);
       if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-      return tempReturn;
+      return ret;
   }
 
   /// <summary>
@@ -536,9 +536,9 @@ public class spVisibilitySettings : spSettingsObject {
   }
 
   public bool GetForceVisibilityCalculation() {
-      bool tempReturn = PelretorPINVOKE.spVisibilitySettings_GetForceVisibilityCalculation(swigCPtr);
+      bool ret = PelretorPINVOKE.spVisibilitySettings_GetForceVisibilityCalculation(swigCPtr);
       if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-      return tempReturn;
+      return ret;
   }
 
   public void SetUseBackfaceCulling(bool value) {
@@ -547,9 +547,9 @@ public class spVisibilitySettings : spSettingsObject {
   }
 
   public bool GetUseBackfaceCulling() {
-      bool tempReturn = PelretorPINVOKE.spVisibilitySettings_GetUseBackfaceCulling(swigCPtr);
+      bool ret = PelretorPINVOKE.spVisibilitySettings_GetUseBackfaceCulling(swigCPtr);
       if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-      return tempReturn;
+      return ret;
   }
 
   /// <summary>
@@ -563,9 +563,9 @@ public class spVisibilitySettings : spSettingsObject {
   }
 
   public int GetCameraSelectionSetID() {
-      int tempReturn = PelretorPINVOKE.spVisibilitySettings_GetCameraSelectionSetID(swigCPtr);
+      int ret = PelretorPINVOKE.spVisibilitySettings_GetCameraSelectionSetID(swigCPtr);
       if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-      return tempReturn;
+      return ret;
   }
 
   public void SetCameraSelectionSetName(string value) {
@@ -574,9 +574,9 @@ public class spVisibilitySettings : spSettingsObject {
   }
 
   public string GetCameraSelectionSetName() {
-      string tempReturn = PelretorPINVOKE.spVisibilitySettings_GetCameraSelectionSetName(swigCPtr);
+      string ret = PelretorPINVOKE.spVisibilitySettings_GetCameraSelectionSetName(swigCPtr);
       if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-      return tempReturn;
+      return ret;
   }
 
   /// <summary>
@@ -589,9 +589,9 @@ public class spVisibilitySettings : spSettingsObject {
   }
 
   public int GetOccluderSelectionSetID() {
-      int tempReturn = PelretorPINVOKE.spVisibilitySettings_GetOccluderSelectionSetID(swigCPtr);
+      int ret = PelretorPINVOKE.spVisibilitySettings_GetOccluderSelectionSetID(swigCPtr);
       if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-      return tempReturn;
+      return ret;
   }
 
   public void SetOccluderSelectionSetName(string value) {
@@ -600,9 +600,9 @@ public class spVisibilitySettings : spSettingsObject {
   }
 
   public string GetOccluderSelectionSetName() {
-      string tempReturn = PelretorPINVOKE.spVisibilitySettings_GetOccluderSelectionSetName(swigCPtr);
+      string ret = PelretorPINVOKE.spVisibilitySettings_GetOccluderSelectionSetName(swigCPtr);
       if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-      return tempReturn;
+      return ret;
   }
 
   /// <summary>
@@ -615,9 +615,9 @@ public class spVisibilitySettings : spSettingsObject {
   }
 
   public float GetFillNonVisibleAreaThreshold() {
-      float tempReturn = PelretorPINVOKE.spVisibilitySettings_GetFillNonVisibleAreaThreshold(swigCPtr);
+      float ret = PelretorPINVOKE.spVisibilitySettings_GetFillNonVisibleAreaThreshold(swigCPtr);
       if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-      return tempReturn;
+      return ret;
   }
 
   /// <summary>
@@ -630,9 +630,9 @@ public class spVisibilitySettings : spSettingsObject {
   }
 
   public bool GetRemoveTrianglesNotOccludingOtherTriangles() {
-      bool tempReturn = PelretorPINVOKE.spVisibilitySettings_GetRemoveTrianglesNotOccludingOtherTriangles(swigCPtr);
+      bool ret = PelretorPINVOKE.spVisibilitySettings_GetRemoveTrianglesNotOccludingOtherTriangles(swigCPtr);
       if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-      return tempReturn;
+      return ret;
   }
 
   public void SetConservativeMode(bool value) {
@@ -641,9 +641,9 @@ public class spVisibilitySettings : spSettingsObject {
   }
 
   public bool GetConservativeMode() {
-      bool tempReturn = PelretorPINVOKE.spVisibilitySettings_GetConservativeMode(swigCPtr);
+      bool ret = PelretorPINVOKE.spVisibilitySettings_GetConservativeMode(swigCPtr);
       if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-      return tempReturn;
+      return ret;
   }
 
   /// <summary>
@@ -656,9 +656,9 @@ public class spVisibilitySettings : spSettingsObject {
   }
 
   public EComputeVisibilityMode GetComputeVisibilityMode() {
-      EComputeVisibilityMode tempReturn = (EComputeVisibilityMode)PelretorPINVOKE.spVisibilitySettings_GetComputeVisibilityMode(swigCPtr);
+      EComputeVisibilityMode ret = (EComputeVisibilityMode)PelretorPINVOKE.spVisibilitySettings_GetComputeVisibilityMode(swigCPtr);
       if (PelretorPINVOKE.SWIGPendingException.Pending) throw PelretorPINVOKE.SWIGPendingException.Retrieve();
-      return tempReturn;
+      return ret;
   }
 
 }
