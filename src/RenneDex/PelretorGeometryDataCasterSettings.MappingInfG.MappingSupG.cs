@@ -85,13 +85,13 @@ namespace RenneDex
             public override void ShowUI(Rect rect)
             {
                 string label = ObjectNames.NicifyVariableName(Name);
-                float tmp = Parent.MappingInfG;
+                float mappingInfG = Parent.MappingInfG;
 
                 // The slider starts at the parent's current lower bound and keeps the result
                 // between MinValue and MaxValue. The result is written back on every draw.
-                tmp = EditorGUI.Slider(rect, new GUIContent(label, HelpText), tmp, MinValue, MaxValue);
+                mappingInfG = EditorGUI.Slider(rect, new GUIContent(label, HelpText), mappingInfG, MinValue, MaxValue);
 
-                Value = tmp;
+                Value = mappingInfG;
             }
         }
 

@@ -83,9 +83,9 @@ namespace RenneDex
                 // The slider starts from the parent's current level, and IntSlider limits the
                 // result to MinValue..MaxValue; for example, with limits 0 and 7, a stored level
                 // of 9 shows as 7.
-                var tmp = Parent.TexCoordLevel;
-                tmp = UnityEditor.EditorGUI.IntSlider(rect, new UnityEngine.GUIContent(label, HelpText), tmp, MinValue, MaxValue);
-                Value = tmp;
+                var texCoordLevel = Parent.TexCoordLevel;
+                texCoordLevel = UnityEditor.EditorGUI.IntSlider(rect, new UnityEngine.GUIContent(label, HelpText), texCoordLevel, MinValue, MaxValue);
+                Value = texCoordLevel;
             }
         }
         public partial class PelretorTexCoordNameEx : PelretorSettingsProperty
