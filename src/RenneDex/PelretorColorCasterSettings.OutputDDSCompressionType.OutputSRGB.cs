@@ -103,9 +103,9 @@ namespace RenneDex
                 string name = ObjectNames.NicifyVariableName(Name);
                 // The popup starts from Parent's current value, and the chosen value is stored
                 // back through Value.
-                var ivalue = (Enum)Parent.OutputDDSCompressionType;
-                ivalue = EditorGUI.EnumPopup(rect, new GUIContent(name, HelpText), ivalue);
-                Value = (EDDSCompressionType)ivalue;
+                var compressionType = (Enum)Parent.OutputDDSCompressionType;
+                compressionType = EditorGUI.EnumPopup(rect, new GUIContent(name, HelpText), compressionType);
+                Value = (EDDSCompressionType)compressionType;
             }
         }
         public partial class PelretorOutputSRGBEx : PelretorSettingsProperty

@@ -91,9 +91,9 @@ namespace RenneDex
                 var displayName = ObjectNames.NicifyVariableName(this.Name);
                 // The slider starts from Parent.Dilation and is bounded by MinValue and MaxValue,
                 // and its result is written back to Value on every draw, even when unchanged.
-                int Tvalue = Parent.Dilation;
-                Tvalue = EditorGUI.IntSlider(rect, new GUIContent(displayName, this.HelpText), Tvalue, MinValue, MaxValue);
-                Value = Tvalue;
+                int dilation = Parent.Dilation;
+                dilation = EditorGUI.IntSlider(rect, new GUIContent(displayName, this.HelpText), dilation, MinValue, MaxValue);
+                Value = dilation;
             }
         }
 

@@ -67,10 +67,10 @@ namespace RenneDex
                 var label = ObjectNames.NicifyVariableName(Name);
                 // The current value is read from the parent on every draw, so changes made
                 // elsewhere appear on the next repaint.
-                var datacontext = Parent.UseMultisampling;
-                datacontext = EditorGUI.Toggle(rect, new GUIContent(label, HelpText), datacontext);
+                var useMultisampling = Parent.UseMultisampling;
+                useMultisampling = EditorGUI.Toggle(rect, new GUIContent(label, HelpText), useMultisampling);
                 // This write happens on every repaint, even when the toggle was not clicked.
-                Value = datacontext;
+                Value = useMultisampling;
             }
         }
 
@@ -190,11 +190,11 @@ namespace RenneDex
             public override void ShowUI(Rect rect)
             {
                 var label = ObjectNames.NicifyVariableName(Name);
-                var datacontext = Parent.OutputPixelFormat;
+                var outputPixelFormat = Parent.OutputPixelFormat;
                 // EnumPopup returns a plain Enum, so it is cast back to the pixel format type
                 // before assignment.
-                datacontext = (Pelretor.EPixelFormat)EditorGUI.EnumPopup(rect, new GUIContent(label, HelpText), datacontext);
-                Value = datacontext;
+                outputPixelFormat = (Pelretor.EPixelFormat)EditorGUI.EnumPopup(rect, new GUIContent(label, HelpText), outputPixelFormat);
+                Value = outputPixelFormat;
             }
         }
 

@@ -82,12 +82,12 @@ namespace RenneDex
             // N.B: this one overrides the function on the inherited base class.
             public override void ShowUI(Rect rect)
             {
-                string productName = ObjectNames.NicifyVariableName(Name); ;
+                string label = ObjectNames.NicifyVariableName(Name); ;
                 // The toggle starts from the parent's stored flag rather than a local field, so it
                 // always shows the current setting.
                 bool toValue = Parent.ReductionTargetPolygonCountEnabled;
 
-                toValue = EditorGUI.Toggle(rect, new GUIContent(productName, HelpText), toValue);
+                toValue = EditorGUI.Toggle(rect, new GUIContent(label, HelpText), toValue);
 
                 // The toggle's result is assigned on every draw, whether or not the user changed
                 // it.

@@ -76,14 +76,14 @@ namespace RenneDex
 
             public override void ShowUI(Rect rect)
             {
-                var value = UnityEditor.ObjectNames.NicifyVariableName(Name);
+                var label = UnityEditor.ObjectNames.NicifyVariableName(Name);
 
                 // The slider starts from the live value on the parent settings object.
                 // EditorGUI.Slider clamps the result into MinValue..MaxValue before it is stored.
-                float currVlaueByte = Parent.GeometryImportance;
-                currVlaueByte = EditorGUI.Slider(rect, new GUIContent(value, HelpText), currVlaueByte, MinValue, MaxValue);
+                float geometryImportance = Parent.GeometryImportance;
+                geometryImportance = EditorGUI.Slider(rect, new GUIContent(label, HelpText), geometryImportance, MinValue, MaxValue);
 
-                Value = currVlaueByte;
+                Value = geometryImportance;
             }
         }
 
