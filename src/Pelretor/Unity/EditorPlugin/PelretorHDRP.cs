@@ -272,8 +272,8 @@ namespace Pelretor.Unity.EditorPlugin
 
                     // Scene textures are found by the engine texture's name, so two different
                     // textures sharing a name resolve to the same scene texture.
-                    var calesdktexture = sg2Scene.GetTextureByExternalId(texture.name);
-                    if (calesdktexture == null)
+                    var sgTexture = sg2Scene.GetTextureByExternalId(texture.name);
+                    if (sgTexture == null)
                     {
                         continue;
                     }
@@ -282,19 +282,19 @@ namespace Pelretor.Unity.EditorPlugin
                     // they are always marked Linear whatever the import setting.
                     if (textureProperty == "_NormalMap" || textureProperty == "_BentNormalMap" || textureProperty == "_DetailMap" || textureProperty == "_MaskMap")
                     {
-                        calesdktexture.Image.ImageColorSpace = EImageColorSpace.Linear;
+                        sgTexture.Image.ImageColorSpace = EImageColorSpace.Linear;
                     }
                     else
                     {
                         // Colour maps follow the texture's own sRGB flag. An sRGB base map, for
                         // example, is marked SRGB.
-                        calesdktexture.Image.ImageColorSpace = unityMaterial.GetTexture(textureProperty).isDataSRGB ? EImageColorSpace.sRGB : EImageColorSpace.Linear;
+                        sgTexture.Image.ImageColorSpace = unityMaterial.GetTexture(textureProperty).isDataSRGB ? EImageColorSpace.sRGB : EImageColorSpace.Linear;
                     }
                     
                     // Registers the sampler under the channel name, such as "BaseMap", with the
                     // texture's U, V and W wrap modes and its filter mode converted to pipeline
                     // values.
-                    CreateEvaluationShaderTextureSampler(sg2PicoMatterMaterialEvaluationShader, calesdktexture.Id, supportedTextureProperties[textureProperty], GetWrap(texture.wrapModeU), GetWrap(texture.wrapModeV), GetWrap(texture.wrapModeW), GetFilter(texture.filterMode));
+                    CreateEvaluationShaderTextureSampler(sg2PicoMatterMaterialEvaluationShader, sgTexture.Id, supportedTextureProperties[textureProperty], GetWrap(texture.wrapModeU), GetWrap(texture.wrapModeV), GetWrap(texture.wrapModeW), GetFilter(texture.filterMode));
                 }
 
                 // Set to false, so AddDetailMapShader always takes its non-merged branch here.

@@ -68,7 +68,7 @@ namespace Pelretor.Unity.EditorPlugin
             // Running index handed to CreateEvaluationShaderHeader. It is incremented only at the
             // end of a fully built material, so materials skipped by any continue do not use up a
             // number.
-            int etor = 0;
+            int count = 0;
 
             foreach (KeyValuePair<string, Material> kvP in uMaterials)
             {
@@ -135,7 +135,7 @@ float3 LerpWhiteTo(float3 b, float t)
                 // also serve the detail normal map. Cutoff takes _Cutoff only when _ALPHATEST_ON
                 // is enabled, otherwise 0.5. TexCoord1 below receives _UVSec's float value as
                 // text, for example 1 becomes "1".
-                CreateEvaluationShaderHeader(sg2PicoMatterMaterialEvaluationShader, etor,
+                CreateEvaluationShaderHeader(sg2PicoMatterMaterialEvaluationShader, count,
                     new string[]
                     {
                         "float4 Albedo",  //16 bytes
@@ -315,7 +315,7 @@ float3 LerpWhiteTo(float3 b, float t)
                 sg2PicoMatterMaterialEvaluationShader.Name = uMaterial.name + "_EvaluationShader";
 
                 // Increment dictionary loop
-                etor++;
+                count++;
             }
 
             // Reached only after the loop, so materials that were built keep their shaders even
