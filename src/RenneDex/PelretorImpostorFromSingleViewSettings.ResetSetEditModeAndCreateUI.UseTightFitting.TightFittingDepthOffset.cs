@@ -202,11 +202,11 @@ namespace RenneDex
 			public override void ShowUI(Rect rect)
 			{
 				string text = ObjectNames.NicifyVariableName(this.Name);
-				bool flag = this.Parent.UseTightFitting;
-				flag = EditorGUI.Toggle(rect, new GUIContent(text, this.HelpText), flag);
+				bool useTightFitting = this.Parent.UseTightFitting;
+				useTightFitting = EditorGUI.Toggle(rect, new GUIContent(text, this.HelpText), useTightFitting);
 				// The result is assigned on every call, so the change notice fires on each draw
 				// whether or not the box was clicked.
-				this.Value = flag;
+				this.Value = useTightFitting;
 			}
 		}
 		public partial class PelretorTightFittingDepthOffsetEx : PelretorSettingsProperty

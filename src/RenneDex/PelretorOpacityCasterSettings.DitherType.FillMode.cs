@@ -98,7 +98,7 @@ namespace RenneDex
                 {
                     // The change notification fires on every assignment, even when the new value
                     // equals the old one.
-                    bool flag = this.Parent.FillMode != value;
+                    bool hasChanged = this.Parent.FillMode != value;
                     this.Parent.FillMode = value;
                     base.OnPropertyChanged("Value");
                 }
