@@ -5,7 +5,8 @@ using RenneDex;
 using UnityEditor.IMGUI.Controls;
 using Xunit;
 
-public class Settings2Tests
+[Collection("Engine")]
+public class PipelineTests
 {
 	static PelretorPipeline Reload(PelretorPipeline pipeline)
 	{

@@ -3,7 +3,7 @@ using RenneDex;
 using UnityEditor.IMGUI.Controls;
 using Xunit;
 
-public class Settings1Tests
+public class SettingsRowTests
 {
 	[Fact]
 	public void SettingsSetOnAPipelineComeBackFromItsSavedJson()

@@ -2,7 +2,7 @@ using Newtonsoft.Json.Linq;
 using RenneDex;
 using Xunit;
 
-public class Settings1bTests
+public class FlipbookAndFoliageSettingsTests
 {
 	[Fact]
 	public void FlipbookSettingsSetOnAPipelineComeBackFromItsSavedJson()

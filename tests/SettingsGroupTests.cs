@@ -5,7 +5,8 @@ using RenneDex;
 using UnityEditor;
 using Xunit;
 
-public class Settings2aTests
+[Collection("Engine")]
+public class SettingsGroupTests
 {
 	[Fact]
 	public void MaterialCasterPickedInTheMenuJoinsThePipelineAndItsSavedSettings()
