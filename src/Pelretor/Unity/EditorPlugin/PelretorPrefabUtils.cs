@@ -130,9 +130,10 @@ namespace Pelretor.Unity.EditorPlugin
 
         /// <summary>
         /// Makes the source texture readable and reimports it before copying. When embedding, a
-        /// renamed copy is added to the prefab and the source file is optionally deleted. Otherwise
-        /// the source file itself is moved into the prefab folder and the original texture is
-        /// returned. In both cases the source directory is deleted if no files are left in it.
+        /// renamed copy is added to the prefab and, with deleteTextures, the source file is queued
+        /// for deletion once the whole hierarchy is saved. Otherwise the source file itself is moved
+        /// into the prefab folder and the original texture is returned. In both cases the source
+        /// directory is deleted if no files are left in it.
         /// </summary>
         private static Texture MoveTexture(Texture texture, string prefabRootPath, string prefabName, bool embed, bool deleteTextures)
         {
