@@ -15,4 +15,24 @@ public class CoreTests
 		spScene scene = sdk.CreateScene();
 		Assert.Equal(EErrorCodes.NoError, pipeline.RunScene(scene, EPipelineRunMode.RunInThisProcess));
 	}
+
+	[Fact]
+	public void DisposingAnInterfaceAgainLeavesTheNextOneLive()
+	{
+		IPelretor first = Pelretor.Pelretor.InitializePelretor();
+		first.Dispose();
+		first.Dispose();
+		using IPelretor second = Pelretor.Pelretor.InitializePelretor();
+		first.Dispose();
+		Assert.Equal("spScene", second.CreateScene().GetClass());
+	}
+
+	[Fact]
+	public void ADisposedSafeCastWrapperLetsGoOfItsObject()
+	{
+		using IPelretor sdk = Pelretor.Pelretor.InitializePelretor();
+		spObject scene = spObject.SafeCast(sdk.CreateScene());
+		scene.Dispose();
+		Assert.Equal("", scene.GetClass());
+	}
 }

@@ -280,4 +280,16 @@ public class EditorTests : IDisposable
 		Assert.Equal(Category.Error, PelretorLogger.Instance.LatestLogEntry.Category);
 		Assert.StartsWith("Could not load " + file, PelretorLogger.Instance.LatestLogEntry.Message);
 	}
+
+	[Fact]
+	public void AShaderBlockUnderAFixedDefineWithAValueIsRead()
+	{
+		var shader = Shader.Find("HDRP/Lit");
+		AssetDatabase.CreateAsset(shader, "Assets/Lit.shader");
+		File.WriteAllText("Assets/Lit.shader", "Pass { Name \"GBuffer\"\nHLSLPROGRAM\n#if defined(_NORMALMAP)\n#define NORMAL_ON\n#endif\n#undef _NORMALMAP\n#if defined(_NORMALMAP)\n#define NORMAL_STILL_ON\n#endif\nENDHLSL }\n");
+		var parser = new PelretorShaderParser();
+		Assert.True(parser.Parse(shader, new Material(shader)));
+		Assert.Contains("NORMAL_ON", parser.Defines);
+		Assert.DoesNotContain("NORMAL_STILL_ON", parser.Defines);
+	}
 }

@@ -185,4 +185,12 @@ SizeOnScreen=300
 		Assert.Throws<IniParser.Exceptions.ParsingException>(() => RenneDex.INI.Importer.Import(Write("bad.ini", "[Root/AutoLODSection]\ngarbage\n")));
 	}
 #endif
+
+	[Fact]
+	public void AVector3WrittenByItsConverterReadsBack()
+	{
+		var converter = new SPLVector3Converter();
+		var back = JsonConvert.DeserializeObject<Vector3>(JsonConvert.SerializeObject(new Vector3 { X = 1.5, Y = 2, Z = 3 }, converter), converter);
+		Assert.Equal((1.5, 2.0, 3.0), (back.X, back.Y, back.Z));
+	}
 }

@@ -94,6 +94,9 @@ namespace Pelretor{
         /// </summary>
         protected virtual void Dispose(bool disposing)
         {
+            // An instance already disposed, or one whose construction was refused, holds a zero
+            // pointer: it has nothing to release and must not touch a later instance's list.
+            if (swigCPtr.Handle == global::System.IntPtr.Zero) return;
             // Locks on the same list object that the factory methods append to, read from the
             // static field when the lock is entered.
             lock(swigObjectsOwned)

@@ -466,6 +466,7 @@ class PelretorPINVOKE {
   [DllImport("Pelretor", EntryPoint="delete_spNormalCaster")] public static extern void delete_spNormalCaster(HandleRef a0);
   [DllImport("Pelretor", EntryPoint="delete_spNormalCasterSettings")] public static extern void delete_spNormalCasterSettings(HandleRef a0);
   [DllImport("Pelretor", EntryPoint="delete_spNormalRepairer")] public static extern void delete_spNormalRepairer(HandleRef a0);
+  [DllImport("Pelretor", EntryPoint="delete_spObject")] public static extern void delete_spObject(HandleRef a0);
   [DllImport("Pelretor", EntryPoint="delete_spObjectCollection")] public static extern void delete_spObjectCollection(HandleRef a0);
   [DllImport("Pelretor", EntryPoint="delete_spOcclusionMeshPipeline")] public static extern void delete_spOcclusionMeshPipeline(HandleRef a0);
   [DllImport("Pelretor", EntryPoint="delete_spOcclusionMeshProcessor")] public static extern void delete_spOcclusionMeshProcessor(HandleRef a0);

@@ -58,9 +58,15 @@ public class spObject : global::System.IDisposable {
   }
 
   /// <summary>
-  /// Does nothing at this level; derived classes can override it to release what they hold.
+  /// Releases the native reference that an owning wrapper holds, once, and clears the handle.
+  /// Derived classes override it to release through their own handle and then call it.
   /// </summary>
   protected virtual void Dispose(bool disposing) {
+    if(disposing && swigCMemOwn) {
+      swigCMemOwn = false;
+      if(swigCPtr.Handle != IntPtr.Zero) PelretorPINVOKE.delete_spObject(swigCPtr);
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
+    }
   }
 
   /** Checks if the object exists.

@@ -1,9 +1,9 @@
 /*
  * Two nested property rows expose the parent settings' occlusion falloff and multiplier to an
- * IMGUI tree view. The falloff row keeps its own Value, which is seeded on each draw from the
- * parent's OcclusionFalloff through a slider. That row can also reset, clone itself and write its
- * range to JSON. The multiplier row stores nothing itself and forwards Value to the parent's
- * OcclusionMultiplier. Parent must be assigned before either row is drawn or read.
+ * IMGUI tree view. The falloff row's slider starts on each draw from the parent's
+ * OcclusionFalloff and sets Value, which forwards to it. That row can also reset, clone itself and
+ * write its range to JSON. The multiplier row stores nothing itself and forwards Value to the
+ * parent's OcclusionMultiplier. Parent must be assigned before either row is drawn or read.
  */
 using System;
 using System.Collections.Generic;

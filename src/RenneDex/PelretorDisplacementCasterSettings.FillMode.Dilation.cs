@@ -3,7 +3,7 @@
  * as a node in an editor tree view. The fill-mode entry reads its visibility from optional JSON
  * and saves only that visibility back. It adds or removes itself under a parent tree item
  * depending on whether it is visible. Its popup starts from the parent's FillMode and stores the
- * pick in its own Value. The dilation entry keeps no value of its own: its Value reads and writes
+ * pick in it through Value. The dilation entry keeps no value of its own: its Value reads and writes
  * the parent's Dilation. Both entries need Parent assigned before their values or UI are used.
  */
 using System;

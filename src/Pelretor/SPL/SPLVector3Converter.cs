@@ -1,6 +1,6 @@
 /*
- * Json.NET converter for Vector3. Reading deserializes through the serializer, and writing emits
- * the period-joined string from Vector3.ToString.
+ * Json.NET converter for Vector3. Writing emits an object with X, Y and Z, and reading takes that
+ * object back.
  */
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -17,7 +17,7 @@ namespace Pelretor.SPL
 
         public override object ReadJson(JsonReader reader, Type objectType, object existingValue, JsonSerializer serializer)
         {
-            return serializer.Deserialize<Vector3>(reader);
+            return JObject.Load(reader).ToObject<Vector3>();
         }
 
         public override void WriteJson(JsonWriter writer, object value, JsonSerializer serializer)
@@ -25,8 +25,8 @@ namespace Pelretor.SPL
             if (value is Vector3)
             {
                 Vector3 _vector3 = (Vector3)value;
-                // X=1, Y=2, Z=3 is written as the JSON string "1.2.3".
-                serializer.Serialize(writer, _vector3.ToString());
+                // X=1, Y=2, Z=3 is written as {"X":1.0,"Y":2.0,"Z":3.0}.
+                JObject.FromObject(_vector3).WriteTo(writer);
             }
         }
     }

@@ -839,14 +839,14 @@ namespace Pelretor.Unity.EditorPlugin
         }
 
         /// <summary>
-        /// Compares the whole parameter, case-sensitively, with each entry; an entry stored with a
-        /// value, such as "SHADER_TARGET 60", matches only that full text.
+        /// Compares the parameter, case-sensitively, with each entry; an entry stored with a
+        /// value, such as "SHADER_TARGET 60", matches that full text or its bare name.
         /// </summary>
         private bool FindDefine(string define)
         {
             for (int i = 0; i < Defines.Count; i++)
             {
-                if (Defines[i] == define)
+                if (Defines[i] == define || Defines[i].StartsWith(define + " "))
                 {
                     return true;
                 }
@@ -916,7 +916,7 @@ namespace Pelretor.Unity.EditorPlugin
                         int endOfLine = hlslShaderString.IndexOf('\n', index);
                         int diff = endOfLine - index;
                         string define = hlslShaderString.Substring(index + 2, diff - 2);
-                        Defines.Remove(define);
+                        Defines.RemoveAll(d => d == define || d.StartsWith(define + " "));
                         current_start = index = endOfLine;
                     }
                     else if(x == "#include")
@@ -1024,7 +1024,7 @@ namespace Pelretor.Unity.EditorPlugin
                         int endOfLine = hlslShaderString.IndexOf('\n', index);
                         int diff = endOfLine - index;
                         string define = hlslShaderString.Substring(index + 2, diff - 2);
-                        Defines.Remove(define);
+                        Defines.RemoveAll(d => d == define || d.StartsWith(define + " "));
                         current_start = index = endOfLine;
                     }
                     else if (x == "#include")
