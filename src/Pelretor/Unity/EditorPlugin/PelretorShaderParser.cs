@@ -846,13 +846,22 @@ namespace Pelretor.Unity.EditorPlugin
         {
             for (int i = 0; i < Defines.Count; i++)
             {
-                if (Defines[i] == define || Defines[i].StartsWith(define + " "))
+                if (IsDefineNamed(Defines[i], define))
                 {
                     return true;
                 }
             }
 
             return false;
+        }
+
+        /// <summary>
+        /// True when entry is name itself, or name followed by its value, as "SHADER_TARGET 60" is
+        /// for "SHADER_TARGET".
+        /// </summary>
+        private static bool IsDefineNamed(string entry, string name)
+        {
+            return entry == name || entry.StartsWith(name + " ");
         }
 
 
@@ -916,7 +925,7 @@ namespace Pelretor.Unity.EditorPlugin
                         int endOfLine = hlslShaderString.IndexOf('\n', index);
                         int diff = endOfLine - index;
                         string define = hlslShaderString.Substring(index + 2, diff - 2);
-                        Defines.RemoveAll(d => d == define || d.StartsWith(define + " "));
+                        Defines.RemoveAll(d => IsDefineNamed(d, define));
                         current_start = index = endOfLine;
                     }
                     else if(x == "#include")
@@ -1024,7 +1033,7 @@ namespace Pelretor.Unity.EditorPlugin
                         int endOfLine = hlslShaderString.IndexOf('\n', index);
                         int diff = endOfLine - index;
                         string define = hlslShaderString.Substring(index + 2, diff - 2);
-                        Defines.RemoveAll(d => d == define || d.StartsWith(define + " "));
+                        Defines.RemoveAll(d => IsDefineNamed(d, define));
                         current_start = index = endOfLine;
                     }
                     else if (x == "#include")
